@@ -1,0 +1,7 @@
+namespace App.Animation2
+{
+	/// <summary>
+	/// Notified once per animation frame with that frame's info.
+	/// </summary>
+	internal delegate void AnimationFrameCallback(AnimationInfo animationInfo);
+}

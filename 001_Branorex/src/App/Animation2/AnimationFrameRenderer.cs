@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace App.Animation2
+{
+	/// <summary>
+	/// Produces the bitmap for the current frame of an animation.
+	/// </summary>
+	internal delegate Bitmap AnimationFrameRenderer(AnimationInfo animationInfo);
+}

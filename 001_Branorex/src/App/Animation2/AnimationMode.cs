@@ -1,0 +1,12 @@
+namespace App.Animation2
+{
+	/// <summary>
+	/// Three animation modes, read through IAnimator.AnimationType.
+	/// </summary>
+	public enum AnimationMode
+	{
+		Value0,
+		Value1,
+		Value2
+	}
+}

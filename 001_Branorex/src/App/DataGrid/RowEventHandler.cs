@@ -1,0 +1,7 @@
+namespace App.DataGrid
+{
+	/// <summary>
+	/// Raised for row-level grid events.
+	/// </summary>
+	public delegate void RowEventHandler(object sender, RowEventArgs e);
+}

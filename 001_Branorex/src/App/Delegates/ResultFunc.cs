@@ -1,0 +1,7 @@
+namespace App.Delegates
+{
+	/// <summary>
+	/// Produces a value without any input.
+	/// </summary>
+	internal delegate T ResultFunc<out T>();
+}

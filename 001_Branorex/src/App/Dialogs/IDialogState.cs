@@ -1,0 +1,10 @@
+namespace App.Dialogs
+{
+    /// <summary>
+    /// Reports whether the dialog has finished loading.
+    /// </summary>
+    public interface IDialogState
+    {
+		bool DialogLoaded { get; }
+    }
+}

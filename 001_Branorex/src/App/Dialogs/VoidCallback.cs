@@ -1,0 +1,7 @@
+namespace App.Dialogs
+{
+	/// <summary>
+	/// Callback with no arguments.
+	/// </summary>
+	internal delegate void VoidCallback();
+}

@@ -1,0 +1,11 @@
+namespace App.EnumDefinitions
+{
+    /// <summary>
+    /// Fit is zero and is the default.
+    /// </summary>
+    internal enum ScaleMode
+    {
+        Fit,
+        Fill
+    }
+}

@@ -1,0 +1,11 @@
+namespace App.EnumDefinitions
+{
+    /// <summary>
+    /// Off is zero and is the default.
+    /// </summary>
+    internal enum ToggleState
+    {
+        Off,
+        On
+    }
+}

@@ -1,0 +1,19 @@
+using System.Drawing;
+
+namespace App.Events;
+
+/// <summary>
+/// Every member is read-only; the button state is only reported here.
+/// </summary>
+internal interface IDropDownButton
+{
+	Class486 DropDownItems { get; }
+
+	Rectangle DropDownButtonBounds { get; }
+
+	bool DropDownButtonVisible { get; }
+
+	bool DropDownButtonSelected { get; }
+
+	bool DropDownButtonPressed { get; }
+}

@@ -1,0 +1,17 @@
+using System.ComponentModel;
+using App.Ribbon.Design;
+
+namespace App.Ribbon.Common;
+
+/// <summary>
+/// Explicit values 0 to 3, with the same converter and catalog as ItemStyle.
+/// </summary>
+[TypeConverter(typeof(Class1935))]
+[LocalizedName(typeof(Class1829), "PropertyNamesRes")]
+public enum BorderMode
+{
+	Value0 = 0,
+	Value1 = 1,
+	Value2 = 2,
+	Value3 = 3
+}

@@ -1,0 +1,6 @@
+namespace App.Ribbon.Common;
+
+/// <summary>
+/// Public sender and arguments shape, usable as an event type.
+/// </summary>
+public delegate void ItemCheckHandler(object sender, EventArgs43 e);

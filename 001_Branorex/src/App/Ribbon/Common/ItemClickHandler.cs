@@ -1,0 +1,6 @@
+namespace App.Ribbon.Common;
+
+/// <summary>
+/// Public sender and arguments shape, usable as an event type.
+/// </summary>
+public delegate void ItemClickHandler(object sender, EventArgs46 e);

@@ -1,0 +1,6 @@
+namespace App.Ribbon.Common;
+
+/// <summary>
+/// Generic, so each value type T gets its own delegate type.
+/// </summary>
+internal delegate void ValueChangedHandler<T>(object sender, EventArgs124<T> e);

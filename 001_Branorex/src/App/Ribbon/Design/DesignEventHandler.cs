@@ -1,0 +1,6 @@
+namespace App.Ribbon.Design;
+
+/// <summary>
+/// Internal sender and arguments shape, usable only inside this assembly.
+/// </summary>
+internal delegate void DesignEventHandler(object sender, EventArgs120 e);

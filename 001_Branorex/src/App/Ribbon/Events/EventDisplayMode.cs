@@ -1,0 +1,17 @@
+using System.ComponentModel;
+using App.Ribbon.Common;
+using App.Ribbon.Design;
+
+namespace App.Ribbon.Events;
+
+/// <summary>
+/// Internal, but it shares the converter and catalog attributes of the public display enums.
+/// </summary>
+[TypeConverter(typeof(Class1935))]
+[LocalizedName(typeof(Class1829), "PropertyNamesRes")]
+internal enum EventDisplayMode
+{
+	Value0,
+	Value1,
+	Value2
+}

@@ -1,0 +1,13 @@
+namespace App.Ribbon.Events;
+
+/// <summary>
+/// Implicit values 0 to 4; inserting a member renumbers later ones.
+/// </summary>
+internal enum EventKind
+{
+	Value0,
+	Value1,
+	Value2,
+	Value3,
+	Value4
+}

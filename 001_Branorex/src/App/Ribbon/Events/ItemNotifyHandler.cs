@@ -1,0 +1,6 @@
+namespace App.Ribbon.Events;
+
+/// <summary>
+/// Internal, so events of this type stay inside the assembly.
+/// </summary>
+internal delegate void ItemNotifyHandler(object sender, EventArgs113 e);

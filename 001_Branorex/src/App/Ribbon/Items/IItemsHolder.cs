@@ -1,0 +1,9 @@
+namespace App.Ribbon.Items;
+
+internal interface IItemsHolder
+{
+	/// <summary>
+	/// Read-only, so holders expose but never replace the collection.
+	/// </summary>
+	Class1125 Items { get; }
+}

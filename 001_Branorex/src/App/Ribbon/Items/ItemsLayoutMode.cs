@@ -1,0 +1,11 @@
+namespace App.Ribbon.Items;
+
+/// <summary>
+/// Implicit values 0 to 2; a default field holds Value0.
+/// </summary>
+public enum ItemsLayoutMode
+{
+	Value0,
+	Value1,
+	Value2
+}

@@ -1,0 +1,6 @@
+namespace App.Ribbon.Notifications;
+
+/// <summary>
+/// Public sender and arguments shape, usable as an event type.
+/// </summary>
+public delegate void NotificationClosedHandler(object sender, EventArgs106 e);

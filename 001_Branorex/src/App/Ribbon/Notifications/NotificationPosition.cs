@@ -1,0 +1,12 @@
+namespace App.Ribbon.Notifications;
+
+/// <summary>
+/// Implicit values 0 to 3; a default field holds Value0.
+/// </summary>
+public enum NotificationPosition
+{
+	Value0,
+	Value1,
+	Value2,
+	Value3
+}

@@ -1,0 +1,25 @@
+using DevExpress.Data.Filtering;
+using ns103;
+using ns110;
+using App.PopupMenus;
+
+namespace App.Ribbon.Popups;
+
+internal interface IFilterEditor
+{
+	/// <summary>
+	/// The filter is held as a DevExpress CriteriaOperator, not as a string.
+	/// </summary>
+	CriteriaOperator FilterCriteria { get; set; }
+
+	bool ShowOperandTypeIcon { get; set; }
+
+	Class651 LookAndFeel { get; }
+
+	/// <summary>
+	/// Operands bind with a popup owner that supplies the columns; functions bind alone.
+	/// </summary>
+	void BindOperand(Class1747 operand, IPopupOwner columnsProvider);
+
+	void BindFunction(Class1742 operand);
+}

@@ -1,0 +1,11 @@
+using ns102;
+
+namespace App.Ribbon.Popups;
+
+internal interface IPopupHelper
+{
+	/// <summary>
+	/// The form is pushed in by a setter method, with no getter here.
+	/// </summary>
+	void SetPopupForm(Form7 value);
+}

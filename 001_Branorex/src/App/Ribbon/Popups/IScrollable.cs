@@ -1,0 +1,51 @@
+using System.Drawing;
+using System.Windows.Forms;
+using ns103;
+using App.Scheduling;
+
+namespace App.Ribbon.Popups;
+
+public interface IScrollable
+{
+	/// <summary>
+	/// RightToLeft can also be Inherit, so code reading direction must handle three values.
+	/// </summary>
+	RightToLeft RightToLeft { get; }
+
+	int LargeChange { get; }
+
+	int Maximum { get; }
+
+	int Minimum { get; }
+
+	ScrollBarKind ScrollBarType { get; }
+
+	Class833 Painter { get; }
+
+	/// <summary>
+	/// VisibleValue is reported separately from Value; treat them as distinct numbers.
+	/// </summary>
+	int VisibleValue { get; }
+
+	int Value { get; }
+
+	Class1245 ViewInfo { get; }
+
+	Class651 LookAndFeel { get; }
+
+	/// <summary>
+	/// A method rather than a property, so the result may be computed on each call.
+	/// </summary>
+	bool IsScrollEnabled();
+
+	int GetWidth();
+
+	int GetHeight();
+
+	void UpdateBounds(Rectangle bounds);
+
+	/// <summary>
+	/// Location is given as Enum81, while UpdateBounds takes a plain rectangle.
+	/// </summary>
+	void UpdateLocation(Enum81 location);
+}

@@ -1,0 +1,6 @@
+namespace App.Ribbon.Popups;
+
+/// <summary>
+/// Internal, so it can type events only inside this assembly.
+/// </summary>
+internal delegate void PopupClosedHandler(object sender, EventArgs115 e);

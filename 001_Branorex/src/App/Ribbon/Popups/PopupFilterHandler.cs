@@ -1,0 +1,6 @@
+namespace App.Ribbon.Popups;
+
+/// <summary>
+/// Internal sender and arguments shape, usable only inside this assembly.
+/// </summary>
+internal delegate void PopupFilterHandler(object sender, EventArgs114 e);

@@ -1,0 +1,14 @@
+namespace App.Ribbon.Popups;
+
+/// <summary>
+/// Implicit values 0 to 5; inserting a member renumbers later ones.
+/// </summary>
+public enum PopupResizeMode
+{
+	Value0,
+	Value1,
+	Value2,
+	Value3,
+	Value4,
+	Value5
+}

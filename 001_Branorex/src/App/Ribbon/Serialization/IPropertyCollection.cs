@@ -1,0 +1,22 @@
+using System.Collections;
+
+namespace App.Ribbon.Serialization;
+
+/// <summary>
+/// Properties can be found by name or by position through two indexers.
+/// </summary>
+internal interface IPropertyCollection : ICollection, IEnumerable
+{
+	bool IsSinglePass { get; }
+
+	Class1850 this[string name] { get; }
+
+	Class1850 this[int index] { get; }
+
+	/// <summary>
+	/// AddRange takes an untyped ICollection, so element types are not checked at compile time.
+	/// </summary>
+	void AddRange(ICollection collection);
+
+	void Add(Class1850 prop);
+}

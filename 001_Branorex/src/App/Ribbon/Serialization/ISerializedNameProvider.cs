@@ -1,0 +1,9 @@
+namespace App.Ribbon.Serialization;
+
+internal interface ISerializedNameProvider
+{
+	/// <summary>
+	/// Read-only name string.
+	/// </summary>
+	string NameToSerialize { get; }
+}

@@ -1,0 +1,17 @@
+using System.Drawing;
+using App.Ribbon.Hosting;
+
+namespace App.Ribbon.Text2;
+
+public interface ITextRenderer
+{
+	/// <summary>
+	/// Takes an int width and returns a fractional SizeF.
+	/// </summary>
+	SizeF MeasureString(Graphics graphics, string text, Class491 font, int width);
+
+	/// <summary>
+	/// Formatting comes from the caller's StringFormat.
+	/// </summary>
+	void DrawText(Graphics graphics, string text, Class491 font, Color color, Rectangle bounds, StringFormat format);
+}

@@ -1,0 +1,19 @@
+namespace App.Ribbon.Visual;
+
+internal interface IVisualContainer
+{
+	Class1832 VisualControls { get; }
+
+	/// <summary>
+	/// Controls are added through this method; the VisualControls collection itself is read-only
+	/// here.
+	/// </summary>
+	void AddVisualControl(IVisualControl value);
+
+	IVisualControl FocusedControl { get; }
+
+	/// <summary>
+	/// Focus and mouse capture are reported here, but not set.
+	/// </summary>
+	IVisualControl MouseCapture { get; }
+}

@@ -1,0 +1,12 @@
+using ns92;
+
+namespace App.Scheduling
+{
+	internal interface ICacheSlotProvider
+	{
+		/// <summary>
+		/// Picks a slot in the given image cache for the supplied integer.
+		/// </summary>
+		int ComputeSlot(ImageCache class571_0, int int_0);
+	}
+}

@@ -1,0 +1,12 @@
+using System.Drawing;
+
+namespace App.Skinning
+{
+	internal interface IImageLoader
+	{
+		/// <summary>
+		/// Loads an image by string key within the given load context.
+		/// </summary>
+		Image Load(ImageLoadContext class896_0, string string_0);
+	}
+}

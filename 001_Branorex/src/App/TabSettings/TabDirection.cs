@@ -1,0 +1,11 @@
+namespace App.TabSettings
+{
+    /// <summary>
+    /// Horizontal is zero and is the default.
+    /// </summary>
+    internal enum TabDirection
+    {
+        Horizontal,
+        Vertical
+    }
+}

@@ -1,0 +1,37 @@
+namespace Branorex.Business.Content.Syncronization.Actions.Server
+{
+	using System.Xml;
+	using System.Xml.Serialization;
+
+	using Branorex.Business.Content.Syncronization.Actions.Local;
+
+	public sealed class Move : ServerBase
+	{
+		#region Properties
+
+		[XmlElement("destinationPath")]
+		public PathNavigator DestinationPath { get; set; }
+
+		[XmlElement("position")]
+		public string Position { get; set; }
+
+		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// Priority is not copied, so the local Move runs with Normal priority.
+		/// </summary>
+		public override LocalBase GetAction()
+		{
+			return new Local.Move
+				   {
+					   Path = this.Path,
+					   DestinationPath = this.DestinationPath,
+					   Position = this.Position
+				   };
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,9 @@
+using App.Diffing;
+
+namespace Branorex.Business.Document.ThumbnailView.ThumbnailsParams
+{
+    /// <summary>
+    /// Called when CSS is needed, so the result is built on demand rather than stored.
+    /// </summary>
+    public delegate Class248 CssBuilderCallback();
+}

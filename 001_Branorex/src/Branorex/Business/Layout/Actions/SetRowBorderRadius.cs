@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+
+namespace Branorex.Business.Layout.Actions
+{
+	public sealed class SetRowBorderRadius : SetBorderRadiusAction
+	{
+		public SetRowBorderRadius(Dictionary<string, int?> parameter, bool enable) : base(parameter, enable)
+		{
+		}
+
+		/// <summary>
+		/// Row variant: radii are applied to the explicit item only when it has a nested Layout.
+		/// </summary>
+		protected override void Run(ILayout layout, LayoutItem item)
+		{
+			AbstractAction.smethod_1(layout, new Action<LayoutItem>(this.Set));
+			if (item != null && item.Layout != null)
+			{
+				this.Set(item);
+			}
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using Branorex.MVP;
+using Branorex.Business.Operations.General.Color;
+
+namespace Branorex.Business.Operations.Button.Colors
+{
+	/// <summary>
+	/// Adds nothing to ColorTransparency; names the passive border's transparency setting.
+	/// </summary>
+	public sealed class PassiveBorderColorTransparency : ColorTransparency
+	{
+		public PassiveBorderColorTransparency()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using Branorex.Business.Operations.CSS;
+
+namespace Branorex.Business.Operations.Header.Slider.Bullets.Passive
+{
+	/// <summary>
+	/// Fully qualified base, since this class reuses the name BorderStyle.
+	/// </summary>
+	public sealed class BorderStyle : Branorex.Business.Operations.CSS.BorderStyle
+	{}
+}

@@ -1,0 +1,8 @@
+namespace Branorex.Business.Operations.Header.Slider.Navigator
+{
+	/// <summary>
+	/// Fully qualified base, since this class reuses the name Gradient.
+	/// </summary>
+	public sealed class Gradient : Branorex.Business.Operations.Gradient
+	{}
+}

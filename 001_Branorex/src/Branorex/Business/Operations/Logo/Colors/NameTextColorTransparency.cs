@@ -1,0 +1,9 @@
+namespace Branorex.Business.Operations.Logo.Colors
+{
+    /// <summary>
+    /// Logo name transparency; adds nothing beyond the ColorTransparency base.
+    /// </summary>
+    public sealed class NameTextColorTransparency : ColorTransparency
+    {
+    }
+}

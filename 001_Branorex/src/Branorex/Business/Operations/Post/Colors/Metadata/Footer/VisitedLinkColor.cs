@@ -1,0 +1,9 @@
+namespace Branorex.Business.Operations.Post.Colors.Metadata.Footer
+{
+	/// <summary>
+	/// Adds no overrides, so it keeps the brightness limits LinkColor defines.
+	/// </summary>
+	public sealed class VisitedLinkColor : LinkColor
+	{
+	}
+}

@@ -1,0 +1,15 @@
+using Branorex.Business.Graphics;
+
+namespace Branorex.Business.Operations.RadioButton.Colors
+{
+    /// <summary>
+    /// Passive-state background colour for radio buttons; all behaviour comes from ColorBase.
+    /// </summary>
+    public sealed class PassiveBackgroundColor : ColorBase
+    {
+        public PassiveBackgroundColor()
+        {
+
+        }
+    }
+}

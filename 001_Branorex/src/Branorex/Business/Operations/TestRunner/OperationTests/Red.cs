@@ -1,0 +1,9 @@
+namespace Branorex.Business.Operations.TestRunner.OperationTests
+{
+  /// <summary>
+  /// Red declares no dependencies and no settings.
+  /// </summary>
+  public sealed class Red : Operation
+  {
+  }
+}

@@ -1,0 +1,12 @@
+namespace Branorex.Business.Storages.Content
+{
+    /// <summary>
+    /// Any means no constraint on the example.
+    /// </summary>
+    public enum ExampleType
+    {
+        Any,
+
+        OneCell
+    }
+}

@@ -1,0 +1,12 @@
+namespace Branorex.Export
+{
+    /// <summary>
+    /// Modes for exporting.
+    /// </summary>
+    public enum ExportMode
+    {
+        Export,
+        Debug,
+        Test
+    }
+}

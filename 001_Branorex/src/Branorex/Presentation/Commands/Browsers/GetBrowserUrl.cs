@@ -1,0 +1,7 @@
+namespace Branorex.Presentation.Commands.Browsers
+{
+    /// <summary>
+    /// Returns the URL the browser currently has.
+    /// </summary>
+    public delegate string GetBrowserUrl();
+}

@@ -1,0 +1,21 @@
+using Branorex.Business.Common;
+using Branorex.Business.Content;
+using Branorex.Business.Layout;
+using Branorex.Business.Localization;
+
+namespace Branorex.Presentation.Commands.Content.Layout.Cell
+{
+	internal sealed class BackgroundTexture : BackgroundTextureBase
+	{
+		public BackgroundTexture()
+		{
+		}
+
+		protected override string GetOptionName()
+		{
+			// Option key for the cell background texture; sibling commands must use the same
+			// prefix.
+			return "Content.Layout.Cell.BackgroundTexture";
+		}
+	}
+}

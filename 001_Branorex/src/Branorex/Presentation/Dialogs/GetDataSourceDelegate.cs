@@ -1,0 +1,9 @@
+using App.Operations;
+
+namespace Branorex.Presentation.Dialogs
+{
+	/// <summary>
+	/// Returns the data source when it is needed.
+	/// </summary>
+	public delegate Class253 GetDataSourceDelegate();
+}

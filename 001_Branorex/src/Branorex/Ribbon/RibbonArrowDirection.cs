@@ -1,0 +1,13 @@
+namespace Branorex.Ribbon
+{
+    /// <summary>
+    /// Arrow directions.
+    /// </summary>
+    public enum RibbonArrowDirection
+    {
+        Up,
+        Down,
+        Right,
+        Left
+    }
+}

@@ -1,0 +1,12 @@
+namespace ns0
+{
+	/// <summary>
+	/// Ordinal order may be relied on; append new values at the end.
+	/// </summary>
+	internal enum ShutdownMode
+	{
+		Value0,
+		Value1,
+		Value2
+	}
+}

@@ -1,0 +1,12 @@
+using WebKitNet;
+
+namespace ns1
+{
+	/// <summary>
+	/// Exposes the range to select after a change has been applied.
+	/// </summary>
+	internal interface ISelectionRangeSource
+	{
+		DomRange SelectedRangeAfterApply { get; }
+	}
+}

@@ -1,0 +1,15 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ns103
+{
+	/// <summary>
+	/// Colors are resolved either by control or by arbitrary object.
+	/// </summary>
+	internal interface IColorProvider
+	{
+		Color GetColorForControl(Control control);
+
+		Color GetColorForObject(object value);
+	}
+}

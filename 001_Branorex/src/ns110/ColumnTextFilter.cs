@@ -1,0 +1,7 @@
+namespace ns110
+{
+	/// <summary>
+	/// Returns whether the text passes the filter for the column.
+	/// </summary>
+	internal delegate bool ColumnTextFilter(FilterColumn column, string text);
+}

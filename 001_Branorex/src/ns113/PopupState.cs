@@ -1,0 +1,11 @@
+namespace ns113
+{
+	/// <summary>
+	/// Two states; Value0 is the default.
+	/// </summary>
+	internal enum PopupState
+	{
+		Value0,
+		Value1
+	}
+}

@@ -1,0 +1,15 @@
+namespace ns117
+{
+	/// <summary>
+	/// Six ordered values; Value0 is the default.
+	/// </summary>
+	public enum ClosePageButtonMode
+	{
+		Value0,
+		Value1,
+		Value2,
+		Value3,
+		Value4,
+		Value5
+	}
+}

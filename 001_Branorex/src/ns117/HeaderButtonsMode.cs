@@ -1,0 +1,13 @@
+namespace ns117
+{
+	/// <summary>
+	/// Four ordered values; Value0 is the default.
+	/// </summary>
+	public enum HeaderButtonsMode
+	{
+		Value0,
+		Value1,
+		Value2,
+		Value3
+	}
+}

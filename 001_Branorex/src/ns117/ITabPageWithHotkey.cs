@@ -1,0 +1,15 @@
+using System.ComponentModel;
+using System.Drawing.Text;
+
+namespace ns117
+{
+	/// <summary>
+	/// Hidden from the designer and IntelliSense.
+	/// </summary>
+	[EditorBrowsable(EditorBrowsableState.Never)]
+	[Browsable(false)]
+	internal interface ITabPageWithHotkey : ITabPage
+	{
+		HotkeyPrefix HotkeyPrefixOverride { get; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace ns117
+{
+	/// <summary>
+	/// Standard sender plus event-args signature.
+	/// </summary>
+	public delegate void TabChangedHandler(object sender, TabChangedEventArgs e);
+}

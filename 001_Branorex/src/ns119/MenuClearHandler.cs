@@ -1,0 +1,9 @@
+using Branorex.Presentation.Commands;
+using System.Windows.Forms;
+namespace ns119
+{
+	/// <summary>
+	/// Raised when a menu's items are cleared.
+	/// </summary>
+	internal delegate void MenuClearHandler(IMenu menu);
+}

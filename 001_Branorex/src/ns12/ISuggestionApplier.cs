@@ -1,0 +1,10 @@
+namespace ns12
+{
+	/// <summary>
+	/// Applies a suggestion within the given context.
+	/// </summary>
+	internal interface ISuggestionApplier
+	{
+		void Apply(SuggestionContext context);
+	}
+}

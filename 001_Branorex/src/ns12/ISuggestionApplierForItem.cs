@@ -1,0 +1,10 @@
+namespace ns12
+{
+	/// <summary>
+	/// Applies a suggestion to a single item.
+	/// </summary>
+	internal interface ISuggestionApplierForItem
+	{
+		void Apply(SuggestionItemContext context);
+	}
+}

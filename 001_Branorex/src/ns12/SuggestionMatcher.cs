@@ -1,0 +1,7 @@
+namespace ns12
+{
+	/// <summary>
+	/// Returns whether the item matches the given state.
+	/// </summary>
+	public delegate bool SuggestionMatcher(SuggestionState state, SuggestionItem suggestItem);
+}
