@@ -1,0 +1,6 @@
+namespace App.AlbumUpload
+{
+	public class FsoOperation
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace App.Animation2
+{
+	public enum AnimationState
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace App.ChangeNotification
+{
+	public class NotifyPayload
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace App.DataGrid
+{
+	public class FastAccessor
+	{
+	}
+}

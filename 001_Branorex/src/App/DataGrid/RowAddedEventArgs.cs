@@ -1,0 +1,8 @@
+using System;
+
+namespace App.DataGrid
+{
+	public class RowAddedEventArgs : EventArgs
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace App.Diffing
+{
+	public class DiffResult
+	{
+	}
+}

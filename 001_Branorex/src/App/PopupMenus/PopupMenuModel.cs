@@ -1,0 +1,6 @@
+namespace App.PopupMenus
+{
+	public class PopupMenuModel
+	{
+	}
+}

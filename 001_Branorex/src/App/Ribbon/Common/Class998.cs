@@ -1,0 +1,6 @@
+namespace App.Ribbon.Common
+{
+	public class Class998
+	{
+	}
+}

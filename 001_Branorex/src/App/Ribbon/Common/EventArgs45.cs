@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Ribbon.Common
+{
+	public class EventArgs45 : EventArgs
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Ribbon.Design
+{
+	public class EventArgs120 : EventArgs
+	{
+	}
+}

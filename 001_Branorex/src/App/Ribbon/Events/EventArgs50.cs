@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Ribbon.Events
+{
+	public class EventArgs50 : EventArgs
+	{
+	}
+}

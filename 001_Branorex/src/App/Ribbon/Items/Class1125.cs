@@ -1,0 +1,6 @@
+namespace App.Ribbon.Items
+{
+	public class Class1125
+	{
+	}
+}

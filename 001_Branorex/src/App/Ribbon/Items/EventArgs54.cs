@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Ribbon.Items
+{
+	public class EventArgs54 : EventArgs
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Ribbon.Notifications
+{
+	public class EventArgs105 : EventArgs
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace App.Ribbon.Painting
+{
+	public class Class595
+	{
+	}
+}

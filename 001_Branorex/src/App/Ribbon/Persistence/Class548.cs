@@ -1,0 +1,6 @@
+namespace App.Ribbon.Persistence
+{
+	public class Class548
+	{
+	}
+}

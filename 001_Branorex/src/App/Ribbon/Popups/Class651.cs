@@ -1,0 +1,6 @@
+namespace App.Ribbon.Popups
+{
+	public class Class651
+	{
+	}
+}

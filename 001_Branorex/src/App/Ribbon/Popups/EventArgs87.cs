@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Ribbon.Popups
+{
+	public class EventArgs87 : EventArgs
+	{
+	}
+}

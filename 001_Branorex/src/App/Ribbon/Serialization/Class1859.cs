@@ -1,0 +1,6 @@
+namespace App.Ribbon.Serialization
+{
+	public class Class1859
+	{
+	}
+}

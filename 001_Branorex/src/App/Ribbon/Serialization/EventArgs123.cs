@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Ribbon.Serialization
+{
+	public class EventArgs123 : EventArgs
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace App.Ribbon.Text2
+{
+	public class Class491
+	{
+	}
+}

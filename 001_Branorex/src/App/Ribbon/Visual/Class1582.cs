@@ -1,0 +1,6 @@
+namespace App.Ribbon.Visual
+{
+	public class Class1582
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Ribbon.Visual
+{
+	public class EventArgs108 : EventArgs
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Ribbon.Visual
+{
+	public class EventArgs40 : EventArgs
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace App.Skinning
+{
+	public class ImageLoadContext
+	{
+	}
+}

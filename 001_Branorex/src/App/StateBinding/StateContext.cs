@@ -1,0 +1,6 @@
+namespace App.StateBinding
+{
+	public class StateContext
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace App.TextLayout
+{
+	public class ProgressEventArgs : EventArgs
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace App.TextLayout
+{
+	public class TextCollection
+	{
+	}
+}

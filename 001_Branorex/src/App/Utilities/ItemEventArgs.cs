@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Utilities
+{
+	public class ItemEventArgs : EventArgs
+	{
+	}
+}

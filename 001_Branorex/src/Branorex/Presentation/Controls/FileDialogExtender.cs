@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Controls
+{
+	/// <summary>
+	/// Extra options of the main window's file dialogs.
+	/// </summary>
+	public class FileDialogExtender
+	{
+	}
+}

@@ -1,0 +1,82 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using App.Dialogs;
+using Branorex.Browser;
+using Branorex.Presentation.Controls;
+using ns64;
+
+namespace Branorex.Presentation.MainWindow
+{
+	/// <summary>
+	/// The main window: the command surface on top, the preview in the middle, the status bar below.
+	/// </summary>
+	public class MainForm : Form, IMainWindow
+	{
+		private readonly StatusStrip statusStrip = new StatusStrip();
+
+		private readonly ToolStripStatusLabel statusLabel = new ToolStripStatusLabel { Spring = true, TextAlign = ContentAlignment.MiddleLeft };
+
+		public MainForm()
+		{
+			this.Text = "Branorex";
+			this.ClientSize = new Size(1024, 700);
+			this.StartPosition = FormStartPosition.CenterScreen;
+
+			this.PreviewControl = new ArtPreview { Dock = DockStyle.Fill };
+			this.RibbonController = new RibbonHost(this.SetStatus);
+			this.statusStrip.Items.Add(this.statusLabel);
+
+			this.Controls.Add(this.PreviewControl);
+			this.Controls.Add(this.RibbonController.Control);
+			this.Controls.Add(this.statusStrip);
+			this.SetStatus("Ready");
+		}
+
+		public Form Form
+		{
+			get { return this; }
+		}
+
+		public ArtPreview PreviewControl { get; private set; }
+
+		public BranorexBrowser PreviewBrowser
+		{
+			get { return this.PreviewControl.Browser; }
+		}
+
+		public FileDialogExtender FileDialogExtender { get; set; }
+
+		public IWin32Window ModalControl
+		{
+			get { return this; }
+		}
+
+		public RibbonHost RibbonController { get; private set; }
+
+		public string Status
+		{
+			get { return this.statusLabel.Text; }
+		}
+
+		public void SetStatus(string status)
+		{
+			if (this.InvokeRequired)
+			{
+				this.Invoke(new Action<string>(this.SetStatus), status);
+				return;
+			}
+			this.statusLabel.Text = status;
+		}
+
+		public void RefreshRibbon()
+		{
+			this.RibbonController.Refresh();
+		}
+
+		public object Invoke(Delegate method)
+		{
+			return base.Invoke(method);
+		}
+	}
+}

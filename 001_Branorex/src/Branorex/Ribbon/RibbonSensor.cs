@@ -1,0 +1,6 @@
+namespace Branorex.Ribbon
+{
+	public class RibbonSensor
+	{
+	}
+}

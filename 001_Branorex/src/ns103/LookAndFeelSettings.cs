@@ -1,0 +1,6 @@
+namespace ns103
+{
+	public class LookAndFeelSettings
+	{
+	}
+}

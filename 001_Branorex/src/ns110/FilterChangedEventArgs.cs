@@ -1,0 +1,8 @@
+using System;
+
+namespace ns110
+{
+	public class FilterChangedEventArgs : EventArgs
+	{
+	}
+}

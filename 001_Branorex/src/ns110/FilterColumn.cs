@@ -1,0 +1,6 @@
+namespace ns110
+{
+	public class FilterColumn
+	{
+	}
+}

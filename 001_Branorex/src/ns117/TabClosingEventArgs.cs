@@ -1,0 +1,8 @@
+using System;
+
+namespace ns117
+{
+	public class TabClosingEventArgs : EventArgs
+	{
+	}
+}

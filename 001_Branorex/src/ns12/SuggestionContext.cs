@@ -1,0 +1,6 @@
+namespace ns12
+{
+	public class SuggestionContext
+	{
+	}
+}

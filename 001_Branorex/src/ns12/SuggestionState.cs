@@ -1,0 +1,6 @@
+namespace ns12
+{
+	public enum SuggestionState
+	{
+	}
+}

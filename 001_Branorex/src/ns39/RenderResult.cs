@@ -1,0 +1,6 @@
+namespace ns39
+{
+	public class RenderResult
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ns6
+{
+	public class LoadedModel
+	{
+	}
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Branorex.Presentation.Commands;
+
+namespace ns64
+{
+	/// <summary>
+	/// Builds the command surface of the main window: one tab for each group of commands (the
+	/// namespace under Branorex.Presentation.Commands), one button for each command, which runs the
+	/// command made by its name.
+	/// </summary>
+	public class RibbonHost
+	{
+		private const string NamespacePrefix = "Branorex.Presentation.Commands.";
+
+		private readonly TabControl tabs = new TabControl { Dock = DockStyle.Top, Height = 96 };
+
+		public RibbonHost(Action<string> setStatus)
+		{
+			this.SetStatus = setStatus;
+			this.Refresh();
+		}
+
+		public Control Control
+		{
+			get { return this.tabs; }
+		}
+
+		public Action<string> SetStatus { get; private set; }
+
+		/// <summary>
+		/// The full names of the commands the program can make by name.
+		/// </summary>
+		public static IEnumerable<string> CommandNames()
+		{
+			return typeof(CommandBase).Assembly.GetTypes()
+				.Where(type => typeof(CommandBase).IsAssignableFrom(type) && !type.IsAbstract && type.IsPublic && type.GetConstructor(Type.EmptyTypes) != null)
+				.Select(type => type.FullName)
+				.OrderBy(name => name, StringComparer.Ordinal);
+		}
+
+		public static string GroupOf(string commandName)
+		{
+			string relative = commandName.StartsWith(NamespacePrefix, StringComparison.Ordinal) ? commandName.Substring(NamespacePrefix.Length) : commandName;
+			int dot = relative.LastIndexOf('.');
+			return dot < 0 ? "Commands" : relative.Substring(0, dot);
+		}
+
+		public void Refresh()
+		{
+			this.tabs.TabPages.Clear();
+			foreach (IGrouping<string, string> group in CommandNames().GroupBy(GroupOf))
+			{
+				TabPage page = new TabPage(group.Key);
+				FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+				foreach (string name in group)
+				{
+					Button button = new Button { Text = name.Substring(name.LastIndexOf('.') + 1), AutoSize = true, Tag = name };
+					button.Click += (sender, e) => this.Run((string) ((Button) sender).Tag);
+					panel.Controls.Add(button);
+				}
+				page.Controls.Add(panel);
+				this.tabs.TabPages.Add(page);
+			}
+		}
+
+		public void Run(string commandName)
+		{
+			try
+			{
+				CommandBase command = CommandBase.CreateInstance(commandName);
+				command.Execute();
+				this.SetStatus(command.Enabled ? commandName : commandName + " is not available now");
+			}
+			catch (Exception exception)
+			{
+				this.SetStatus(commandName + ": " + exception.Message);
+			}
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace ns78
+{
+	public class TabHeaderAppearance
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace ns79
+{
+	public class MenuModel
+	{
+	}
+}

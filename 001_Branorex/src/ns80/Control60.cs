@@ -1,0 +1,6 @@
+namespace ns80
+{
+	public class Control60
+	{
+	}
+}

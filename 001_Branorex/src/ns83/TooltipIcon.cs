@@ -1,0 +1,6 @@
+namespace ns83
+{
+	public enum TooltipIcon
+	{
+	}
+}

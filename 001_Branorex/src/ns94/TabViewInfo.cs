@@ -1,0 +1,6 @@
+namespace ns94
+{
+	public class TabViewInfo
+	{
+	}
+}

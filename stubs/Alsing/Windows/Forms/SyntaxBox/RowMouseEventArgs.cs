@@ -1,0 +1,10 @@
+// Stand-in for the Alsing SyntaxBox control library, which no package registry serves: only the name the
+// program's declarations use in their signatures.
+using System;
+
+namespace Alsing.Windows.Forms.SyntaxBox
+{
+	public class RowMouseEventArgs : EventArgs
+	{
+	}
+}
