@@ -1,6 +1,5 @@
 // Namespaces that the declarations import and that hold no type of their own in the build. The
-// DevExpress one is a stand-in for that library's utility namespace, which no registry serves;
-// Branorex.Business.Core holds the settings catalogue, which the settings issue brings in.
+// DevExpress one is a stand-in for that library's utility namespace, which no registry serves.
 namespace ns82
 {
 }
@@ -13,6 +12,25 @@ namespace DevExpress.Utils
 {
 }
 
-namespace Branorex.Business.Core
+// Imported by Presentation/Controls files; the program's own resources, services and views hold
+// no type in this tree.
+namespace Branorex.Properties
+{
+}
+
+namespace Branorex.Presentation.Services
+{
+}
+
+namespace Branorex.Presentation.Views
+{
+}
+
+// The layer managers import these namespaces of the library, which holds no types there.
+namespace QUAVEDEX.Controller
+{
+}
+
+namespace QUAVEDEX.Quavedex.Image
 {
 }

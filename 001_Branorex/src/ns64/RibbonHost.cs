@@ -17,6 +17,11 @@ namespace ns64
 
 		private readonly TabControl tabs = new TabControl { Dock = DockStyle.Top, Height = 96 };
 
+		/// <summary>
+		/// One command of each button, made once, that tells whether the button is enabled.
+		/// </summary>
+		private readonly Dictionary<Control, CommandBase> states = new Dictionary<Control, CommandBase>();
+
 		public RibbonHost(Action<string> setStatus)
 		{
 			this.SetStatus = setStatus;
@@ -31,14 +36,11 @@ namespace ns64
 		public Action<string> SetStatus { get; private set; }
 
 		/// <summary>
-		/// The full names of the commands the program can make by name.
+		/// The full names of the commands the program can make by name: the activator's table.
 		/// </summary>
 		public static IEnumerable<string> CommandNames()
 		{
-			return typeof(CommandBase).Assembly.GetTypes()
-				.Where(type => typeof(CommandBase).IsAssignableFrom(type) && !type.IsAbstract && type.IsPublic && type.GetConstructor(Type.EmptyTypes) != null)
-				.Select(type => type.FullName)
-				.OrderBy(name => name, StringComparer.Ordinal);
+			return FastCommandActivator.CommandNames.OrderBy(name => name, StringComparer.Ordinal);
 		}
 
 		public static string GroupOf(string commandName)
@@ -51,6 +53,7 @@ namespace ns64
 		public void Refresh()
 		{
 			this.tabs.TabPages.Clear();
+			this.states.Clear();
 			foreach (IGrouping<string, string> group in CommandNames().GroupBy(GroupOf))
 			{
 				TabPage page = new TabPage(group.Key);
@@ -59,10 +62,24 @@ namespace ns64
 				{
 					Button button = new Button { Text = name.Substring(name.LastIndexOf('.') + 1), AutoSize = true, Tag = name };
 					button.Click += (sender, e) => this.Run((string) ((Button) sender).Tag);
+					this.states.Add(button, CommandBase.CreateInstance(name));
 					panel.Controls.Add(button);
 				}
 				page.Controls.Add(panel);
 				this.tabs.TabPages.Add(page);
+			}
+			this.RefreshStates();
+		}
+
+		/// <summary>
+		/// Enables each button as its command says.
+		/// </summary>
+		public void RefreshStates()
+		{
+			foreach (KeyValuePair<Control, CommandBase> state in this.states)
+			{
+				state.Value.RefreshState();
+				state.Key.Enabled = state.Value.Enabled;
 			}
 		}
 
@@ -73,6 +90,7 @@ namespace ns64
 				CommandBase command = CommandBase.CreateInstance(commandName);
 				command.Execute();
 				this.SetStatus(command.Enabled ? commandName : commandName + " is not available now");
+				this.RefreshStates();
 			}
 			catch (Exception exception)
 			{

@@ -4,10 +4,11 @@ using System.Xml.Serialization;
 using Branorex.Business.Content.Attributes;
 using Branorex.Business.Content.Syncronization.Synchronizers;
 using Branorex.Patterns;
-using Synchronization = Branorex.Business.Content.Attributes.Synchronization;
 
 namespace Branorex.Business.Content
 {
+    using Synchronization = Branorex.Business.Content.Attributes.Synchronization;
+
     [XmlRoot("block")]
     [Synchronizer(typeof(BlockSync))]
     public sealed class Block : SiteItem

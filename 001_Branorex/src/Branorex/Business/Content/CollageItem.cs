@@ -35,7 +35,7 @@ namespace Branorex.Business.Content
         public string XmlCollage
         {
             // Kept out of XML so the slider is not written twice; null when Collage is null.
-            get { return Collage != null ? BranorexNetDeserializer.SerializeObject(Collage) : null; }
+            get { return Collage != null ? BranorexNetDeserializer.SerializeObject<Slider>(Collage) : null; }
         }
 
         [XmlElement("htmlProperties")]

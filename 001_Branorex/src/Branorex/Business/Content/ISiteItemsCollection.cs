@@ -10,7 +10,7 @@ namespace Branorex.Business.Content
     /// </summary>
     public interface ISiteItemsCollection : IEnumerable, IDisposable
     {
-        SiteItem GetItemByName(string name);
+        SiteItem FindByName(string name);
         int Count { get; }
         bool Contains(string name);
         /// <summary>

@@ -15,7 +15,7 @@ namespace Branorex.Business.Content
         /// The HTML is not serialized; it is used only to find referenced images and collages.
         /// </summary>
         [XmlIgnore]
-        [ReadonlyContent]
+        [Attributes.Synchronization.ReadonlyContent]
         public string Html
         {
             get;

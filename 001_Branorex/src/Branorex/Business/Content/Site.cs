@@ -29,6 +29,7 @@ namespace Branorex.Business.Content
             _content = new SiteContent();
             _collages = new SiteItemsCollection<CollageItem>();
             ServerInfo = new SiteContent();
+            Theme = new Theme.SiteTheme();
 
             // PagesCollectionChanged is subscribed first, so it runs before PagesAddItem and
             // PagesRemoveItem.
@@ -257,6 +258,12 @@ namespace Branorex.Business.Content
 
         [XmlElement("serverInfo")]
         public SiteContent ServerInfo { get; set; }
+
+        /// <summary>
+        /// The theme the site is shown with; it is saved with the theme, not with the site.
+        /// </summary>
+        [XmlIgnore]
+        public Theme.SiteTheme Theme { get; set; }
 
         [Synchronizer(typeof(CollectionSync))]
         [XmlArray("sidebars")]

@@ -10,6 +10,11 @@ namespace Branorex.Business.Content
 	{
 		private const int MaxNameLength = 250;
 
+		public const string CopyrightItemString = "copyright";
+		public const string FooterContentItemString = "footer";
+		public const string HeadingItemString = "heading";
+		public const string ThemeSettingsItemString = "themeSettings";
+
 		public event EventHandler<PropertyChangedEventArgs> NameChanged;
 		public event EventHandler<PropertyChangedEventArgs> CaptionChanged;
 

@@ -7,16 +7,6 @@ namespace Branorex.Business.Content
 	using Patterns;
 
 
-	public interface ISiteItemsCollection : IEnumerable
-	{
-		SiteItem Add(SiteItem item);
-		void Remove(SiteItem item);
-		SiteItem Insert(SiteItem item, int position);
-		int Count { get; }
-		bool Contains(string name);
-		SiteItem FindByName(string name);
-	}
-
 	/// <summary>
 	/// Keeps site items in order, keeps their names unique, and raises an event on each add, insert
 	/// and remove. Disposing the collection disposes every item it still holds.

@@ -9,7 +9,7 @@ namespace Branorex.Business.Core
         /// throw. Every call builds a separate instance, so callers never share state through this
         /// method. Two calls with the same name give two distinct objects.
         /// </summary>
-        private static Operation CreateOperation(string name)
+        public static Operation CreateOperation(string name)
         {
             // The order of the cases does not matter: C# matches a string switch on the whole
             // value, not by position. A second case with the same text will not compile, so each

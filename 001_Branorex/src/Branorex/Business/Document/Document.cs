@@ -55,11 +55,11 @@ namespace Branorex.Business.Document
 				case "Footer":
 					return new Footer(this);
 				case "Header":
-					return new Header(this);
+					return new Controls.Header(this);
 				case "Menu":
 					return new Menu(this);
 				case "Text":
-					return new Text(this);
+					return new Controls.Text(this);
 				default:
 					// Unknown names are looked up by type name in the Controls namespace; the type
 					// needs a constructor taking a Document.

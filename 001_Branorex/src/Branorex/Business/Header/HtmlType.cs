@@ -15,6 +15,8 @@ namespace Branorex.Business.Header
 
         ImageText,
 
-        Image
+        Image,
+
+        Text
     }
 }

@@ -8,6 +8,7 @@ namespace Branorex.Business.Images
         None,
         Sharing,
         Shared,
-        ShareCancelPending
+        ShareCancelPending,
+        NotShared = None
     }
 }

@@ -87,6 +87,22 @@ namespace Branorex.Business.Templates
             return result.ToArray();
         }
 
+        /// <summary>
+        /// The name the glyph views use for GenerateSegmentsForStyle.
+        /// </summary>
+        public Segment[] GetParts(string domain, string part, GlyphViewStyle glyphViewStyle, DocumentResult documentResult)
+        {
+            return GenerateSegmentsForStyle(domain, part, glyphViewStyle, documentResult);
+        }
+
+        /// <summary>
+        /// The name the glyph views use for GenerateSegmentsWithResult.
+        /// </summary>
+        public Segment[] GetParts(string domain, string part, IDictionary<string, string> variables, Collection<string> invisibleBlocks, DocumentResult documentResult)
+        {
+            return GenerateSegmentsWithResult(domain, part, variables, invisibleBlocks, documentResult);
+        }
+
         private Segment Render(string domain, string part, string extension, VariablesWrapper variables, ICollection<string> invisibleBlocks)
         {
             var glyph = GlyphTemplates.FindTemplate(domain, part, extension);

@@ -22,6 +22,9 @@ namespace Branorex.Graph.ImageManipulation
         Softlight,
 
         [XmlEnum(Name="Color" )]
-        Color
+        Color,
+
+        [XmlEnum(Name="TruColor" )]
+        TruColor
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Branorex.Patterns;
+using Branorex.Presentation.Controllers;
 
 namespace Branorex.Presentation.Commands
 {
@@ -30,8 +32,8 @@ namespace Branorex.Presentation.Commands
 		}
 
 		/// <summary>
-		/// Makes the command of the given name; a short name is taken as relative to the commands'
-		/// namespace.
+		/// Makes the command of the given name through the activator's table; a short name is taken
+		/// as relative to the commands' namespace.
 		/// </summary>
 		public static CommandBase CreateInstance(string name)
 		{
@@ -39,7 +41,7 @@ namespace Branorex.Presentation.Commands
 			{
 				name = NamespacePrefix + name;
 			}
-			return (CommandBase) Activator.CreateInstance(Type.GetType(name, true));
+			return FastCommandActivator.CreateInstance(name);
 		}
 
 		public void Init(object owner)
@@ -68,9 +70,21 @@ namespace Branorex.Presentation.Commands
 		{
 		}
 
+		/// <summary>
+		/// Enables the command by the project rule alone.
+		/// </summary>
+		public void Validate()
+		{
+			this.Enabled = !this.RequireProject || Singleton<AppControllers>.Instance.Project != null;
+		}
+
 		public void RefreshState()
 		{
-			this.UpdateEnabled();
+			this.Validate();
+			if (this.Enabled)
+			{
+				this.UpdateEnabled();
+			}
 		}
 
 		protected virtual void UpdateEnabled()

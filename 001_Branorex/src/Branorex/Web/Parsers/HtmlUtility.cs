@@ -63,12 +63,12 @@ namespace Branorex.Web.Parsers
                 return url;
             }
 
+            url = url.Replace("\\", "/");
             if (url.IndexOf("/") == 0)
             {
                 url = url.Substring(1);
             }
 
-            url = url.Replace("\\", "/");
             return baseUrl + HtmlConverter.EncodeUrl(url);
         }
 

@@ -25,25 +25,22 @@ namespace Branorex.Business.Document.Template
 		}
 
 		/// <summary>
-		/// Only subscribes the handlers; nothing here starts processing, so the returned root stays
-		/// empty.
+		/// Subscribes the handlers and returns the processor, which the caller runs on the text.
 		/// </summary>
-		private void Parse()
+		private TemplateProcessor Parse()
 		{
 			TemplateProcessor tp = TemplateProcessor.CreateDefault();
 			tp.PlaceholderHandler += tp_PlaceholderHandler;
 			tp.BlockStartHandler += tp_BlockStartHandler;
 			tp.BlockEndHandler += tp_BlockEndHandler;
 			tp.TextHandler += tp_TextHandler;
+			return tp;
 		}
 
-		/// <summary>
-		/// The input string is not passed on to the processor.
-		/// </summary>
 		public static BlockNode Parse(string str)
 		{
 			Parser parser = new Parser();
-			parser.Parse();
+			parser.Parse().Process(str);
 			return parser.Node;
 		}
 

@@ -1,4 +1,4 @@
-using Branorex.Business.Operations.ColorPalette;
+using static Branorex.Business.Operations.ColorPalette;
 using Branorex.Framework.File;
 
 namespace Branorex.Business.Operations.Input

@@ -141,7 +141,7 @@ namespace Branorex.Graph.Paint.Managers
 
             // Only a texture drawn in Normal blend mode takes the shared transparency; other blend
             // modes keep their own.
-            if (!TextureLayer.IsEmpty && TextureLayer.BlendMode==BlendMode.Normal)
+            if (!TextureLayer.IsEmpty && TextureLayer.BlendMode==ImageManipulation.BlendMode.Normal)
             {
                 TextureLayer.Transparency = transparency.Value;
             }    

@@ -35,7 +35,7 @@ namespace Branorex.Presentation.Controls.UniversalDialogControls
             }
 
             // Also validate for correct embedded video code.
-            var d = Singleton<AppControllers>.Instance.EditorController.Browser.WebView.MainFrame.DomDocument.CreateElement("div") as WebKitNet.DomHtmlElement;
+            var d = Singleton<Controllers.AppControllers>.Instance.EditorController.Browser.WebView.MainFrame.DomDocument.CreateElement("div") as WebKitNet.DomHtmlElement;
             // If a div can't be created, the input is accepted.
             if (d == null) return;
 

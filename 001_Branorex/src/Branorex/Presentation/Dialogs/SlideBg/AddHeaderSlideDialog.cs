@@ -24,7 +24,7 @@ namespace Branorex.Presentation.Dialogs.SlideBg
     /// </summary>
     public sealed class AddHeaderSlideDialog : EditHeaderSlideBgDialog
     {
-        private Slide slide;
+        private Business.Header.Slide slide;
         private Size? size;
         private System.ComponentModel.IContainer components;
 

@@ -95,7 +95,7 @@ namespace Branorex.Business.Document.ThumbnailView.Views
 		private void DrawHorizontalSeparators(Graphics graphics)
 		{
             Color separatorColor =
-                ComputedStyle.GetPropertyValue(Style.GlyphStyleProperty.BorderBottomColor).GetColorValue();
+                ComputedStyle.GetPropertyValue(Business.Document.Style.GlyphStyleProperty.BorderBottomColor).GetColorValue();
 
 			using (Pen pen = new Pen(separatorColor, 1f))
 			{

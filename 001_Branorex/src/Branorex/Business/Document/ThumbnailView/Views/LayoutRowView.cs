@@ -59,7 +59,7 @@ namespace Branorex.Business.Document.ThumbnailView.Views
 		private void DrawVerticalSeparators(Graphics graphics)
 		{
             Color separatorColor =
-                ComputedStyle.GetPropertyValue(Style.GlyphStyleProperty.BorderRightColor).GetColorValue();
+                ComputedStyle.GetPropertyValue(Business.Document.Style.GlyphStyleProperty.BorderRightColor).GetColorValue();
 
 			using (Pen pen = new Pen(separatorColor, 1f))
 			{

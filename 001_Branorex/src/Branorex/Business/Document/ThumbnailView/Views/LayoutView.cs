@@ -150,14 +150,14 @@ namespace Branorex.Business.Document.ThumbnailView.Views
 					{
 						GlyphView firstCell = (GlyphView)glyphs[0];
 
-						int firstLeft = firstCell.Left + firstCell.ComputedStyle.GetInt(Style.GlyphStyleProperty.MarginLeft);
+						int firstLeft = firstCell.Left + firstCell.ComputedStyle.GetInt(Business.Document.Style.GlyphStyleProperty.MarginLeft);
                         
                         // Left and Right borders of parent
-						int firstRight = firstLeft - (Left + ComputedStyle.GetInt(Style.GlyphStyleProperty.MarginLeft));
+						int firstRight = firstLeft - (Left + ComputedStyle.GetInt(Business.Document.Style.GlyphStyleProperty.MarginLeft));
 
                         // right bound of parent
 						int lastRight =
-							Left + ComputedStyle.GetInt(Style.GlyphStyleProperty.MarginLeft) + RealWidth;
+							Left + ComputedStyle.GetInt(Business.Document.Style.GlyphStyleProperty.MarginLeft) + RealWidth;
 
 						// Covers rows whose first cell is positioned by custom style, where
 						// RealLeft spans alone understate the room available.
@@ -217,7 +217,7 @@ namespace Branorex.Business.Document.ThumbnailView.Views
 			if (ChildGlyphs.Count > 0)
 			{
                 Color borderColor =
-                    ComputedStyle.GetPropertyValue(Style.GlyphStyleProperty.BorderBottomColor).GetColorValue();
+                    ComputedStyle.GetPropertyValue(Business.Document.Style.GlyphStyleProperty.BorderBottomColor).GetColorValue();
 
 				GlyphView topLeftCell = (GlyphView)ChildGlyphs[0];
 
@@ -236,15 +236,15 @@ namespace Branorex.Business.Document.ThumbnailView.Views
 						(GlyphView)bottomRightCell.ChildGlyphs[bottomRightCell.ChildGlyphs.Count - 1];
 				}
 
-				int left = topLeftCell.Left + topLeftCell.ComputedStyle.GetInt(Style.GlyphStyleProperty.MarginLeft);
-				int top = topLeftCell.Top + topLeftCell.ComputedStyle.GetInt(Style.GlyphStyleProperty.MarginTop);
+				int left = topLeftCell.Left + topLeftCell.ComputedStyle.GetInt(Business.Document.Style.GlyphStyleProperty.MarginLeft);
+				int top = topLeftCell.Top + topLeftCell.ComputedStyle.GetInt(Business.Document.Style.GlyphStyleProperty.MarginTop);
 
 				int width =
-					bottomRightCell.Left + bottomRightCell.ComputedStyle.GetInt(Style.GlyphStyleProperty.MarginLeft) +
+					bottomRightCell.Left + bottomRightCell.ComputedStyle.GetInt(Business.Document.Style.GlyphStyleProperty.MarginLeft) +
 					bottomRightCell.RealWidth - left;
 
 				int height =
-					bottomRightCell.Top + bottomRightCell.ComputedStyle.GetInt(Style.GlyphStyleProperty.MarginTop) +
+					bottomRightCell.Top + bottomRightCell.ComputedStyle.GetInt(Business.Document.Style.GlyphStyleProperty.MarginTop) +
 					bottomRightCell.RealHeight - top;
 
 				// Pulls the rectangle out by 2 pixels plus the pen width on each side; height gets
@@ -264,7 +264,7 @@ namespace Branorex.Business.Document.ThumbnailView.Views
 		private void DrawHorizontalSeparators(Graphics graphics)
 		{
             Color separatorColor =
-                ComputedStyle.GetPropertyValue(Style.GlyphStyleProperty.BorderBottomColor).GetColorValue();
+                ComputedStyle.GetPropertyValue(Business.Document.Style.GlyphStyleProperty.BorderBottomColor).GetColorValue();
 
 			using (Pen pen = new Pen(separatorColor, 1f))
 			{
@@ -301,7 +301,7 @@ namespace Branorex.Business.Document.ThumbnailView.Views
 		private void DrawVerticalSeparators(Graphics graphics)
 		{
             Color separatorColor =
-                ComputedStyle.GetPropertyValue(Style.GlyphStyleProperty.BorderRightColor).GetColorValue();
+                ComputedStyle.GetPropertyValue(Business.Document.Style.GlyphStyleProperty.BorderRightColor).GetColorValue();
 
 			using (Pen pen = new Pen(separatorColor, 1f))
 			{

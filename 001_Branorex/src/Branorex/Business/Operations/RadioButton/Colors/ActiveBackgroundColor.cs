@@ -1,4 +1,4 @@
-using Branorex.Business.Graphics;
+using Branorex.Graph;
 
 namespace Branorex.Business.Operations.RadioButton.Colors
 {

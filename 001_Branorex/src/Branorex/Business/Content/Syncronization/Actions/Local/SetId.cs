@@ -6,7 +6,7 @@ namespace Branorex.Business.Content.Syncronization.Actions.Local
 	[XmlInclude(typeof(LocalBase))]
 	public sealed class SetId : LocalBase
 	{
-		private SetId()
+		public SetId()
 		{
 			this.OldValue = string.Empty;
 			this.NewValue = string.Empty;
@@ -24,6 +24,13 @@ namespace Branorex.Business.Content.Syncronization.Actions.Local
 
 		[XmlElement("newValue")]
 		public string NewValue { get; set; }
+
+		[XmlIgnore]
+		public string NewId
+		{
+			get { return this.NewValue; }
+			set { this.NewValue = value; }
+		}
 
 		public override void Apply(Site site)
 		{

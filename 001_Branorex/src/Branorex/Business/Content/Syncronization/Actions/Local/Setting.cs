@@ -2,7 +2,12 @@ namespace Branorex.Business.Content.Syncronization.Actions.Local
 {
 	using System.Reflection;
 	using System.Xml.Serialization;
+	using Branorex.Common;
 
+	/// <summary>
+	/// Applies a named property change to a local content item; a footer path resolves to the
+	/// site's footer rather than the base lookup.
+	/// </summary>
 	[XmlRoot("action")]
 	[XmlInclude(typeof(Content))]
 	[XmlInclude(typeof(SetOldServerSetting))]
@@ -39,6 +44,17 @@ namespace Branorex.Business.Content.Syncronization.Actions.Local
 				SetPropertyValue(content, content, p);
 				return;
 			}
+		}
+
+		protected override object GetContent(Site site)
+		{
+			// A null path falls through to the base lookup.
+			if (this.Path != null && this.Path.ItemType == "footer")
+			{
+				return site.Content.Footer;
+			}
+
+			return base.GetContent(site);
 		}
 	}
 }

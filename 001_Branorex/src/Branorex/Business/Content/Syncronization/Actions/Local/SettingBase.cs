@@ -38,23 +38,49 @@ namespace Branorex.Business.Content.Syncronization.Actions.Local
 		public PropertyInfo Property { get; set; }
 
 		/// <summary>
-		/// Only properties of simple type are written. Any other property is left unchanged without
-		/// notice.
+		/// Properties of simple type are written from Value converted; any other property only when
+		/// Value is of its type, else it is left unchanged without notice.
 		/// </summary>
-		protected static void SetPropertyValue(object db, object parentObj, PropertyInfo p)
+		protected void SetPropertyValue(object db, object parentObj, PropertyInfo p)
 		{
 			if (Helpers.IsSimpleType(p.PropertyType))
 			{
 				SetSimpleTypeValue(db, parentObj, p);
 				return;
 			}
+
+			// A value of the property's own type (the cells of a page's HTML) is set as it is.
+			if (p.PropertyType.IsInstanceOfType(this.Value))
+			{
+				p.SetValue(parentObj, this.Value, null);
+			}
 		}
 
-		private static void SetSimpleTypeValue(object db, object parentObj, PropertyInfo p)
+		private void SetSimpleTypeValue(object db, object parentObj, PropertyInfo p)
 		{
-			// The value argument db is written into parentObj. Callers pass Value's source object
-			// here, not a converted value.
-			p.SetValue(parentObj, db, null);
+			// Value, converted to the property's type, is written into parentObj; db is the
+			// content the property was found through.
+			p.SetValue(parentObj, Helpers.ConvertValue(this.Value, p.PropertyType), null);
+		}
+
+		/// <summary>
+		/// The content object of the item the path points at; a "defaults" path stands for the
+		/// site's own content, which holds the defaults.
+		/// </summary>
+		protected virtual object GetContent(Site site)
+		{
+			if (this.Path == null)
+			{
+				return null;
+			}
+
+			if (this.Path.ItemType == "defaults")
+			{
+				return site.Content;
+			}
+
+			SiteItem item = PathNavigator.Find(this.Path, site);
+			return item != null ? item.GetContent() : null;
 		}
 	}
 }

@@ -5,11 +5,24 @@ namespace Branorex.Business.Content.Syncronization.Actions.Server
 
 	using Branorex.Business.Content.Syncronization.Actions.Local;
 
+	/// <summary>
+	/// A "move" operation from Path to the destination path.
+	/// </summary>
+	[XmlRoot("action")]
 	public sealed class Move : ServerBase
 	{
+		#region Constructors and Destructors
+
+		public Move()
+		{
+			this.ServerCommand = "move";
+		}
+
+		#endregion
+
 		#region Properties
 
-		[XmlElement("destinationPath")]
+		[XmlElement("destination")]
 		public PathNavigator DestinationPath { get; set; }
 
 		[XmlElement("position")]

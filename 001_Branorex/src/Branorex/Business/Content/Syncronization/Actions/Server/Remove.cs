@@ -4,8 +4,21 @@ namespace Branorex.Business.Content.Syncronization.Actions.Server
 
 	using Branorex.Business.Content.Syncronization.Actions.Local;
 
+	/// <summary>
+	/// A "remove" operation; the target item comes only from Path.
+	/// </summary>
+	[XmlRoot("action")]
 	public sealed class Remove : ServerBase
 	{
+		#region Constructors and Destructors
+
+		public Remove()
+		{
+			this.ServerCommand = "remove";
+		}
+
+		#endregion
+
 		#region Methods
 
 		/// <summary>

@@ -3,8 +3,21 @@ namespace Branorex.Business.Content.Syncronization.Actions.Server
 	using System.Xml.Serialization;
 	using Local;
 
+	/// <summary>
+	/// A "rename" operation giving the item at Path a new name.
+	/// </summary>
+	[XmlRoot("action")]
 	public sealed class Rename : ServerBase
 	{
+		#region Constructors and Destructors
+
+		public Rename()
+		{
+			this.ServerCommand = "rename";
+		}
+
+		#endregion
+
 		#region Properties
 
 		[XmlElement("newName")]

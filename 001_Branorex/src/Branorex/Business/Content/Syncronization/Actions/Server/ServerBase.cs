@@ -9,7 +9,16 @@ namespace Branorex.Business.Content.Syncronization.Actions.Server
 	/// <summary>
 	/// Used to convert server-side Action objects into xml.
 	/// Does not contain any property setters
+	/// Every concrete server action must be listed here, or XmlSerializer cannot write or read it
+	/// through this base type.
 	/// </summary>
+	[XmlRoot("action")]
+	[XmlInclude(typeof (ItemSetting))]
+	[XmlInclude(typeof (LayoutSetting))]
+	[XmlInclude(typeof (Add))]
+	[XmlInclude(typeof (Remove))]
+	[XmlInclude(typeof (Move))]
+	[XmlInclude(typeof (Rename))]
 	public abstract class ServerBase
 	{
 		protected ServerBase()
@@ -21,10 +30,10 @@ namespace Branorex.Business.Content.Syncronization.Actions.Server
 		public ActionPriority Priority { get; set; }
 
 		/// <summary>
-		/// Written as the runtime type name. The empty setter only lets the serializer accept the
-		/// attribute.
+		/// The runtime type name. It is not written: the operation attribute names the action, and
+		/// Add and ItemSetting write a "name" element of their own.
 		/// </summary>
-		[XmlAttribute]
+		[XmlIgnore]
 		public string Name
 		{
 			get
@@ -34,9 +43,23 @@ namespace Branorex.Business.Content.Syncronization.Actions.Server
 			set { }
 		}
 
-		[XmlAttribute]
+		/// <summary>
+		/// Written as the operation attribute; each subclass constructor sets it, so the server can
+		/// tell the actions apart.
+		/// </summary>
+		[XmlAttribute("operation")]
+		public string ServerCommand { get; set; }
+
+		[XmlElement("itemPath")]
 		public PathNavigator Path { get; set; }
 
-		public abstract LocalBase GetAction();
+		/// <summary>
+		/// The local action that applies a server-reported action to the site; null for the
+		/// actions that are only sent.
+		/// </summary>
+		public virtual LocalBase GetAction()
+		{
+			return null;
+		}
 	}
 }

@@ -7,7 +7,7 @@ namespace Branorex.Business.Operations.Header.TextBlock.Colors
     /// Layout here comes from Header.Text, and is declared a validation dependency of this
     /// operation.
     /// </summary>
-    [Dependency(typeof(Layout), DependencyType = DependencyType.Validation)]
+    [Dependency(typeof(Text.Layout), DependencyType = DependencyType.Validation)]
     public sealed class TextBlockColor : ColorBase
     {
         public TextBlockColor()

@@ -1,7 +1,5 @@
-using Branorex.Business.Common;
 using Branorex.Business.Content;
 using Branorex.Business.Layout;
-using Branorex.Business.Localization;
 
 namespace Branorex.Presentation.Commands.Content.Layout.Cell
 {

@@ -1,7 +1,4 @@
-using Branorex.Business.Common;
 using Branorex.Business.Layout;
-using Branorex.Business.Localization;
-using Branorex.Presentation.Commands.Layout.Navigation;
 
 namespace Branorex.Presentation.Commands.Content.Layout.Cell
 {

@@ -1,6 +1,4 @@
-using Branorex.Business.Common;
 using Branorex.Business.Layout;
-using Branorex.Presentation.Common;
 using Branorex.Presentation.Controls;
 
 namespace Branorex.Presentation.Commands.Content.Layout.Cell

@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace Branorex.Business
+{
+    /// <summary>
+    /// Makes the XmlSerializer of a type once and hands out the same one afterwards: each new
+    /// XmlSerializer for a type compiles a serialization assembly, so they are kept.
+    /// </summary>
+    public static class ClassFactory
+    {
+        private static readonly Dictionary<Type, XmlSerializer> serializers = new Dictionary<Type, XmlSerializer>();
+
+        public static XmlSerializer GetXmlSerializer(Type type)
+        {
+            lock (serializers)
+            {
+                XmlSerializer serializer;
+                if (!serializers.TryGetValue(type, out serializer))
+                {
+                    serializer = new XmlSerializer(type);
+                    serializers.Add(type, serializer);
+                }
+                return serializer;
+            }
+        }
+
+        public static XmlSerializer CreateXmlSerializer(Type type)
+        {
+            return GetXmlSerializer(type);
+        }
+
+        public static XmlSerializer CreateSerializer(Type type)
+        {
+            return GetXmlSerializer(type);
+        }
+    }
+}

@@ -1,0 +1,292 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Text;
+using Branorex.Business.Content.Templating.Controllers;
+using Branorex.Business.Content.Templating.Controllers.Slider;
+using Branorex.Business.Content.Templating.Views;
+using Branorex.Business.Content.Templating.Views.Slider;
+using Branorex.Business.Header;
+using Branorex.IO.Fso;
+
+namespace Branorex.Business.Content.Templating.Builders
+{
+    /// <summary>
+    /// Writes a site as HTML pages through the controllers: one file per page ("index.html" for
+    /// the front page, "path.html" for the others), one per post ("posts/name.html"), the
+    /// stylesheet "style.css" and the images the header and collages draw. The templates are
+    /// the placeholders: "pagetemplate" (the whole document), "page" (its body), "post",
+    /// "article", "menu", "vmenu", "sidebar", "block", "footer", "style", and the slider ones.
+    /// Build(site) runs the parts in order; the Build* methods can also be called one by one.
+    /// </summary>
+    public sealed class SiteBuilder : IBuilder
+    {
+        private readonly IFsoLayer output;
+        private readonly PlaceholdersWrapper placeholders;
+        private readonly CssView css = new CssView();
+        private readonly CollageResults collages = new CollageResults();
+        private readonly List<Page> pages = new List<Page>();
+        private readonly List<KeyValuePair<string, object>> images = new List<KeyValuePair<string, object>>();
+        private readonly Dictionary<string, int> usedImages = new Dictionary<string, int>();
+        private readonly StringBuilder sidebars = new StringBuilder();
+        private SiteItemsCollection<Page> topPages;
+        private Defaults defaults = new Defaults();
+        private string header = string.Empty;
+        private string footer = string.Empty;
+        private string postsHtml;
+        private Page postsPage;
+
+        public SiteBuilder(IFsoLayer output, PlaceholdersWrapper placeholders)
+        {
+            this.output = output;
+            this.placeholders = placeholders;
+        }
+
+        /// <summary>
+        /// The templates in a folder, by file name without extension.
+        /// </summary>
+        public static PlaceholdersWrapper LoadPlaceholders(IFsoLayer templates, string folder)
+        {
+            var result = new Dictionary<string, List<string>>();
+            foreach (string file in templates.GetFiles(folder))
+            {
+                result[Path.GetFileNameWithoutExtension(file)] = new List<string> { templates.ReadText(file) };
+            }
+            return new PlaceholdersWrapper(result);
+        }
+
+        /// <summary>
+        /// Builds the whole site: defaults, header, collages, sidebars, footer, posts, pages.
+        /// </summary>
+        public IFsoLayer Build(Site site)
+        {
+            BuildDefaults(site.Pages.IsEmpty ? null : site.Pages[0], site.Content.Defaults);
+            if (site.Content.Header != null && site.Content.Header.Slides.Count > 0)
+            {
+                BuildSlider(site.Content.Header, site.Content.Header.Slides[0]);
+            }
+            foreach (CollageItem collage in site.Collages)
+            {
+                BuildCollage(collage, collage.Collage.Slides.Count > 0 ? collage.Collage.Slides[0] : null, true);
+            }
+            foreach (Sidebar sidebar in site.Sidebars)
+            {
+                BuildSidebar(sidebar);
+            }
+            BuildFooter(site.Content.Footer, site.Images);
+            this.postsPage = site.GetPostsPage();
+            foreach (Post post in site.Posts)
+            {
+                BuildPost(post, site.Images);
+            }
+            BuildPages(site.Pages, this.postsPage);
+            FinishBuild();
+            return GetResult();
+        }
+
+        public void BuildDefaults(SiteItem siteItem, Defaults defaults)
+        {
+            this.defaults = defaults ?? new Defaults();
+        }
+
+        public void BuildPages(SiteItemsCollection<Page> siteItemsCollection, SiteItem siteItem)
+        {
+            this.topPages = siteItemsCollection;
+            foreach (Page page in siteItemsCollection)
+            {
+                BuildSubPages(page, siteItemsCollection, siteItem);
+            }
+        }
+
+        public void BuildSubPages(SiteItem siteItem, SiteItemsCollection<Page> pages, SiteItem post)
+        {
+            ((TreeItem)siteItem).Walk(delegate(SiteItem item)
+            {
+                this.pages.Add((Page)item);
+                BuildWebContentStyle(((Page)item).Content, null);
+            });
+        }
+
+        public void BuildImages(SiteItem siteItem, SiteImagesCollection siteImagesCollection)
+        {
+            ContentItemAbstract content = siteItem.GetContent();
+            if (content != null)
+            {
+                content.FillUsedImages(this.usedImages);
+            }
+        }
+
+        public void BuildSlider(Business.Header.Slider slider, Slide slide)
+        {
+            var controller = new HeaderContentController(new HeaderContentView(), this.placeholders, slider);
+            controller.Build();
+            this.header = controller.ViewResult.Content;
+            AddResult(controller.ViewResult);
+            this.images.Add(new KeyValuePair<string, object>(((HeaderContentView)controller.View).ImageName, slide.Background));
+        }
+
+        public void BuildFooter(FooterContent footerContent, SiteImagesCollection imagesCollection)
+        {
+            var view = new ContentView { WebContent = footerContent };
+            var controller = new LayoutController(view, this.placeholders, this.collages);
+            controller.Build();
+            view.Content = controller.ViewResult.Content;
+            this.footer = view.Build(this.placeholders.Get("footer") ?? "[content]").Content;
+            footerContent.FillUsedImages(this.usedImages);
+            AddResult(controller.ViewResult);
+        }
+
+        public void BuildWebContent(WebContent webContent, SiteImagesCollection siteImagesCollection)
+        {
+            webContent.FillUsedImages(this.usedImages);
+        }
+
+        /// <summary>
+        /// The content's layout takes part in the stylesheet's "contentlayoutstyles".
+        /// </summary>
+        public void BuildWebContentStyle(WebContent webContent, SiteImagesCollection siteImagesCollection)
+        {
+            if (webContent.Layout != null && !Layout.Helper.IsNullOrEmpty(webContent.Layout))
+            {
+                this.css.MergeVariables(new Dictionary<string, object> { { "contentlayoutstyles", ".layout-row{display:flex;}.layout-cell{box-sizing:border-box;}\n" } });
+            }
+        }
+
+        public void BuildPost(Post post, SiteImagesCollection siteImagesCollection)
+        {
+            PostView view = CreatePostView(post);
+            var controller = new PostController(view, this.placeholders, this.collages);
+            controller.Build();
+            AddResult(controller.ViewResult);
+            this.output.Write("posts/" + post.Name + ".html", ComposePage(post, controller.ViewResult.Content, null));
+
+            var article = new PostsPageController(this.placeholders);
+            article.Build(CreatePostView(post), this.collages);
+            this.postsHtml += article.ViewResult.Content;
+            post.Content.FillUsedImages(this.usedImages);
+        }
+
+        private static PostView CreatePostView(Post post)
+        {
+            return new PostView
+            {
+                WebContent = post.Content,
+                Title = post.Content.Title,
+                ShowTitle = true,
+                Date = post.Content.DateCreated,
+                Categories = post.Content.Categories,
+                Tags = post.Content.Tags
+            };
+        }
+
+        public void BuildSidebar(Sidebar sidebar)
+        {
+            var blocks = new StringBuilder();
+            foreach (SiteItem item in sidebar.Blocks)
+            {
+                var block = item as Block;
+                var view = new BoxView
+                {
+                    Title = block != null ? block.Content.Title : item.Caption,
+                    BoxContent = block != null ? block.Content.Html : (item is Widget ? ((Widget)item).Content.Html : null)
+                };
+                if (item is MenuWidget && this.topPages != null)
+                {
+                    view.BoxContent = new VMenuView(this.topPages, null).Build(this.placeholders.Get("vmenu") ?? "[menuitems]").Content;
+                }
+                blocks.Append(view.Build(this.placeholders.Get("block") ?? "[content]").Content);
+            }
+            var sidebarView = new SidebarView(sidebar.Name);
+            sidebarView.Variables["content"] = blocks.ToString();
+            this.sidebars.Append(sidebarView.Build(this.placeholders.Get("sidebar") ?? "[content]").Content);
+        }
+
+        public void BuildCollage(CollageItem collageItem, Slide slide, bool useImageHref)
+        {
+            var controller = new CollageController(new SliderView(), collageItem, slide, this.placeholders, new CollageView());
+            controller.Build();
+            this.collages[collageItem.Name] = controller.ViewResult;
+            foreach (var image in controller.ViewResult.Images)
+            {
+                this.images.Add(image);
+            }
+        }
+
+        /// <summary>
+        /// Writes every page and the stylesheet, then draws the images.
+        /// </summary>
+        public void FinishBuild()
+        {
+            for (int index = 0; index < this.pages.Count; index++)
+            {
+                Page page = this.pages[index];
+                var content = new ContentView { WebContent = page.Content, Title = page.Content.Title, ShowTitle = page.Content.ShowTitle };
+                var controller = new LayoutController(content, this.placeholders, this.collages);
+                controller.Build();
+                AddResult(controller.ViewResult);
+                string body = content.Build(this.placeholders.Get("article") ?? "[content]").Content;
+                if (page == this.postsPage)
+                {
+                    body += this.postsHtml;
+                }
+                string file = index == 0 && page.Parent == null ? "index.html" : MenuView.GetPageUrl(page);
+                this.output.Write(file, ComposePage(page, body, page));
+            }
+
+            this.output.Write("style.css", this.css.Build(this.placeholders.Get("style") ?? string.Empty).Content);
+
+            foreach (var image in this.images)
+            {
+                var shape = image.Value as AbstractShape;
+                if (shape == null)
+                {
+                    continue;
+                }
+                shape.Render();
+                if (shape.RenderedImage != null)
+                {
+                    using (var stream = new MemoryStream())
+                    {
+                        shape.RenderedImage.Save(stream, image.Key.EndsWith(Settings.ImageFormat) ? ImageFormat.Png : ImageFormat.Jpeg);
+                        this.output.Write("images/" + image.Key, stream.ToArray());
+                    }
+                }
+            }
+        }
+
+        private string ComposePage(SiteItem item, string content, Page activePage)
+        {
+            var view = new PageView();
+            view.Variables["content"] = content;
+            view.Variables["header"] = this.header;
+            view.Variables["footer"] = this.footer;
+            view.Variables["sidebars"] = this.sidebars.ToString();
+            if (this.topPages != null)
+            {
+                view.Variables["menu"] = new MenuView(this.topPages, activePage).Build(this.placeholders.Get("menu") ?? "[menuitems]").Content;
+            }
+            var controller = new PageController(view, item, this.placeholders)
+            {
+                SiteDefaults = this.defaults,
+                PageTemplate = this.placeholders.Get("pagetemplate")
+            };
+            controller.Build();
+            return controller.ViewResult.Content;
+        }
+
+        private void AddResult(ViewResult result)
+        {
+            this.css.MergeVariables(result.CssVariables);
+            foreach (var image in result.Images)
+            {
+                this.images.Add(image);
+            }
+        }
+
+        public IFsoLayer GetResult()
+        {
+            return this.output;
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Block.Colors
+{
+    public sealed class VisitedLinkColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Block.Content.Colors
+{
+    public sealed class BorderColor : ColorBase { }
+}

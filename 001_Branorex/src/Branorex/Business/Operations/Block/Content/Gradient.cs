@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Block.Content
+{
+    public sealed class Gradient : Operations.Gradient { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Block
+{
+    public sealed class Distance : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Block.Fonts
+{
+    public sealed class HeaderFont : FontBase { }
+}

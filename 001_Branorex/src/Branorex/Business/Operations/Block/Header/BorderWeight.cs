@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Block.Header
+{
+    public sealed class BorderWeight : CSS.BorderWeight { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Block.Header.Colors
+{
+    public sealed class IconColor : ColorBase { }
+}

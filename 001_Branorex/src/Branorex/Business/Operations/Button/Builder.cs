@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Button
+{
+    public sealed class Builder : Operation { }
+}

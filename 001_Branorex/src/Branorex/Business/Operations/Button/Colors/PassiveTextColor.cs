@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Button.Colors
+{
+    public sealed class PassiveTextColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.CSS
+{
+    public sealed class BorderWeights : CSS.BorderWeight { }
+}

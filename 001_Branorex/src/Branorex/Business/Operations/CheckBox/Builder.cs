@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.CheckBox
+{
+    public sealed class Builder : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.CheckBox.Colors
+{
+    public sealed class TextColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.CheckBox.Fonts
+{
+    public sealed class CheckBoxFont : FontBase { }
+}

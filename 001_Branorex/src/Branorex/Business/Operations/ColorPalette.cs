@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations
+{
+    public sealed class ColorPalette : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.ContentDesign
+{
+    public sealed class EditStyle : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.ContentLayout
+{
+    public sealed class Padding : Operations.Padding { }
+}

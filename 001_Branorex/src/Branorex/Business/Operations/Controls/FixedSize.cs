@@ -1,0 +1,9 @@
+namespace Branorex.Business.Operations.Controls
+{
+    /// <summary>
+    /// The fixed size of a form control; all behaviour comes from Operation.
+    /// </summary>
+    public class FixedSize : Operation
+    {
+    }
+}

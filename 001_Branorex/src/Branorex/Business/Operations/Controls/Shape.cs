@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Controls
+{
+    public sealed class Shape : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Error
+{
+    public sealed class BorderWeight : CSS.BorderWeight { }
+}

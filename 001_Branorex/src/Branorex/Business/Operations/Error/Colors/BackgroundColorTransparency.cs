@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Error.Colors
+{
+    public sealed class BackgroundColorTransparency : ColorTransparency { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Error.Fonts
+{
+    public sealed class ErrorFont : FontBase { }
+}

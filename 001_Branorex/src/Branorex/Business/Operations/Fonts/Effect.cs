@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Fonts
+{
+    public sealed class Effect : Operation { }
+}

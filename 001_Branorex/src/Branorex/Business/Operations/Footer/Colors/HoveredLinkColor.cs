@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Footer.Colors
+{
+    public sealed class HoveredLinkColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Footer
+{
+    public sealed class SeparatorColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Background.Effects
+{
+    public sealed class Blur : Operation { }
+}

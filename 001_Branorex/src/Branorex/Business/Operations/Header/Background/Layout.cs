@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Background
+{
+    public sealed class Layout : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header
+{
+    public sealed class Builder : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Colors
+{
+    public sealed class HeaderColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Effects
+{
+    public sealed class BlendMode : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Effects.GlareEffect
+{
+    public sealed class Glare : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Effects.GradientEffect
+{
+    public sealed class Gradient : Operations.Gradient { }
+}

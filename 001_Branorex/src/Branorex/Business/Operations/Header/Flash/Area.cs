@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Flash
+{
+    public sealed class Area : Operation { }
+}

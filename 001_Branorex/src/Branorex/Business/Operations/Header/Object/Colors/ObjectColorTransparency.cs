@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Object.Colors
+{
+    public sealed class ObjectColorTransparency : ColorTransparency { }
+}

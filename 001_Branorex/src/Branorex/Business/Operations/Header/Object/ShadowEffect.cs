@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Object
+{
+    public sealed class ShadowEffect : Operation { }
+}

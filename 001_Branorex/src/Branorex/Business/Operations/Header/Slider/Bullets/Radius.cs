@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Slider.Bullets
+{
+    public sealed class Radius : Operations.Radius { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Slider.Navigator
+{
+    public sealed class Radius : Operations.Radius { }
+}

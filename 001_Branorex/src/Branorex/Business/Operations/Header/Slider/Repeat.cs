@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Slider
+{
+    public sealed class Repeat : Operation { }
+}

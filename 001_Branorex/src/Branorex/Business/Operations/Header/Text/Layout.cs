@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Header.Text
+{
+    public sealed class Layout : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Input.Colors
+{
+    public sealed class BorderColor : ColorBase { }
+}

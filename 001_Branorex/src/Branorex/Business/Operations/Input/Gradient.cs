@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Input
+{
+    public sealed class Gradient : Operations.Gradient { }
+}

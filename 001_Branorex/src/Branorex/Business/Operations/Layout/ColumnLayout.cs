@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Layout
+{
+    public sealed class ColumnLayout : Operation { }
+}

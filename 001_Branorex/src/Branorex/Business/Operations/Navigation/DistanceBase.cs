@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation
+{
+    public class DistanceBase : Operation { }
+}

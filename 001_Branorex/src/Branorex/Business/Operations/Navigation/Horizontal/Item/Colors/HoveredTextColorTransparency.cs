@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Horizontal.Item.Colors
+{
+    public sealed class HoveredTextColorTransparency : ColorTransparency { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Horizontal.Item
+{
+    public sealed class Shape : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Horizontal.Menu.Colors
+{
+    public sealed class BorderColorTransparency : ColorTransparency { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Horizontal.Menu
+{
+    public sealed class Texture : Operations.Texture { }
+}

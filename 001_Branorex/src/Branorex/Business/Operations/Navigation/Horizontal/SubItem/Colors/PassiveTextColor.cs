@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Horizontal.SubItem.Colors
+{
+    public sealed class PassiveTextColor : ColorBase { }
+}

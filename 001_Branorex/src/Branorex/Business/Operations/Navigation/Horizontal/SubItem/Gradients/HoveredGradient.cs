@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Horizontal.SubItem.Gradients
+{
+    public sealed class HoveredGradient : Operations.Gradient { }
+}

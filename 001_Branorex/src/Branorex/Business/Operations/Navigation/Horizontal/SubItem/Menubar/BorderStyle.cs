@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Horizontal.SubItem.Menubar
+{
+    public sealed class BorderStyle : CSS.BorderStyle { }
+}

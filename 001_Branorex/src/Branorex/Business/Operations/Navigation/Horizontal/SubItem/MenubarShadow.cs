@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Horizontal.SubItem
+{
+    public sealed class MenubarShadow : CSS.Shadow { }
+}

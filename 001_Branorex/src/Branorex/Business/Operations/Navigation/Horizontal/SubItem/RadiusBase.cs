@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Horizontal.SubItem
+{
+    public class RadiusBase : Operations.Radius { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Horizontal
+{
+    public sealed class Suggest : Operation { }
+}

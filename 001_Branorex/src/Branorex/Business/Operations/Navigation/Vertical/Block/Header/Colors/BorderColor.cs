@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Vertical.Block.Header.Colors
+{
+    public sealed class BorderColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Vertical.Block
+{
+    public sealed class Texture : Operations.Texture { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Vertical
+{
+    public sealed class IconAlign : Operation { }
+}

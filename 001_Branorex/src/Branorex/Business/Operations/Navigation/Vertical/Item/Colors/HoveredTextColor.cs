@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Vertical.Item.Colors
+{
+    public sealed class HoveredTextColor : ColorBase { }
+}

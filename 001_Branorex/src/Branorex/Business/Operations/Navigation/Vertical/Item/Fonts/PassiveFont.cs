@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Vertical.Item.Fonts
+{
+    public sealed class PassiveFont : FontBase { }
+}

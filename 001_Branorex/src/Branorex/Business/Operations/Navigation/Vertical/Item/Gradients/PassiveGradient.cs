@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Vertical.Item.Gradients
+{
+    public sealed class PassiveGradient : Operations.Gradient { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Vertical.Item
+{
+    public sealed class Shadow : CSS.Shadow { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Vertical
+{
+    public class ItemBaseBuilder : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Vertical.Menu
+{
+    public sealed class Enable : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Vertical.SubItem.Colors
+{
+    public class PassiveTextColor : ColorBase { }
+}

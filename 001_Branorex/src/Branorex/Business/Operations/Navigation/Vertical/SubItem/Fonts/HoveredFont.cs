@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Navigation.Vertical.SubItem.Fonts
+{
+    public sealed class HoveredFont : FontBase { }
+}

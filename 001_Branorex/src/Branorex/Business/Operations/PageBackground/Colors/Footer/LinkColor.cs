@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.PageBackground.Colors.Footer
+{
+    public sealed class LinkColor : ColorBase { }
+}

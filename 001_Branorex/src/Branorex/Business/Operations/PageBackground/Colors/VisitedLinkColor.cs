@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.PageBackground.Colors
+{
+    public sealed class VisitedLinkColor : ColorBase { }
+}

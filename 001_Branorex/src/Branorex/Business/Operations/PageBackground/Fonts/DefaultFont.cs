@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.PageBackground.Fonts
+{
+    public sealed class DefaultFont : FontBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.PageBackground
+{
+    public sealed class TextureEffect : Operation { }
+}

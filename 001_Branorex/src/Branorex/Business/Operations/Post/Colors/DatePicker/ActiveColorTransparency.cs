@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.DatePicker
+{
+    public sealed class ActiveColorTransparency : ColorTransparency { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.DatePickerLeft
+{
+    public sealed class ActiveColorTransparency : ColorTransparency { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.Header
+{
+    public class LinkColor : ColorBase { }
+}

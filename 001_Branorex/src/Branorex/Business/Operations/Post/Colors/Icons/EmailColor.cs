@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.Icons
+{
+    public sealed class EmailColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.Metadata
+{
+    public sealed class FooterColor : ColorBase { }
+}

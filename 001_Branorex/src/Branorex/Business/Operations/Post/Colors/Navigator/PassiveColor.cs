@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.Navigator
+{
+    public sealed class PassiveColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors
+{
+    public sealed class QuoteBorderColor : ColorBase { }
+}

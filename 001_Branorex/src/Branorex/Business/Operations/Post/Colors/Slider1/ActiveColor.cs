@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.Slider1
+{
+    public sealed class ActiveColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.Slider6
+{
+    public sealed class ActiveColor : ColorBase { }
+}

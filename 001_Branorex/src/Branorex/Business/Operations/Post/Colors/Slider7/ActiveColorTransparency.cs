@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.Slider7
+{
+    public sealed class ActiveColorTransparency : ColorTransparency { }
+}

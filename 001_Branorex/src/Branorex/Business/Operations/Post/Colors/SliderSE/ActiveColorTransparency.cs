@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.SliderSE
+{
+    public sealed class ActiveColorTransparency : ColorTransparency { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.Sorter
+{
+    public sealed class ActiveColor : ColorBase { }
+}

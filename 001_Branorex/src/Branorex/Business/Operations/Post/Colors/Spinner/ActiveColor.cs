@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.Spinner
+{
+    public sealed class ActiveColor : ColorBase { }
+}

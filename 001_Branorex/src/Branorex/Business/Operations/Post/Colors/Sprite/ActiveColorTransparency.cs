@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.Sprite
+{
+    public sealed class ActiveColorTransparency : ColorTransparency { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Colors.SpriteTab
+{
+    public sealed class ActiveColor : ColorBase { }
+}

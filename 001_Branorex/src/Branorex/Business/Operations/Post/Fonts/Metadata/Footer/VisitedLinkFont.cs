@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Fonts.Metadata.Footer
+{
+    public sealed class VisitedLinkFont : FontBase { }
+}

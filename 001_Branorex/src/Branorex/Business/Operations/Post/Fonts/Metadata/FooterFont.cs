@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Fonts.Metadata
+{
+    public sealed class FooterFont : FontBase { }
+}

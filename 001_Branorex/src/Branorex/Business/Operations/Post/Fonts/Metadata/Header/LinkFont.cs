@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Fonts.Metadata.Header
+{
+    public sealed class LinkFont : FontBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Fonts.Sorter
+{
+    public sealed class LinkFont : FontBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Icons
+{
+    public sealed class Slider3Icon : Operations.Post.Icons.IconBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Icons
+{
+    public sealed class SpinnerIcon : Operations.Post.Icons.IconBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Images
+{
+    public class BorderStyleLikeInArticle : Operation { }
+}

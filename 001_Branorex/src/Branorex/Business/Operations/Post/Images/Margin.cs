@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Images
+{
+    public sealed class Margin : Operations.Margin { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Metadata.Footer
+{
+    public sealed class BorderColorTransparency : ColorTransparency { }
+}

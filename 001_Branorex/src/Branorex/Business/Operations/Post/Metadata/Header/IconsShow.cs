@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Metadata.Header
+{
+    public sealed class IconsShow : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post.Quote
+{
+    public sealed class Margin : Operations.Margin { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Post
+{
+    public sealed class Shadow : CSS.Shadow { }
+}

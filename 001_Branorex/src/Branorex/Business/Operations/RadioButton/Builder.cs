@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.RadioButton
+{
+    public sealed class Builder : Operation { }
+}

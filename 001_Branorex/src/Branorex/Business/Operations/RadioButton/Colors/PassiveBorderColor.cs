@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.RadioButton.Colors
+{
+    public sealed class PassiveBorderColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Search.Colors
+{
+    public sealed class IconTextColor : ColorBase { }
+}

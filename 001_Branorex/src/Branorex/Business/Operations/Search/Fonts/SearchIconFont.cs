@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Search.Fonts
+{
+    public sealed class SearchIconFont : FontBase { }
+}

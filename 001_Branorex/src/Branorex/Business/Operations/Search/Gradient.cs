@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Search
+{
+    public sealed class Gradient : Operations.Gradient { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Search.Icons
+{
+    public sealed class BorderStyle : CSS.BorderStyle { }
+}

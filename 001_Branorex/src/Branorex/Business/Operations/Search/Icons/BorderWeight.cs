@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Search.Icons
+{
+    public sealed class BorderWeight : CSS.BorderWeight { }
+}

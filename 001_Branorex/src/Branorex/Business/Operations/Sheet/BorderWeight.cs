@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Sheet
+{
+    public sealed class BorderWeight : CSS.BorderWeight { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Sheet.Colors
+{
+    public sealed class BorderColorTransparency : ColorTransparency { }
+}

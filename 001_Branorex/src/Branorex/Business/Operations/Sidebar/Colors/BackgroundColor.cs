@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Sidebar.Colors
+{
+    public sealed class BackgroundColor : ColorBase { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Sidebar
+{
+    public sealed class SeparatorColorTransparency : ColorTransparency { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.Tables
+{
+    public sealed class BorderStyle : CSS.BorderStyle { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.TestRunner.OperationTests
+{
+    public sealed class Gamlet : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.TestRunner
+{
+    public sealed class PaintsCombination : Operation { }
+}

@@ -1,0 +1,4 @@
+namespace Branorex.Business.Operations.TestRunner.Sheet
+{
+    public sealed class Position : Operation { }
+}

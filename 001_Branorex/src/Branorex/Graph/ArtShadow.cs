@@ -1,0 +1,63 @@
+using System;
+using System.Drawing;
+using System.Xml.Serialization;
+
+namespace Branorex.Graph
+{
+    /// <summary>
+    /// A drop shadow: colour, opacity, offset (angle and distance) and blur size.
+    /// </summary>
+    [XmlRoot("ArtShadow")]
+    public sealed class ArtShadow : ICloneable
+    {
+        public ArtShadow()
+        {
+            Color = new ArtColor(System.Drawing.Color.Black);
+            Opacity = 50;
+            Angle = 45f;
+            Distance = 2f;
+            Size = 2f;
+        }
+
+        [XmlElement("color")]
+        public ArtColor Color { get; set; }
+
+        /// <summary>Opacity in percent.</summary>
+        [XmlElement("opacity")]
+        public int Opacity { get; set; }
+
+        [XmlElement("angle")]
+        public float Angle { get; set; }
+
+        [XmlElement("distance")]
+        public float Distance { get; set; }
+
+        [XmlElement("size")]
+        public float Size { get; set; }
+
+        /// <summary>
+        /// The offset of the shadow: <see cref="Distance"/> along <see cref="Angle"/> (degrees, 0 = right, 90 = down).
+        /// </summary>
+        [XmlIgnore]
+        public PointF Offset
+        {
+            get
+            {
+                var radians = Angle * Math.PI / 180.0;
+                return new PointF((float)(Distance * Math.Cos(radians)), (float)(Distance * Math.Sin(radians)));
+            }
+        }
+
+        public object Clone()
+        {
+            return new ArtShadow
+                       {
+                           Color = Color != null ? (ArtColor)Color.Clone() : null,
+                           Opacity = Opacity,
+                           Angle = Angle,
+                           Distance = Distance,
+                           Size = Size
+                       };
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System.Drawing;
+using System.Xml.Serialization;
+using Branorex.Graph.Paint.ImageEffects;
+
+namespace Branorex.Graph.Paint.Layers.InnerEffects
+{
+    /// <summary>
+    /// Paints a picture over the whole shape (scaled to cover it, placed by position), then applies
+    /// its colour effect and blur.
+    /// </summary>
+    [XmlRoot("ImageLayer")]
+    public sealed class ImageLayer : AbstractInnerImageLayer
+    {
+        private Blur _blur;
+        private ColorEffect _colorEffect;
+
+        public ImageLayer()
+        {
+            _blur = new Blur();
+            _colorEffect = new ColorEffect();
+            SubscribeSubobject(_blur, "Blur");
+            SubscribeSubobject(_colorEffect, "ColorEffect");
+        }
+
+        [XmlElement("Blur")]
+        public Blur Blur
+        {
+            get { return _blur; }
+            set
+            {
+                var oldValue = _blur;
+                UnsubscribeSubobject(_blur);
+                _blur = value;
+                SubscribeSubobject(_blur, "Blur");
+                OnPropertyChanged("Blur", oldValue, _blur);
+            }
+        }
+
+        [XmlElement("ColorEffect")]
+        public ColorEffect ColorEffect
+        {
+            get { return _colorEffect; }
+            set
+            {
+                var oldValue = _colorEffect;
+                UnsubscribeSubobject(_colorEffect);
+                _colorEffect = value;
+                SubscribeSubobject(_colorEffect, "ColorEffect");
+                OnPropertyChanged("ColorEffect", oldValue, _colorEffect);
+            }
+        }
+
+        public override object Clone()
+        {
+            var layer = new ImageLayer();
+            CopyTo(layer);
+            layer.Blur = (Blur)Blur.Clone();
+            layer.ColorEffect = (ColorEffect)ColorEffect.Clone();
+            return layer;
+        }
+
+        protected override void Paint(Graphics graphics, Size canvas)
+        {
+            float cover = System.Math.Max((float)canvas.Width / Source.Width, (float)canvas.Height / Source.Height) * Scale;
+            var size = new SizeF(Source.Width * cover, Source.Height * cover);
+            var at = Place(size, canvas);
+            graphics.DrawImage(Source, at.X, at.Y, size.Width, size.Height);
+        }
+
+        protected override void AfterPaint(Bitmap image)
+        {
+            if (ColorEffect != null)
+            {
+                ColorEffect.Apply(image);
+            }
+            if (Blur != null)
+            {
+                Blur.Apply(image);
+            }
+        }
+    }
+}

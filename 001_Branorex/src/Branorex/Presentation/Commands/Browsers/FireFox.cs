@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Browsers
+{
+	public sealed class FireFox : CommandBase
+	{
+		public FireFox()
+		{
+		}
+	}
+}

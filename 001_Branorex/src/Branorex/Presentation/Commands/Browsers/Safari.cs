@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Browsers
+{
+	public sealed class Safari : CommandBase
+	{
+		public Safari()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Collage
+{
+	public sealed class Remove : CommandBase
+	{
+		public Remove()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Content.Clipboard
+{
+	public sealed class PasteAsText : CommandBase
+	{
+		public PasteAsText()
+		{
+		}
+	}
+}

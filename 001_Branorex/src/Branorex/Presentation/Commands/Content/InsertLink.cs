@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Content
+{
+	public sealed class InsertLink : CommandBase
+	{
+		public InsertLink()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Content.Picture
+{
+	public sealed class InsertPictureFromClipart : CommandBase
+	{
+		public InsertPictureFromClipart()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Content.Table
+{
+	public sealed class TableOptions : CommandBase
+	{
+		public TableOptions()
+		{
+		}
+	}
+}

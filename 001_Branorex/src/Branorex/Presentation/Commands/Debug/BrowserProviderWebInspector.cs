@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Debug
+{
+	public sealed class BrowserProviderWebInspector : CommandBase
+	{
+		public BrowserProviderWebInspector()
+		{
+		}
+	}
+}

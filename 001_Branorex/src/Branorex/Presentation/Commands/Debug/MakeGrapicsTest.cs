@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Debug
+{
+	public sealed class MakeGrapicsTest : CommandBase
+	{
+		public MakeGrapicsTest()
+		{
+		}
+	}
+}

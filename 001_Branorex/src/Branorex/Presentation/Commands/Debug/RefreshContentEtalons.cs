@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Debug
+{
+	public sealed class RefreshContentEtalons : CommandBase
+	{
+		public RefreshContentEtalons()
+		{
+		}
+	}
+}

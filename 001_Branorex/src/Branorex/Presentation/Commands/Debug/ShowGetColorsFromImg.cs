@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Debug
+{
+	public sealed class ShowGetColorsFromImg : CommandBase
+	{
+		public ShowGetColorsFromImg()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Debug
+{
+	public sealed class ShowTest : CommandBase
+	{
+		public ShowTest()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Debug
+{
+	public sealed class Validate : CommandBase
+	{
+		public Validate()
+		{
+		}
+	}
+}

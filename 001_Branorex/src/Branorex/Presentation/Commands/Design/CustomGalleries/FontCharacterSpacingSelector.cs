@@ -1,0 +1,14 @@
+namespace Branorex.Presentation.Commands.Design.CustomGalleries
+{
+	public sealed class FontCharacterSpacingSelector : DesignListBase
+	{
+		public FontCharacterSpacingSelector()
+		{
+		}
+
+		protected override string GetOptionName()
+		{
+			return "Commands.Design.CustomGalleries.FontCharacterSpacingSelector";
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Design.Header
+{
+	public sealed class Suggest : CommandBase
+	{
+		public Suggest()
+		{
+		}
+	}
+}

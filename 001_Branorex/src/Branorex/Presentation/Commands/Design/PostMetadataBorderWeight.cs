@@ -1,0 +1,14 @@
+namespace Branorex.Presentation.Commands.Design
+{
+	public sealed class PostMetadataBorderWeight : DesignListBase
+	{
+		public PostMetadataBorderWeight()
+		{
+		}
+
+		protected override string GetOptionName()
+		{
+			return "Commands.Design.PostMetadataBorderWeight";
+		}
+	}
+}

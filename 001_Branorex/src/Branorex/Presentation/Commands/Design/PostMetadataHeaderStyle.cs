@@ -1,0 +1,14 @@
+namespace Branorex.Presentation.Commands.Design
+{
+	public sealed class PostMetadataHeaderStyle : DesignListBase
+	{
+		public PostMetadataHeaderStyle()
+		{
+		}
+
+		protected override string GetOptionName()
+		{
+			return "Commands.Design.PostMetadataHeaderStyle";
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Design
+{
+	public sealed class SuggestDesignWithChangeIcon : CommandBase
+	{
+		public SuggestDesignWithChangeIcon()
+		{
+		}
+	}
+}

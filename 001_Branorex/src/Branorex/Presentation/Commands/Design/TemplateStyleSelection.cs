@@ -1,0 +1,14 @@
+namespace Branorex.Presentation.Commands.Design
+{
+	public sealed class TemplateStyleSelection : DesignListBase
+	{
+		public TemplateStyleSelection()
+		{
+		}
+
+		protected override string GetOptionName()
+		{
+			return "Commands.Design.TemplateStyleSelection";
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.DevTools
+{
+	public sealed class PluginUpdates : CommandBase
+	{
+		public PluginUpdates()
+		{
+		}
+	}
+}

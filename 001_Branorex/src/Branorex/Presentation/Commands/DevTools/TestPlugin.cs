@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.DevTools
+{
+	public sealed class TestPlugin : CommandBase
+	{
+		public TestPlugin()
+		{
+		}
+	}
+}

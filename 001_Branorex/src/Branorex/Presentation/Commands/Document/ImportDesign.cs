@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Document
+{
+	public sealed class ImportDesign : CommandBase
+	{
+		public ImportDesign()
+		{
+		}
+	}
+}

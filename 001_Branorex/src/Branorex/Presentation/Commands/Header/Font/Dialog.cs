@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Header.Font
+{
+	public sealed class Dialog : CommandBase
+	{
+		public Dialog()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Header.SlideShow
+{
+	public sealed class MoreOnline : CommandBase
+	{
+		public MoreOnline()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Header.SlideShow
+{
+	public sealed class SliderCommand : CommandBase
+	{
+		public SliderCommand()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Images
+{
+	public sealed class Redo : CommandBase
+	{
+		public Redo()
+		{
+		}
+	}
+}

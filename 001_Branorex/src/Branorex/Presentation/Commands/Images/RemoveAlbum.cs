@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Images
+{
+	public sealed class RemoveAlbum : CommandBase
+	{
+		public RemoveAlbum()
+		{
+		}
+	}
+}

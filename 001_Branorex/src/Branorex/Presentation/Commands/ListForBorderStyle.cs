@@ -1,0 +1,14 @@
+namespace Branorex.Presentation.Commands
+{
+	public sealed class ListForBorderStyle : ListBase
+	{
+		public ListForBorderStyle()
+		{
+		}
+
+		protected override string GetOptionName()
+		{
+			return "Commands.ListForBorderStyle";
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands
+{
+	public sealed class ShowAllTabPages : CommandBase
+	{
+		public ShowAllTabPages()
+		{
+		}
+	}
+}

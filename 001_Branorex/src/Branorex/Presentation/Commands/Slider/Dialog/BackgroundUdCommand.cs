@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Slider.Dialog
+{
+	public sealed class BackgroundUdCommand : UniversalDialogBase
+	{
+		public BackgroundUdCommand()
+		{
+		}
+	}
+}

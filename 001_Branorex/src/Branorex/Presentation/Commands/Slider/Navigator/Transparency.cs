@@ -1,0 +1,14 @@
+namespace Branorex.Presentation.Commands.Slider.Navigator
+{
+	public sealed class Transparency : ListBase
+	{
+		public Transparency()
+		{
+		}
+
+		protected override string GetOptionName()
+		{
+			return "Commands.Slider.Navigator.Transparency";
+		}
+	}
+}

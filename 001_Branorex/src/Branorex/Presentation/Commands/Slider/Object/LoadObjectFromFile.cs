@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Slider.Object
+{
+	public sealed class LoadObjectFromFile : CommandBase
+	{
+		public LoadObjectFromFile()
+		{
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace Branorex.Presentation.Commands.Slider.Object
+{
+	public sealed class Recolor : ListBase
+	{
+		public Recolor()
+		{
+		}
+
+		protected override string GetOptionName()
+		{
+			return "Commands.Slider.Object.Recolor";
+		}
+	}
+}

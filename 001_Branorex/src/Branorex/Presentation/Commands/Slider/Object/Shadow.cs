@@ -1,0 +1,14 @@
+namespace Branorex.Presentation.Commands.Slider.Object
+{
+	public sealed class Shadow : ListBase
+	{
+		public Shadow()
+		{
+		}
+
+		protected override string GetOptionName()
+		{
+			return "Commands.Slider.Object.Shadow";
+		}
+	}
+}

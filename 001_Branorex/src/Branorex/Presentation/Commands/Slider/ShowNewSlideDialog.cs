@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Slider
+{
+	public sealed class ShowNewSlideDialog : CommandBase
+	{
+		public ShowNewSlideDialog()
+		{
+		}
+	}
+}

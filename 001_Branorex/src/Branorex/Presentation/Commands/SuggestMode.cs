@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands
+{
+	public sealed class SuggestMode : CommandBase
+	{
+		public SuggestMode()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Branorex.Presentation.Commands.Templates
+{
+	public sealed class BuyNow : CommandBase
+	{
+		public BuyNow()
+		{
+		}
+	}
+}

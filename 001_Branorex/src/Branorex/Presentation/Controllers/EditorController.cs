@@ -1,0 +1,35 @@
+using Branorex.Business.Content;
+using Branorex.Business.Layout;
+using Branorex.Presentation.Controls.ContentEditor;
+using Branorex.Patterns;
+
+namespace Branorex.Presentation.Controllers
+{
+	/// <summary>
+	/// What the content editor has open and selected.
+	/// </summary>
+	public sealed class EditorController
+	{
+		/// <summary>
+		/// The page, post or block open in the editor.
+		/// </summary>
+		public SiteItem ActiveItem { get; set; }
+
+		/// <summary>
+		/// The row or cell of the open item's layout that is selected.
+		/// </summary>
+		public LayoutItem ActiveLayoutItem { get; set; }
+
+		/// <summary>
+		/// The editable browser of the main window's preview; null while no main window is set.
+		/// </summary>
+		public BranorexEditableBrowser Browser
+		{
+			get
+			{
+				var mainForm = Singleton<AppControllers>.Instance.MainForm;
+				return mainForm != null ? mainForm.PreviewControl.Browser : null;
+			}
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Branorex.Presentation.Dialogs
+{
+	/// <summary>
+	/// The data source a dialog asks for through GetDataSourceDelegate; named only in that
+	/// signature.
+	/// </summary>
+	public class Class253
+	{
+	}
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Windows.Forms;
+using Branorex.Presentation.Controls;
+using Branorex.Presentation.Controls.ContentEditor.HtmlEditor;
+using Branorex.Web.Parsers;
+
+namespace Branorex.Presentation.Dialogs
+{
+    /// <summary>
+    /// Edits a piece of HTML as text. On OK, Html holds the edited text normalised by
+    /// HtmlConverter.NormalizeHtml. While the dialog is open its editor is the one the clipboard
+    /// and insert commands act on.
+    /// </summary>
+    public sealed class HtmlEditorDialog : ArtDialogForm
+    {
+        private readonly ArtEditViewControl editor;
+        private readonly ArtButton okButton;
+        private readonly ArtButton cancelButton;
+
+        public static event EventHandler HtmlEditorDialogShowing;
+        public static event EventHandler HtmlEditorDialogClosed;
+
+        public event EventHandler SelectionChanged;
+
+        public HtmlEditorDialog(string html)
+        {
+            this.method_0();
+            this.editor = new ArtEditViewControl { Dock = DockStyle.Fill, Name = "editor" };
+            this.editor.Text = html ?? string.Empty;
+            this.editor.SelectionChanged += delegate
+            {
+                if (this.SelectionChanged != null)
+                    this.SelectionChanged(this, EventArgs.Empty);
+            };
+            this.okButton = new ArtButton { Text = ResourceStrings.GetString("OK"), DialogResult = DialogResult.OK, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            this.cancelButton = new ArtButton { Text = ResourceStrings.GetString("Cancel"), DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 36 };
+            this.okButton.SetBounds(buttons.Width - 170, 6, 75, 23);
+            this.cancelButton.SetBounds(buttons.Width - 85, 6, 75, 23);
+            buttons.Controls.Add(this.okButton);
+            buttons.Controls.Add(this.cancelButton);
+            this.Controls.Add(this.editor);
+            this.Controls.Add(buttons);
+            this.AcceptButton = null;
+            this.CancelButton = this.cancelButton;
+            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.Text = ResourceStrings.GetString("Dialog_HtmlEditor_Title");
+            this.AllowResizing = true;
+            this.method_3(false);
+            this.Html = this.editor.Text;
+        }
+
+        public ArtEditViewControl Editor
+        {
+            get { return this.editor; }
+        }
+
+        /// <summary>
+        /// The HTML given, or after OK the edited HTML as NormalizeHtml writes it.
+        /// </summary>
+        public string Html { get; private set; }
+
+        protected override void OnShown(EventArgs e)
+        {
+            ArtEditViewControl.Active = this.editor;
+            base.OnShown(e);
+            if (HtmlEditorDialogShowing != null)
+                HtmlEditorDialogShowing(this, EventArgs.Empty);
+            this.editor.Focus();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.DialogResult == DialogResult.OK)
+                this.Html = HtmlConverter.NormalizeHtml(this.editor.Text);
+            if (ArtEditViewControl.Active == this.editor)
+                ArtEditViewControl.Active = null;
+            base.OnFormClosed(e);
+            if (HtmlEditorDialogClosed != null)
+                HtmlEditorDialogClosed(this, EventArgs.Empty);
+        }
+    }
+}

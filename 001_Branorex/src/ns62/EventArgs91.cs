@@ -1,0 +1,11 @@
+using System;
+
+namespace ns62
+{
+	/// <summary>
+	/// Event data of the dialogs' events, named only in their signatures.
+	/// </summary>
+	public class EventArgs91 : EventArgs
+	{
+	}
+}

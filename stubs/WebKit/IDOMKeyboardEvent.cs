@@ -1,0 +1,12 @@
+// Stand-in for the WebKit COM engine (WebKit.dll type library), which cannot be had here:
+// the interface the program's interop calls, with only the members its files call.
+namespace WebKit
+{
+	public interface IDOMKeyboardEvent : IDOMUIEvent
+	{
+		int ctrlKey();
+		int shiftKey();
+		int altKey();
+		void initKeyboardEvent(string type, int canBubble, int cancelable, int keyCode, int charCode, int ctrlKey, int altKey, int shiftKey);
+	}
+}

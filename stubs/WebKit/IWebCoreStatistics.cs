@@ -1,0 +1,15 @@
+// Stand-in for the WebKit COM engine (WebKit.dll type library), which cannot be had here:
+// the interface the program's interop calls, with only the members its files call.
+namespace WebKit
+{
+	public interface IWebCoreStatistics
+	{
+		uint javaScriptObjectsCount();
+		uint javaScriptGlobalObjectsCount();
+		uint javaScriptProtectedObjectsCount();
+		uint javaScriptProtectedGlobalObjectsCount();
+		uint cachedFontDataCount();
+		uint cachedFontDataInactiveCount();
+		void purgeInactiveFontData();
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for the WebKit COM engine (WebKit.dll type library), which cannot be had here:
+// the interface the program's interop calls, with only the members its files call.
+namespace WebKit
+{
+	public interface webArchive : IWebArchive
+	{
+		void initWithMainResourceSA(WebResource mainResource, object[] subResources, object[] subFrameArchives);
+	}
+}

@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Branorex.Presentation.Commands;
+using Branorex.Presentation.Controllers;
+using ns64;
+using Xunit;
+
+namespace Branorex.Tests.Commands
+{
+	[Collection("AppControllers")]
+	public class CommandsByNameTests : CommandTestBase
+	{
+		[Fact]
+		public void EveryTableNameMakesANewCommandOfItsClass()
+		{
+			string[] names = RibbonHost.CommandNames().ToArray();
+
+			Assert.Equal(336, names.Length);
+			foreach (string name in names)
+			{
+				CommandBase command = FastCommandActivator.CreateInstance(name);
+				Assert.Equal(name, command.GetType().FullName);
+				Assert.NotSame(command, FastCommandActivator.CreateInstance(name));
+				command.RefreshState();
+			}
+		}
+
+		[Fact]
+		public void ShortNamesGetThePrefixAndNamesOutsideTheTableAreMadeByReflection()
+		{
+			Assert.IsType<Branorex.Presentation.Commands.Debug.Refresh>(CommandBase.CreateInstance("Debug.Refresh"));
+			Assert.IsType<ShowUniversalPanel>(CommandBase.CreateInstance("ShowUniversalPanel"));
+			Assert.Throws<TypeLoadException>(() => CommandBase.CreateInstance("Debug.NoSuchCommand"));
+		}
+
+		[Fact]
+		public void MainWindowGroupsTheCommandsAndRunsTheChosenOne()
+		{
+			Controllers.Project = null;
+			using (var mainForm = Program.CreateMainForm())
+			{
+				var tabs = (TabControl) mainForm.RibbonController.Control;
+				Assert.Contains(tabs.TabPages.Cast<TabPage>(), page => page.Text == "Content.Layout.Cell");
+				Button save = tabs.TabPages.Cast<TabPage>().Single(page => page.Text == "Document").Controls[0].Controls.Cast<Button>().Single(button => button.Text == "Save");
+				Assert.False(save.Enabled);
+
+				mainForm.RibbonController.Run("Branorex.Presentation.Commands.Document.Save");
+				Assert.Equal("Branorex.Presentation.Commands.Document.Save is not available now", mainForm.Status);
+
+				mainForm.RibbonController.Run("Branorex.Presentation.Commands.Document.Create");
+				Assert.NotNull(Controllers.Project);
+				Assert.True(save.Enabled);
+			}
+		}
+
+		[Fact]
+		public void SaveWritesTheSiteAndDesignToItsFolderAndAddCommandsGrowTheSite()
+		{
+			Run("Content.AddPage");
+			Run("Content.AddPage");
+			Run("Content.AddSubPage");
+			Run("Content.AddPost");
+			Run("Design.BlockHeaderBorderStyle", "Block.Content.BorderStyle");
+			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Controllers.Project.Folder = folder;
+
+			Run("Document.Save");
+
+			Project loaded = Project.Open(folder);
+			Assert.Equal(new[] { "Page", "Page-2" }, loaded.Site.Pages.Select(page => page.Name).ToArray());
+			Assert.Single(loaded.Site.Pages[1].Children);
+			Assert.Single(loaded.Site.Posts);
+			Assert.NotNull(loaded.Design.State.Get<Branorex.Business.Operations.Block.Content.BorderStyle>());
+			Directory.Delete(folder, true);
+		}
+
+		[Fact]
+		public void UndoAndRedoFollowTheUndoManager()
+		{
+			CommandBase undo = CommandBase.CreateInstance("Undo");
+			undo.RefreshState();
+			Assert.False(undo.Enabled);
+
+			var target = new UndoTarget();
+			Controllers.UndoManager.registerUndoWithTarget(target, "Back", null);
+			undo.Execute();
+			Assert.Equal(1, target.Calls);
+			CommandBase redo = CommandBase.CreateInstance("Redo");
+			redo.RefreshState();
+			Assert.True(redo.Enabled);
+		}
+
+		private sealed class UndoTarget : WebKit.IWebUndoTarget
+		{
+			public int Calls;
+
+			public void invoke(string actionName, object actionArg)
+			{
+				this.Calls++;
+				Controllers.UndoManager.registerUndoWithTarget(this, actionName, actionArg);
+			}
+		}
+	}
+}

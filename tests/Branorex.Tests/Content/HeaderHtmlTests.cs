@@ -1,0 +1,64 @@
+using System.Drawing;
+using System.Linq;
+using Branorex.Business.Content;
+using Branorex.Business.Content.Templating.Controllers.Slider;
+using Branorex.Business.Content.Templating.Views;
+using Branorex.Business.Content.Templating.Views.Slider;
+using Branorex.Business.Header;
+using Xunit;
+
+namespace Branorex.Tests.Content
+{
+	public class HeaderHtmlTests
+	{
+		private static Slide SlideWithTextblock(Size size, out Textblock textblock)
+		{
+			var slide = new Slide();
+			slide.Background.Size = size;
+			textblock = new Textblock { Size = new SizeF(100, 40), HorizontalPadding = 10, VerticalPadding = 5 };
+			slide.Shapes.Add(textblock);
+			return slide;
+		}
+
+		[Fact]
+		public void HeaderTextblocksBecomeMarkupAndCss()
+		{
+			var header = new Header { Size = new Size(400, 150) };
+			Textblock textblock;
+			header.Slides.Add(SlideWithTextblock(new Size(400, 150), out textblock));
+			var view = new HeaderContentView();
+
+			var controller = new HeaderContentController(view, PageHtmlTests.ShippedTemplates(), header);
+			controller.Build();
+
+			Assert.Contains("<div class=\"object" + textblock.Id + "\"", controller.ViewResult.Content);
+			string css = (string)controller.ViewResult.CssVariables["headerobjects_css"];
+			Assert.Contains(".object" + textblock.Id + " { position: absolute;", css);
+			Assert.Contains("width: 80px; height: 30px; padding: 5px 10px;", css);
+			Assert.StartsWith("url('images/header", (string)controller.ViewResult.CssVariables["headerimage"]);
+			Assert.Equal("0 0", controller.ViewResult.CssVariables["headerposition"]);
+		}
+
+		[Fact]
+		public void CollageIsASliderInsideItsFloatingContainer()
+		{
+			var collage = new CollageItem("gallery");
+			collage.HtmlProperties.Align = "left";
+			collage.HtmlProperties.MarginTop = 5;
+			collage.Collage.Size = new Size(300, 200);
+			Textblock textblock;
+			Slide slide = SlideWithTextblock(new Size(300, 200), out textblock);
+			collage.Collage.Slides.Add(slide);
+
+			var controller = new CollageController(new SliderView(), collage, slide, PageHtmlTests.ShippedTemplates(), new CollageView());
+			controller.Build();
+
+			string html = controller.ViewResult.Content;
+			Assert.Contains("style=\"float: left; margin: 5px 0px 0px 0px; \"", html);
+			Assert.Contains("<div class=\"slider\" id=\"gallery\" style=\"width: 300px; height: 200px;\">", html);
+			Assert.Contains("<div class=\"slide active\"", html);
+			Assert.Contains("object" + textblock.Id, html);
+			Assert.Contains(controller.ViewResult.Images, image => image.Key.StartsWith("slidegallery-0-background") && image.Value == slide.Background);
+		}
+	}
+}

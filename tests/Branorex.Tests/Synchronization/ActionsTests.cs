@@ -1,0 +1,122 @@
+using System;
+using System.Linq;
+using System.Xml;
+using Branorex.Business.Content;
+using Branorex.Business.Content.Syncronization;
+using Branorex.Business.Layout;
+using Xunit;
+
+namespace Branorex.Tests.Synchronization
+{
+	[Collection("PublishingServer")]
+	public class ActionsTests
+	{
+		/// <summary>
+		/// The server actions XML the merge gives to send.
+		/// </summary>
+		private static XmlDocument Sent(ContentSyncController controller)
+		{
+			var xml = new XmlDocument();
+			xml.LoadXml(controller.ActionsController.GetServerActionsXml());
+			return xml;
+		}
+
+		[Fact]
+		public void NewLocalPageIsAddedOnTheServer()
+		{
+			using (var test = new SyncTestSite())
+			{
+				test.Site.Pages.Add(new Page("Contact"));
+
+				XmlNode add = Sent(test.Merge()).SelectSingleNode("/actionsController/actions/action[@operation='add']");
+
+				Assert.Equal("Contact", add["name"].InnerText);
+				Assert.Equal("page", add["type"].InnerText);
+			}
+		}
+
+		[Fact]
+		public void PageRemovedOnTheServerIsRemovedAndItsChildrenKept()
+		{
+			using (var test = new SyncTestSite())
+			{
+				XmlElement about = test.OnServer(test.About);
+				about.ParentNode.RemoveChild(about);
+
+				test.Merge();
+
+				Assert.False(test.Site.Pages.Contains(test.About.Name));
+				Assert.Same(test.Team, test.Site.Pages[test.Team.Name]);
+			}
+		}
+
+		[Fact]
+		public void MovesGoBothWays()
+		{
+			using (var test = new SyncTestSite())
+			{
+				// The server moved Team to the top level.
+				XmlElement team = test.OnServer(test.Team);
+				team["content"]["parentId"].InnerText = "0";
+				test.Server.Site.SelectSingleNode("/site/pages").AppendChild(team);
+				test.Merge();
+				Assert.Null(test.Team.Parent);
+				Assert.Same(test.Team, test.Site.Pages[test.Team.Name]);
+
+				// The user moved it under Home.
+				test.Site.Pages.Remove(test.Team);
+				test.Home.Children.Add(test.Team);
+				XmlNode move = Sent(test.Merge()).SelectSingleNode("//action[@operation='move']");
+				Assert.Equal(test.Home.Content.Id, move["destination"]["id"].InnerText);
+			}
+		}
+
+		[Fact]
+		public void RenamesGoBothWays()
+		{
+			using (var test = new SyncTestSite())
+			{
+				test.OnServer(test.About)["content"]["name"].InnerText = "Company";
+				test.Merge();
+				Assert.Equal("Company", test.About.Name);
+
+				test.Home.Name = "Start";
+				XmlNode rename = Sent(test.Merge()).SelectSingleNode("//action[@operation='rename']");
+				Assert.Equal(test.Home.Content.Id, rename["itemPath"]["id"].InnerText);
+				Assert.Equal("Start", rename["newName"].InnerText);
+			}
+		}
+
+		[Fact]
+		public void SettingsGoBothWaysAsText()
+		{
+			using (var test = new SyncTestSite())
+			{
+				test.OnServer(test.Home)["content"]["showTitle"].InnerText = "false";
+				test.Merge();
+				Assert.False(test.Home.Content.ShowTitle);
+
+				test.About.Content.ShowInVmenu = false;
+				XmlNode setting = Sent(test.Merge()).SelectSingleNode("//action[@operation='setting'][name='showInVmenu']");
+				Assert.Equal("false", setting["value"].InnerText);
+			}
+		}
+
+		[Fact]
+		public void LayoutChangedLocallyIsSentAndReadBackFromTheServer()
+		{
+			using (var test = new SyncTestSite())
+			{
+				test.About.Content.Layout = new RowLayout();
+				test.About.Content.DateModified = DateTime.Now;
+
+				XmlDocument sent = Sent(test.Merge());
+				Assert.Equal("RowLayout", sent.SelectSingleNode("//action[@operation='layout']/name").InnerText);
+
+				test.Server.Apply(sent);
+				Assert.True(new ContentSyncController(test.Site).Synchronize());
+				Assert.IsType<RowLayout>(test.About.ServerInfo.Layout);
+			}
+		}
+	}
+}

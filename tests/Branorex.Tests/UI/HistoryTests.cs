@@ -1,0 +1,51 @@
+using Branorex.Presentation.Controls;
+using Branorex.Presentation.Controls.ContentEditor.WebKit;
+using Xunit;
+
+namespace Branorex.Tests.UI
+{
+	public class HistoryTests
+	{
+		[Fact]
+		public void ImageSearchUndoAndRedoWalkTheHistory()
+		{
+			var history = new SearchImagesStateManager();
+			var state = new SearchState { Query = "sea" };
+			history.Push(state);
+			state.Query = "sky";
+			history.Push(state);
+
+			Assert.Equal("sea", history.Undo().Query);
+			Assert.Null(history.Undo().Query);
+			Assert.False(history.CanUndo());
+			Assert.Equal("sea", history.Redo().Query);
+			history.Push(new SearchState { Query = "sun" });
+			Assert.False(history.CanRedo());
+		}
+
+		private sealed class Target : WebKit.IWebUndoTarget
+		{
+			public string Text = "";
+
+			public void invoke(string actionName, object actionArg)
+			{
+				Text = (string) actionArg;
+			}
+		}
+
+		[Fact]
+		public void GroupedEditsAreUndoneAsOneStep()
+		{
+			var target = new Target();
+			var undo = new UndoManager();
+			undo.BeginGrouping();
+			undo.registerUndoWithTarget(target, "set", "a");
+			undo.registerUndoWithTarget(target, "set", "ab");
+			undo.EndGrouping();
+
+			undo.undo();
+			Assert.Equal("a", target.Text);
+			Assert.False(undo.canUndo());
+		}
+	}
+}

@@ -1,0 +1,58 @@
+using System.Drawing;
+using Branorex.Presentation.Controls.ContentEditor;
+using Branorex.Presentation.MainWindow;
+using WebKitNet;
+using Xunit;
+
+namespace Branorex.Tests.UI
+{
+	public class PanelChoiceTests
+	{
+		private const string Page = "<html><body><div class='art-header'><h1>Site</h1></div>"
+			+ "<ul class='art-nav'><li><a href='#'>Home</a></li></ul>"
+			+ "<form class='art-search'><input name='s'></form>"
+			+ "<p id='text'>Plain text</p></body></html>";
+
+		private static string ClickAndGetPanel(MainForm mainForm, string tagName)
+		{
+			BranorexEditableBrowser browser = mainForm.PreviewControl.Browser;
+			DomElement element = (DomElement) browser.DomDocument.GetElementsByTagName(tagName)[0];
+			RectangleF box = element.BoundingBox;
+			foreach (string type in new[] { "mousedown", "click" })
+			{
+				var evt = (DomMouseEvent) browser.DomDocument.CreateEvent("MouseEvents");
+				evt.InitMouseEvent(type, true, true, null, 1, 0, 0, (int) box.X + 2, (int) box.Y + 2, false, false, false, false, DomMouseButton.Left, null);
+				element.DispatchEvent(evt);
+			}
+			return mainForm.PreviewControl.SearchUniversalPanel.DialogName;
+		}
+
+		[Fact]
+		public void ElementClickedInThePreviewPicksItsPanel()
+		{
+			using (var mainForm = Program.CreateMainForm())
+			{
+				mainForm.PreviewControl.Browser.LoadHtml(Page);
+				Assert.Equal("Navigator", ClickAndGetPanel(mainForm, "a"));
+				Assert.Equal("Header", ClickAndGetPanel(mainForm, "h1"));
+				Assert.Equal("Search", ClickAndGetPanel(mainForm, "input"));
+				Assert.Equal("Block", ClickAndGetPanel(mainForm, "p"));
+			}
+		}
+
+		[Fact]
+		public void ClassifierLooksAtTheNodeAndItsAncestors()
+		{
+			using (var mainForm = Program.CreateMainForm())
+			{
+				mainForm.PreviewControl.Browser.LoadHtml("<div class='art-post x'><div class='art-content'><p contenteditable='true'>t</p></div></div><p>o</p>");
+				DomNodeList paragraphs = mainForm.PreviewControl.Browser.DomDocument.GetElementsByTagName("p");
+				Assert.True(DomNodeClassifier.IsSelectedNodeInPost(paragraphs[0]));
+				Assert.True(DomNodeClassifier.IsSelectedNodeInContentOrSidebar(paragraphs[0]));
+				Assert.True(DomNodeClassifier.IsTextEditable(paragraphs[0].FirstChild));
+				Assert.False(DomNodeClassifier.IsSelectedNodeInPost(paragraphs[1]));
+				Assert.False(DomNodeClassifier.IsTextEditable(paragraphs[1]));
+			}
+		}
+	}
+}
