@@ -34,3 +34,24 @@ namespace QUAVEDEX.Controller
 namespace QUAVEDEX.Quavedex.Image
 {
 }
+
+// Imported by the slide background dialogs; no type of the tree lives in them.
+namespace Branorex.Presentation.UPath.Response.Action
+{
+}
+
+namespace Branorex.Business.Geometry
+{
+}
+
+namespace Branorex.Models.HeaderModel.Operations.HeaderDesign
+{
+}
+
+namespace Branorex.Presentation.CodeSnippet
+{
+}
+
+namespace Branorex.Business.Resources
+{
+}

@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Branorex.Business;
-using Branorex.Presentation.Controls;
+using Branorex.Presentation.Commands;
 using Branorex.Presentation.Dialogs;
+using Branorex.Presentation.MainWindow;
 using LicenseServer;
 using Xunit;
 
@@ -11,32 +13,62 @@ namespace Branorex.Tests.UI
 {
 	public class ActivationTests
 	{
+		/// <summary>
+		/// Runs the command; act is called once with the first open dialog of type T, and every
+		/// other window that opens meanwhile (a message box) is noted by its title and closed.
+		/// </summary>
+		private static List<string> RunCommand<T>(string command, System.Action<T> act) where T : Form
+		{
+			var shown = new List<string>();
+			var user = new System.Windows.Forms.Timer { Interval = 100 };
+			var closer = new System.Windows.Forms.Timer { Interval = 100 };
+			user.Tick += delegate
+			{
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+				if (dialog == null)
+					return;
+				user.Stop();
+				act(dialog);
+				dialog.Close();
+			};
+			closer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+					if (!(form is T) && !(form is MainForm) && !(form is ActivationDialogProgress))
+					{
+						shown.Add(form.Text);
+						form.Close();
+					}
+			};
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			using (var mainForm = Program.CreateMainForm())
+			{
+				mainForm.Show();
+				user.Start();
+				closer.Start();
+				CommandBase.CreateInstance(command).Execute();
+				user.Dispose();
+				closer.Dispose();
+			}
+			return shown;
+		}
+
 		[Fact]
-		public void ActivationDialogSendsTheSerialShowsTheRefusalAndStaysTrial()
+		public void ActivationSendsTheSerialShowsTheRefusalAndStaysTrial()
 		{
 			using (var server = new LicenseServerStandIn(Settings.Get("LicenseServerUrl")))
-			using (var dialog = new ActivationDialog())
 			{
-				var shown = new List<string>();
-				var closer = new Timer { Interval = 200 };
-				closer.Tick += delegate
+				bool activated = true;
+				List<string> shown = RunCommand<ActivationDialog>("Activation", dialog =>
 				{
-					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-						if (!(form is ActivationDialog) && !(form is ActivationDialogProgress))
-						{
-							shown.Add(form.Text);
-							form.Close();
-						}
-				};
-				closer.Start();
-				dialog.Show();
-				dialog.Controls.Find("SerialNumberEdit", false)[0].Text = "  abcd-1234-efgh ";
-				((Button) dialog.Controls.Find("ActivateBtn", false)[0]).PerformClick();
-				closer.Stop();
+					dialog.Controls.Find("SerialNumberEdit", false)[0].Text = "  abcd-1234-efgh ";
+					((Button) dialog.Controls.Find("ActivateBtn", false)[0]).PerformClick();
+					activated = dialog.Res;
+				});
 
 				Assert.Contains("serial=ABCD-1234-EFGH", server.LastRequest);
 				Assert.Contains(ResourceStrings.GetString("Dialog_Activation_Title"), shown);
-				Assert.False(dialog.Res);
+				Assert.False(activated);
 				Assert.False(Settings.IsActivated);
 				Assert.Equal(ArtEdition.Trial, Settings.Edition);
 			}
@@ -45,13 +77,18 @@ namespace Branorex.Tests.UI
 		[Fact]
 		public void AboutBoxShowsVersionAndTrialState()
 		{
-			using (var dialog = new AboutDialog())
+			var texts = new Dictionary<string, string>();
+			RunCommand<AboutDialog>("AboutBox", dialog =>
 			{
-				Assert.Equal(ResourceStrings.GetString("Branorex_Trial"), dialog.Controls["label2Serial"].Text);
-				Assert.StartsWith(Settings.Version, dialog.Controls["label1Version"].Text);
-				Assert.Equal(ResourceStrings.GetString("Dialog_About_ViewLicense"), dialog.Controls["lblLicense"].Text);
-				Assert.Equal(ResourceStrings.GetString("Dialog_About_Caption"), dialog.Text);
-			}
+				texts["caption"] = dialog.Text;
+				foreach (Control control in dialog.Controls)
+					texts[control.Name] = control.Text;
+			});
+
+			Assert.Equal(ResourceStrings.GetString("Branorex_Trial"), texts["label2Serial"]);
+			Assert.StartsWith(Settings.Version, texts["label1Version"]);
+			Assert.Equal(ResourceStrings.GetString("Dialog_About_ViewLicense"), texts["lblLicense"]);
+			Assert.Equal(ResourceStrings.GetString("Dialog_About_Caption"), texts["caption"]);
 		}
 	}
 }

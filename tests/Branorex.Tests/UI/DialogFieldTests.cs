@@ -37,6 +37,8 @@ namespace Branorex.Tests.UI
 			using (var mainForm = Program.CreateMainForm())
 			using (var box = new UDVideoSourceTextBox())
 			{
+				mainForm.Controls.Add(box);
+				mainForm.Show();
 				box.Value = source;
 				Assert.Equal(valid, box.Validate().IsValid);
 			}

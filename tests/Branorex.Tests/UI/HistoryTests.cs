@@ -1,4 +1,8 @@
+using System.Diagnostics;
+using System.Windows.Forms;
+using Branorex.Business;
 using Branorex.Presentation.Controls;
+using Branorex.Presentation.Dialogs;
 using Branorex.Presentation.Controls.ContentEditor.WebKit;
 using Xunit;
 
@@ -46,6 +50,20 @@ namespace Branorex.Tests.UI
 			undo.undo();
 			Assert.Equal("a", target.Text);
 			Assert.False(undo.canUndo());
+		}
+
+		[Fact]
+		public void FontUpdateTimerTicksOnceAfterTheLastStart()
+		{
+			var timer = new FontsUpdateTimer();
+			int ticks = 0;
+			timer.Tick += delegate { ticks++; };
+			timer.StartTimer();
+			timer.StartTimer();
+			var clock = Stopwatch.StartNew();
+			while (clock.ElapsedMilliseconds < Settings.GalleryPreviewDelay * 3)
+				Application.DoEvents();
+			Assert.Equal(1, ticks);
 		}
 	}
 }

@@ -1,4 +1,7 @@
 using System.Drawing;
+using Branorex.Business.Header;
+using Branorex.Patterns;
+using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controls.ContentEditor;
 using Branorex.Presentation.MainWindow;
 using WebKitNet;
@@ -11,6 +14,7 @@ namespace Branorex.Tests.UI
 		private const string Page = "<html><body><div class='art-header'><h1>Site</h1></div>"
 			+ "<ul class='art-nav'><li><a href='#'>Home</a></li></ul>"
 			+ "<form class='art-search'><input name='s'></form>"
+			+ "<div class='art-slider'><span>Slide</span></div>"
 			+ "<p id='text'>Plain text</p></body></html>";
 
 		private static string ClickAndGetPanel(MainForm mainForm, string tagName)
@@ -32,11 +36,23 @@ namespace Branorex.Tests.UI
 		{
 			using (var mainForm = Program.CreateMainForm())
 			{
+				mainForm.Show();
 				mainForm.PreviewControl.Browser.LoadHtml(Page);
 				Assert.Equal("Navigator", ClickAndGetPanel(mainForm, "a"));
 				Assert.Equal("Header", ClickAndGetPanel(mainForm, "h1"));
 				Assert.Equal("Search", ClickAndGetPanel(mainForm, "input"));
 				Assert.Equal("Block", ClickAndGetPanel(mainForm, "p"));
+
+				var collage = Singleton<AppControllers>.Instance.CollageController;
+				collage.ActiveSliderController = new SliderController { SliderObject = new Slider() };
+				try
+				{
+					Assert.Equal("Collage", ClickAndGetPanel(mainForm, "span"));
+				}
+				finally
+				{
+					collage.ActiveSliderController = null;
+				}
 			}
 		}
 

@@ -1,6 +1,7 @@
 using Branorex.Business.Content;
 using Branorex.Business.Layout;
 using Branorex.Presentation.Controls.ContentEditor;
+using Branorex.Presentation.Controllers.Editor;
 using Branorex.Patterns;
 
 namespace Branorex.Presentation.Controllers
@@ -31,5 +32,10 @@ namespace Branorex.Presentation.Controllers
 				return mainForm != null ? mainForm.PreviewControl.Browser : null;
 			}
 		}
+
+		/// <summary>
+		/// The picture selected in the editor.
+		/// </summary>
+		public ImageController Image { get; } = new ImageController();
 	}
 }

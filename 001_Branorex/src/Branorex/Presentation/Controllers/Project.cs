@@ -1,6 +1,7 @@
 using System.Xml;
 using Branorex.Business.Content;
 using Branorex.Business.Controllers;
+using Branorex.Business.Glyphs;
 using Branorex.Business.Storages;
 using Branorex.IO.Fso;
 
@@ -26,6 +27,11 @@ namespace Branorex.Presentation.Controllers
 		/// The theme settings chosen for the project.
 		/// </summary>
 		public Design Design { get; private set; }
+
+		/// <summary>
+		/// The design glyphs of the project's theme.
+		/// </summary>
+		public GlyphStorage GlyphDocument { get; } = new GlyphStorage();
 
 		/// <summary>
 		/// The folder the project is saved in; null until it is first saved.

@@ -32,7 +32,7 @@ namespace Branorex.Presentation.Dialogs
                 if (this.SelectionChanged != null)
                     this.SelectionChanged(this, EventArgs.Empty);
             };
-            this.okButton = new ArtButton { Text = ResourceStrings.GetString("OK"), DialogResult = DialogResult.OK, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            this.okButton = new ArtButton { Name = "okButton", Text = ResourceStrings.GetString("OK"), DialogResult = DialogResult.OK, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             this.cancelButton = new ArtButton { Text = ResourceStrings.GetString("Cancel"), DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             var buttons = new Panel { Dock = DockStyle.Bottom, Height = 36 };
             this.okButton.SetBounds(buttons.Width - 170, 6, 75, 23);
@@ -41,7 +41,7 @@ namespace Branorex.Presentation.Dialogs
             buttons.Controls.Add(this.cancelButton);
             this.Controls.Add(this.editor);
             this.Controls.Add(buttons);
-            this.AcceptButton = null;
+            this.okButton.Click += delegate { this.Close(); };
             this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(600, 400);
             this.Text = ResourceStrings.GetString("Dialog_HtmlEditor_Title");

@@ -1,0 +1,72 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using Branorex.Business.Header;
+using Branorex.Patterns;
+using Branorex.Presentation.Controllers;
+using Branorex.Presentation.Controllers.CollageCtrl;
+using Branorex.Presentation.Controls.ContentEditor;
+using Branorex.Presentation.Dialogs.SlideBg;
+using Xunit;
+
+namespace Branorex.Tests.UI
+{
+	public class SlideBackgroundTests
+	{
+		private static string Picture(int width, int height)
+		{
+			string file = Path.Combine(Path.GetTempPath(), "slide-" + width + "x" + height + ".png");
+			using (var bitmap = new Bitmap(width, height))
+				bitmap.Save(file, ImageFormat.Png);
+			return file;
+		}
+
+		[Theory]
+		[InlineData(500, 50, true)]
+		[InlineData(1500, 500, true)]
+		[InlineData(499, 100, false)]
+		[InlineData(1501, 100, false)]
+		[InlineData(800, 49, false)]
+		[InlineData(800, 501, false)]
+		public void HeaderPictureMustFitTheHeaderLimits(int width, int height, bool allowed)
+		{
+			using (var bitmap = new Bitmap(width, height))
+				Assert.Equal(allowed, EditHeaderSlideBgDialog.IsHeaderImageAllowed(bitmap));
+		}
+
+		[Theory]
+		[InlineData(20, true)]
+		[InlineData(800, true)]
+		[InlineData(19, false)]
+		[InlineData(801, false)]
+		public void CollagePictureWidthIsLimited(int width, bool allowed)
+		{
+			using (var bitmap = new Bitmap(width, 2000))
+				Assert.Equal(allowed, EditCollageSlideBgDialog.IsCollageImageAllowed(bitmap));
+		}
+
+		[Fact]
+		public void PictureFromFileIsAddedAsSlideAndShownInThePreview()
+		{
+			var host = new StaticSliderHost();
+			Singleton<AppControllers>.Instance.CollageController.ActiveSliderController = host;
+			using (var dialog = new AddCollageSlideDialog())
+			{
+				dialog.Show();
+				Assert.False(dialog.LoadPicture(Picture(900, 100)));
+				string file = Picture(300, 200);
+				Assert.True(dialog.LoadPicture(file));
+				var preview = (BranorexEditableBrowser) dialog.Controls.Find("preview", true)[0];
+				Assert.Contains(new System.Uri(file).AbsoluteUri, preview.DocumentText);
+
+				((Button) dialog.Controls.Find("okButton", true)[0]).PerformClick();
+
+				Slider slider = Singleton<AppControllers>.Instance.CollageController.ActiveSlider;
+				Assert.NotNull(slider);
+				Slide slide = SlideImageHelper.GetSlide(slider);
+				Assert.Equal(300, slide.Background.LayersManager.ImageLayer.Source.Width);
+			}
+		}
+	}
+}
