@@ -36,6 +36,11 @@ namespace ns64
 		public Action<string> SetStatus { get; private set; }
 
 		/// <summary>
+		/// Raised after a command ran, with the buttons' states refreshed.
+		/// </summary>
+		public event EventHandler CommandRun;
+
+		/// <summary>
 		/// The full names of the commands the program can make by name: the activator's table.
 		/// </summary>
 		public static IEnumerable<string> CommandNames()
@@ -91,6 +96,8 @@ namespace ns64
 				command.Execute();
 				this.SetStatus(command.Enabled ? commandName : commandName + " is not available now");
 				this.RefreshStates();
+				if (this.CommandRun != null)
+					this.CommandRun(this, EventArgs.Empty);
 			}
 			catch (Exception exception)
 			{

@@ -27,6 +27,50 @@ namespace Branorex.Tests.Commands
 			}
 		}
 
+		/// <summary>
+		/// Runs every command of the table from the window's buttons, without a project and with
+		/// one holding a page and a header slide; a dialog a command opens is closed as it shows.
+		/// </summary>
+		[Fact]
+		public void EveryCommandRunsFromTheWindowWithAndWithoutAProject()
+		{
+			const string Prefix = "Branorex.Presentation.Commands.";
+			var closer = new Timer { Interval = 100 };
+			closer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+					form.Close();
+			};
+			var failures = new System.Collections.Generic.List<string>();
+			using (var mainForm = Program.CreateMainForm())
+			{
+				mainForm.Show();
+				closer.Start();
+				foreach (bool withProject in new[] { false, true })
+				{
+					// Exit closes the window; AddPageWithLayout waits for the AddCommand attribute
+					// its ribbon item gives, which the window's buttons do not give yet.
+					foreach (string name in RibbonHost.CommandNames().Where(name => name != Prefix + "Exit" && name != Prefix + "Content.Layout.AddPageWithLayout"))
+					{
+						Controllers.Project = null;
+						if (withProject)
+						{
+							mainForm.RibbonController.Run(Prefix + "Document.Create");
+							mainForm.RibbonController.Run(Prefix + "Content.AddPage");
+							mainForm.RibbonController.Run(Prefix + "Header.SlideShow.AddBlankSlide");
+						}
+						mainForm.RibbonController.Run(name);
+						if (mainForm.Status != name && mainForm.Status != name + " is not available now")
+							failures.Add(mainForm.Status);
+					}
+				}
+				closer.Dispose();
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form != mainForm).ToList())
+					form.Close();
+			}
+			Assert.Empty(failures);
+		}
+
 		[Fact]
 		public void ShortNamesGetThePrefixAndNamesOutsideTheTableAreMadeByReflection()
 		{
@@ -56,24 +100,25 @@ namespace Branorex.Tests.Commands
 		}
 
 		[Fact]
-		public void SaveWritesTheSiteAndDesignToItsFolderAndAddCommandsGrowTheSite()
+		public void SaveWritesTheSiteAndDesignToItsFileAndAddCommandsGrowTheSite()
 		{
 			Run("Content.AddPage");
 			Run("Content.AddPage");
 			Run("Content.AddSubPage");
 			Run("Content.AddPost");
 			Run("Design.BlockHeaderBorderStyle", "Block.Content.BorderStyle");
-			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			Controllers.Project.Folder = folder;
+			string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".artx");
+			Controllers.Project.FileName = file;
 
 			Run("Document.Save");
 
-			Project loaded = Project.Open(folder);
+			Project loaded = Project.Open(file);
 			Assert.Equal(new[] { "Page", "Page-2" }, loaded.Site.Pages.Select(page => page.Name).ToArray());
 			Assert.Single(loaded.Site.Pages[1].Children);
 			Assert.Single(loaded.Site.Posts);
 			Assert.NotNull(loaded.Design.State.Get<Branorex.Business.Operations.Block.Content.BorderStyle>());
-			Directory.Delete(folder, true);
+			File.Delete(file);
+			Directory.Delete(Path.ChangeExtension(file, null), true);
 		}
 
 		[Fact]

@@ -1,23 +1,30 @@
+using System.IO;
 using System.Xml;
+using Branorex.Business;
 using Branorex.Business.Content;
 using Branorex.Business.Controllers;
 using Branorex.Business.Glyphs;
 using Branorex.Business.Storages;
 using Branorex.IO.Fso;
+using Branorex.Patterns;
 
 namespace Branorex.Presentation.Controllers
 {
 	/// <summary>
-	/// An open project: the site model and the theme settings, and the folder they are saved in.
+	/// An open project: the site model and the theme settings, and the file they are saved in.
+	/// The project file ("name.artx") holds the theme settings; the site's data (site.xml and the
+	/// pages' markup) goes to the folder "name" beside it, unless Settings.SaveAllDataToArtx is off.
 	/// </summary>
 	public sealed class Project
 	{
-		public const string DesignFileName = "design.xml";
+		public const string FileFilter = "Branorex project (*.artx)|*.artx";
 
-		public Project(Site site, string folder)
+		public const string FileExtension = "artx";
+
+		public Project(Site site, string fileName)
 		{
 			this.Site = site;
-			this.Folder = folder;
+			this.FileName = fileName;
 			this.Design = new Design();
 		}
 
@@ -34,29 +41,49 @@ namespace Branorex.Presentation.Controllers
 		public GlyphStorage GlyphDocument { get; } = new GlyphStorage();
 
 		/// <summary>
-		/// The folder the project is saved in; null until it is first saved.
+		/// The project file; null until it is first saved.
 		/// </summary>
-		public string Folder { get; set; }
+		public string FileName { get; set; }
 
-		public void Save(string folder)
+		/// <summary>
+		/// The folder of the site's data, beside the project file.
+		/// </summary>
+		private static FolderFso DataFolder(string fileName)
 		{
-			var fso = new FolderFso(folder);
-			SiteStorage.Save(this.Site, fso);
-			fso.Write(DesignFileName, this.Design.State.Save().OuterXml);
-			this.Folder = folder;
+			return new FolderFso(Path.ChangeExtension(fileName, null));
 		}
 
-		public static Project Open(string folder)
+		public void Save(string fileName)
 		{
-			var fso = new FolderFso(folder);
-			var project = new Project(SiteStorage.Load(fso), folder);
-			if (fso.FileExists(DesignFileName))
+			if (Settings.SaveAllDataToArtx)
 			{
-				var design = new XmlDocument();
-				design.LoadXml(fso.ReadText(DesignFileName));
-				project.Design.State.Load(design);
+				SiteStorage.Save(this.Site, DataFolder(fileName));
 			}
+			File.WriteAllText(fileName, this.Design.State.Save().OuterXml);
+			this.FileName = fileName;
+		}
+
+		public static Project Open(string fileName)
+		{
+			FolderFso data = DataFolder(fileName);
+			var project = new Project(data.FileExists(SiteStorage.SiteFileName) ? SiteStorage.Load(data) : new Site(), fileName);
+			var design = new XmlDocument();
+			design.Load(fileName);
+			project.Design.State.Load(design);
 			return project;
+		}
+
+		/// <summary>
+		/// Makes this the open project: nothing is open in the editor, and the header commands
+		/// work on the site's header.
+		/// </summary>
+		public void MakeCurrent()
+		{
+			AppControllers controllers = Singleton<AppControllers>.Instance;
+			controllers.Project = this;
+			controllers.EditorController.ActiveItem = null;
+			controllers.HeaderController.SliderObject = this.Site.Content.Header;
+			controllers.HeaderController.ActiveSlide = this.Site.Content.Header.Slides.Count > 0 ? this.Site.Content.Header.Slides[0] : null;
 		}
 	}
 }

@@ -10,15 +10,24 @@ namespace Branorex.Presentation.Controls
 	/// </summary>
 	public class ArtPreviewPanel : Panel, IPreviewColumn
 	{
+		private readonly Label title = new Label { Dock = DockStyle.Top };
 		private bool collapsed;
 		private int expandedWidth;
 
 		public ArtPreviewPanel()
 		{
 			this.Width = 260;
+			this.Controls.Add(this.title);
 		}
 
-		public string DialogName { get; set; }
+		/// <summary>
+		/// The panel shown, named at the column's top.
+		/// </summary>
+		public string DialogName
+		{
+			get { return this.title.Text.Length > 0 ? this.title.Text : null; }
+			set { this.title.Text = value; }
+		}
 
 		public bool SupressChanges { get; set; }
 

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using App.Dialogs;
 using Branorex.Browser;
+using Branorex.Patterns;
+using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controls;
 using ns64;
 
@@ -25,6 +27,7 @@ namespace Branorex.Presentation.MainWindow
 
 			this.PreviewControl = new ArtPreview { Dock = DockStyle.Fill };
 			this.RibbonController = new RibbonHost(this.SetStatus);
+			this.RibbonController.CommandRun += (sender, e) => this.RefreshPreview();
 			this.statusStrip.Items.Add(this.statusLabel);
 
 			this.Controls.Add(this.PreviewControl);
@@ -72,6 +75,17 @@ namespace Branorex.Presentation.MainWindow
 		public void RefreshRibbon()
 		{
 			this.RibbonController.Refresh();
+		}
+
+		/// <summary>
+		/// Shows the open project in the preview, as it is now.
+		/// </summary>
+		public void RefreshPreview()
+		{
+			if (this.IsDisposed)
+				return;
+			AppControllers controllers = Singleton<AppControllers>.Instance;
+			this.PreviewControl.ShowProject(controllers.Project, controllers.EditorController.ActiveItem);
 		}
 
 		public object Invoke(Delegate method)

@@ -1,9 +1,54 @@
+using System.Windows.Forms;
+using Branorex.Business.Content;
+using Branorex.Business.Layout;
+using Branorex.Patterns;
+using Branorex.Presentation.Controllers;
+using Branorex.Presentation.Dialogs;
+
 namespace Branorex.Presentation.Commands.Content
 {
+	/// <summary>
+	/// Edits the HTML of the open page or post (the selected layout cell, or the first) in the
+	/// HTML editor dialog; on OK the cell holds the text as the dialog normalised it.
+	/// </summary>
 	public sealed class EditHtml : CommandBase
 	{
 		public EditHtml()
 		{
+		}
+
+		private static WebContent ActiveContent
+		{
+			get
+			{
+				EditorController editor = Singleton<AppControllers>.Instance.EditorController;
+				return editor.ActiveItem != null ? editor.ActiveItem.GetContent() as WebContent : null;
+			}
+		}
+
+		protected override void UpdateEnabled()
+		{
+			this.Enabled = ActiveContent != null;
+		}
+
+		protected override void Execute()
+		{
+			WebContent content = ActiveContent;
+			LayoutItem cell = Singleton<AppControllers>.Instance.EditorController.ActiveLayoutItem;
+			int index = content.Layout != null && cell != null ? Helper.GetLeafItems(content.Layout).IndexOf(cell) : 0;
+			index = index < 0 ? 0 : index;
+			using (var dialog = new HtmlEditorDialog(index < content.Html.Count ? content.Html[index] : string.Empty))
+			{
+				if (dialog.ShowDialog(Singleton<AppControllers>.Instance.MainForm.ModalControl) != DialogResult.OK)
+				{
+					return;
+				}
+				while (content.Html.Count <= index)
+				{
+					content.Html.Add(string.Empty);
+				}
+				content.Html[index] = dialog.Html;
+			}
 		}
 	}
 }

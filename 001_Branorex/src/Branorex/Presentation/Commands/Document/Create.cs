@@ -1,5 +1,4 @@
 using Branorex.Business.Content;
-using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
 
 namespace Branorex.Presentation.Commands.Document
@@ -20,8 +19,7 @@ namespace Branorex.Presentation.Commands.Document
 
         protected override void Execute()
         {
-            Singleton<AppControllers>.Instance.Project = new Project(new Site(), null);
-            Singleton<AppControllers>.Instance.EditorController.ActiveItem = null;
+            new Project(new Site(), null).MakeCurrent();
         }
     }
 }

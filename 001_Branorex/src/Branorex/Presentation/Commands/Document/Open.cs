@@ -1,11 +1,10 @@
 using System.Windows.Forms;
-using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
 
 namespace Branorex.Presentation.Commands.Document
 {
     /// <summary>
-    /// Opens the site saved in a folder chosen by the user.
+    /// Opens the project file chosen by the user.
     /// </summary>
     public sealed class Open : CommandBase
     {
@@ -20,12 +19,11 @@ namespace Branorex.Presentation.Commands.Document
 
         protected override void Execute()
         {
-            using (var dialog = new FolderBrowserDialog())
+            using (var dialog = new OpenFileDialog { Filter = Project.FileFilter })
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    Singleton<AppControllers>.Instance.Project = Project.Open(dialog.SelectedPath);
-                    Singleton<AppControllers>.Instance.EditorController.ActiveItem = null;
+                    Project.Open(dialog.FileName).MakeCurrent();
                 }
             }
         }

@@ -4,7 +4,7 @@ using Branorex.Presentation.Controllers;
 namespace Branorex.Presentation.Commands.Document
 {
     /// <summary>
-    /// Saves the site to its folder; a project never saved asks for one as SaveAs does.
+    /// Saves the project to its file; a project never saved asks for one as SaveAs does.
     /// </summary>
     public sealed class Save : CommandBase
     {
@@ -15,12 +15,12 @@ namespace Branorex.Presentation.Commands.Document
         protected override void Execute()
         {
             Project project = Singleton<AppControllers>.Instance.Project;
-            if (project.Folder == null)
+            if (project.FileName == null)
             {
                 new SaveAs().Execute();
                 return;
             }
-            project.Save(project.Folder);
+            project.Save(project.FileName);
         }
     }
 }

@@ -5,7 +5,7 @@ using Branorex.Presentation.Controllers;
 namespace Branorex.Presentation.Commands.Document
 {
     /// <summary>
-    /// Saves the site to a folder chosen by the user.
+    /// Saves the project to a file chosen by the user.
     /// </summary>
     public sealed class SaveAs : CommandBase
     {
@@ -15,11 +15,12 @@ namespace Branorex.Presentation.Commands.Document
 
         protected override void Execute()
         {
-            using (var dialog = new FolderBrowserDialog())
+            Project project = Singleton<AppControllers>.Instance.Project;
+            using (var dialog = new SaveFileDialog { Filter = Project.FileFilter, DefaultExt = Project.FileExtension, FileName = project.FileName })
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    Singleton<AppControllers>.Instance.Project.Save(dialog.SelectedPath);
+                    project.Save(dialog.FileName);
                 }
             }
         }
