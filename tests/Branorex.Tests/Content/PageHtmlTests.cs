@@ -51,7 +51,9 @@ namespace Branorex.Tests.Content
 				Assert.Contains("<div class=\"blockheader\">Links</div>", index);
 				Assert.Contains("(c) us", index);
 				Assert.Contains("<p>First post</p>", File.ReadAllText(Path.Combine(output, "Blog.html")));
-				Assert.Contains("<h2 class=\"postheader\">Hello</h2>", File.ReadAllText(Path.Combine(output, "posts", "Hello.html")));
+				string postPage = File.ReadAllText(Path.Combine(output, "posts", "Hello.html"));
+				Assert.Contains("<h2 class=\"postheader\">Hello</h2>", postPage);
+				Assert.Contains("<a href=\"Home.html\"", postPage);
 				Assert.True(File.Exists(Path.Combine(output, "style.css")));
 			}
 			finally

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Branorex.Business.Content;
 using Branorex.Patterns;
-using Branorex.Presentation.Commands;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controls.ContentEditor.HtmlEditor;
 using Branorex.Presentation.Dialogs;
@@ -12,6 +11,12 @@ namespace Branorex.Tests.UI
 {
 	public class HtmlEditorTests
 	{
+		/// <summary>Clicks the dialog's button of the command.</summary>
+		private static void Click(HtmlEditorDialog dialog, string command)
+		{
+			((ToolStrip) dialog.Controls.Find("commands", true)[0]).Items[command].PerformClick();
+		}
+
 		[Fact]
 		public void EditorTypesCopiesPastesUndoesAndStoresNormalizedHtml()
 		{
@@ -31,9 +36,9 @@ namespace Branorex.Tests.UI
 
 					editor.MoveCaret(3, 0, false);
 					editor.MoveCaret(5, 0, true);
-					CommandBase.CreateInstance("Content.Clipboard.Html.Copy").Execute();
+					Click(dialog, "Content.Clipboard.Html.Copy");
 					editor.MoveCaret(11, 0, false);
-					CommandBase.CreateInstance("Content.Clipboard.Html.Paste").Execute();
+					Click(dialog, "Content.Clipboard.Html.Paste");
 					Assert.Equal("<p>Hi thereHi</p>", editor.Text);
 
 					editor.Undo();
@@ -41,7 +46,7 @@ namespace Branorex.Tests.UI
 					editor.Redo();
 					Assert.Equal("<p>Hi thereHi</p>", editor.Text);
 					editor.MoveCaret(0, 0, false);
-					CommandBase.CreateInstance("Content.Controls.InsertInput").Execute();
+					Click(dialog, "Content.Controls.InsertInput");
 					Assert.StartsWith("<input type=", editor.Text);
 					editor.Undo();
 

@@ -40,6 +40,7 @@ namespace Branorex.Tests.UI
 				mainForm.PreviewControl.Browser.LoadHtml(Page);
 				Assert.Equal("Navigator", ClickAndGetPanel(mainForm, "a"));
 				Assert.Equal("Header", ClickAndGetPanel(mainForm, "h1"));
+				Assert.Same(Singleton<AppControllers>.Instance.HeaderController, Singleton<AppControllers>.Instance.CollageController.ActiveSliderController);
 				Assert.Equal("Search", ClickAndGetPanel(mainForm, "input"));
 				Assert.Equal("Block", ClickAndGetPanel(mainForm, "p"));
 

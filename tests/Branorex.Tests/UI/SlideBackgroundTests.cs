@@ -1,13 +1,16 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Branorex.Business.Header;
 using Branorex.Patterns;
+using Branorex.Presentation.Commands;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controllers.CollageCtrl;
 using Branorex.Presentation.Controls.ContentEditor;
 using Branorex.Presentation.Dialogs.SlideBg;
+using Branorex.Presentation.MainWindow;
 using Xunit;
 
 namespace Branorex.Tests.UI
@@ -68,5 +71,39 @@ namespace Branorex.Tests.UI
 				Assert.Equal(300, slide.Background.LayersManager.ImageLayer.Source.Width);
 			}
 		}
-	}
+	
+		[Fact]
+		public void HeaderAddSlideCommandPutsThePictureOnTheHeadersSlide()
+		{
+			string file = Picture(900, 250);
+			var user = new Timer { Interval = 100 };
+			user.Tick += delegate
+			{
+				AddHeaderSlideDialog dialog = Application.OpenForms.OfType<AddHeaderSlideDialog>().FirstOrDefault();
+				if (dialog == null)
+					return;
+				user.Stop();
+				try
+				{
+					if (dialog.LoadPicture(file))
+						((Button) dialog.Controls.Find("okButton", true)[0]).PerformClick();
+				}
+				finally
+				{
+					dialog.Close();
+				}
+			};
+			using (var mainForm = Program.CreateMainForm())
+			{
+				mainForm.Show();
+				Singleton<AppControllers>.Instance.Project = null;
+				CommandBase.CreateInstance("Document.Create").Execute();
+				user.Start();
+				CommandBase.CreateInstance("Header.SlideShow.AddSlide").Execute();
+				user.Dispose();
+			}
+			Slide slide = SlideImageHelper.GetSlide(Singleton<AppControllers>.Instance.HeaderController.SliderObject);
+			Assert.Equal(900, slide.Background.LayersManager.ImageLayer.Source.Width);
+		}
+}
 }

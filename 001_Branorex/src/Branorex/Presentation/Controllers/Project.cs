@@ -26,6 +26,7 @@ namespace Branorex.Presentation.Controllers
 			this.Site = site;
 			this.FileName = fileName;
 			this.Design = new Design();
+			this.GlyphDocument.AppendChild(this.GlyphDocument.CreateGlyph("Header"));
 		}
 
 		public Site Site { get; private set; }
@@ -36,7 +37,7 @@ namespace Branorex.Presentation.Controllers
 		public Design Design { get; private set; }
 
 		/// <summary>
-		/// The design glyphs of the project's theme.
+		/// The design glyphs of the project's theme, with the header the slide dialogs read.
 		/// </summary>
 		public GlyphStorage GlyphDocument { get; } = new GlyphStorage();
 

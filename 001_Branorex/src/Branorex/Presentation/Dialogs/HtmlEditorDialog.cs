@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using Branorex.Presentation.Commands;
 using Branorex.Presentation.Controls;
 using Branorex.Presentation.Controls.ContentEditor.HtmlEditor;
 using Branorex.Web.Parsers;
@@ -13,9 +15,18 @@ namespace Branorex.Presentation.Dialogs
     /// </summary>
     public sealed class HtmlEditorDialog : ArtDialogForm
     {
+        /// <summary>
+        /// The commands that act on the editor while the dialog is open: one button each. They are
+        /// made once, as they stay subscribed to the dialog's static events.
+        /// </summary>
+        private static readonly string[] EditorCommandNames = { "Content.Clipboard.Html.Cut", "Content.Clipboard.Html.Copy", "Content.Clipboard.Html.Paste", "Content.Controls.InsertInput", "Content.Controls.InsertButton", "Content.Controls.InsertCheckbox", "Content.Controls.InsertRadiobutton", "Content.Controls.InsertSearch" };
+
+        private static readonly CommandBase[] EditorCommands = EditorCommandNames.Select(CommandBase.CreateInstance).ToArray();
+
         private readonly ArtEditViewControl editor;
         private readonly ArtButton okButton;
         private readonly ArtButton cancelButton;
+        private readonly ToolStrip commands;
 
         public static event EventHandler HtmlEditorDialogShowing;
         public static event EventHandler HtmlEditorDialogClosed;
@@ -39,7 +50,17 @@ namespace Branorex.Presentation.Dialogs
             this.cancelButton.SetBounds(buttons.Width - 85, 6, 75, 23);
             buttons.Controls.Add(this.okButton);
             buttons.Controls.Add(this.cancelButton);
+            this.commands = new ToolStrip { Name = "commands", Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+            for (int i = 0; i < EditorCommands.Length; i++)
+            {
+                CommandBase command = EditorCommands[i];
+                var item = new ToolStripButton(command.GetType().Name) { Name = EditorCommandNames[i], Tag = command };
+                item.Click += delegate { command.Execute(); this.RefreshCommands(); this.editor.Focus(); };
+                this.commands.Items.Add(item);
+            }
+            this.editor.SelectionChanged += delegate { this.RefreshCommands(); };
             this.Controls.Add(this.editor);
+            this.Controls.Add(this.commands);
             this.Controls.Add(buttons);
             this.okButton.Click += delegate { this.Close(); };
             this.CancelButton = this.cancelButton;
@@ -60,12 +81,25 @@ namespace Branorex.Presentation.Dialogs
         /// </summary>
         public string Html { get; private set; }
 
+        /// <summary>
+        /// Enables each command's button as the command says for the editor's selection.
+        /// </summary>
+        private void RefreshCommands()
+        {
+            foreach (ToolStripItem item in this.commands.Items)
+            {
+                ((CommandBase) item.Tag).RefreshState();
+                item.Enabled = ((CommandBase) item.Tag).Enabled;
+            }
+        }
+
         protected override void OnShown(EventArgs e)
         {
             ArtEditViewControl.Active = this.editor;
             base.OnShown(e);
             if (HtmlEditorDialogShowing != null)
                 HtmlEditorDialogShowing(this, EventArgs.Empty);
+            this.RefreshCommands();
             this.editor.Focus();
         }
 

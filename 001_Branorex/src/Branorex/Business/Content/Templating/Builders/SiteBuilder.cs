@@ -61,6 +61,8 @@ namespace Branorex.Business.Content.Templating.Builders
         /// </summary>
         public IFsoLayer Build(Site site)
         {
+            // The menus of the sidebars and of the posts' pages list the top pages too.
+            this.topPages = site.Pages;
             BuildDefaults(site.Pages.IsEmpty ? null : site.Pages[0], site.Content.Defaults);
             if (site.Content.Header != null && site.Content.Header.Slides.Count > 0)
             {
