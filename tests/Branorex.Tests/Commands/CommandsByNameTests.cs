@@ -48,9 +48,8 @@ namespace Branorex.Tests.Commands
 				closer.Start();
 				foreach (bool withProject in new[] { false, true })
 				{
-					// Exit closes the window; AddPageWithLayout waits for the AddCommand attribute
-					// its ribbon item gives, which the window's buttons do not give yet.
-					foreach (string name in RibbonHost.CommandNames().Where(name => name != Prefix + "Exit" && name != Prefix + "Content.Layout.AddPageWithLayout"))
+					// Exit closes the window.
+					foreach (string name in RibbonHost.CommandNames().Where(name => name != Prefix + "Exit"))
 					{
 						Controllers.Project = null;
 						if (withProject)
@@ -87,7 +86,7 @@ namespace Branorex.Tests.Commands
 			{
 				var tabs = (TabControl) mainForm.RibbonController.Control;
 				Assert.Contains(tabs.TabPages.Cast<TabPage>(), page => page.Text == "Content.Layout.Cell");
-				Button save = tabs.TabPages.Cast<TabPage>().Single(page => page.Text == "Document").Controls[0].Controls.Cast<Button>().Single(button => button.Text == "Save");
+				Button save = tabs.TabPages.Cast<TabPage>().Single(page => page.Text == "Document").Controls[0].Controls.OfType<Button>().Single(button => button.Text == "Save");
 				Assert.False(save.Enabled);
 
 				mainForm.RibbonController.Run("Branorex.Presentation.Commands.Document.Save");

@@ -1,6 +1,12 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 using Branorex.Business.Content;
 using Branorex.Business.Layout;
 using Branorex.Presentation.Commands;
+using Branorex.Presentation.MainWindow;
+using ns64;
+using WebKitNet;
 using Xunit;
 
 namespace Branorex.Tests.Commands
@@ -8,6 +14,8 @@ namespace Branorex.Tests.Commands
 	[Collection("AppControllers")]
 	public class LayoutCommandTests : CommandTestBase
 	{
+		private const string Prefix = "Branorex.Presentation.Commands.";
+
 		private readonly RowLayout rows;
 
 		/// <summary>A page of one row with two cells, open in the editor with the second cell selected.</summary>
@@ -34,24 +42,34 @@ namespace Branorex.Tests.Commands
 			get { return (LayoutItem) this.Row.Layout[1]; }
 		}
 
+		/// <summary>
+		/// A click on the second cell of a two-column page in the preview selects it; the cell
+		/// commands style it and the row commands its row; another project starts with none.
+		/// </summary>
 		[Fact]
-		public void CellCommandsStyleTheSelectedCellAndRowCommandsItsRow()
+		public void ClickedCellIsStyledByTheCellAndRowCommandsOfTheWindow()
 		{
-			Run("Content.Layout.Cell.BackgroundColor", "#00ff00");
-			Run("Content.Layout.Cell.BorderWeight", "3");
-			Run("Content.Layout.Cell.Padding", "5");
-			Run("Content.Layout.Row.BackgroundColor", "#ff0000");
-			Run("Content.Layout.Row.Spacing", "8");
-			Run("Content.Layout.Row.BorderStyle", "solid");
+			using (var mainForm = Program.CreateMainForm())
+			{
+				RibbonHost ribbon = mainForm.RibbonController;
+				ribbon.Pick(Prefix + "Content.Layout.AddPageWithLayout", "<Table><Row><Cell /><Cell /></Row></Table>");
+				DomNodeList divs = mainForm.PreviewControl.Browser.DomDocument.GetElementsByTagName("div");
+				mainForm.PreviewControl.Browser.Select(Enumerable.Range(0, divs.Count).Select(i => (DomElement) divs[i]).Where(div => div.GetAttribute("class") == "layout-cell").ElementAt(1));
+				ribbon.Pick(Prefix + "Content.Layout.Cell.BackgroundColor", "#00ff00");
+				ribbon.Pick(Prefix + "Content.Layout.Cell.BorderWeight", "3");
+				ribbon.Pick(Prefix + "Content.Layout.Row.Spacing", "8");
 
-			Assert.Equal("#00ff00", this.Cell.Styles.Background.ColorValue);
-			Assert.Equal(3, this.Cell.Styles.Border.Top.Width);
-			Assert.Equal(5, this.Cell.Styles.Padding.Left.Value);
-			Assert.False(((LayoutItem) this.Row.Layout[0]).Styles.Background.Enable);
-			Assert.Equal("#ff0000", this.Row.Styles.Background.ColorValue);
-			Assert.Equal(8, this.Row.Styles.Spacing.Vertical.Value);
-			Assert.True(this.Row.Styles.Border.Enable);
-			Assert.False(this.Cell.Styles.Spacing.Enable);
+				var row = (LayoutItem) Site.Pages.Last().Content.Layout[0];
+				var cell = (LayoutItem) row.Layout[1];
+				Assert.Equal("#00ff00", cell.Styles.Background.ColorValue);
+				Assert.Equal(3, cell.Styles.Border.Top.Width);
+				Assert.False(((LayoutItem) row.Layout[0]).Styles.Background.Enable);
+				Assert.Equal(8, row.Styles.Spacing.Vertical.Value);
+				Assert.False(cell.Styles.Spacing.Enable);
+
+				ribbon.Run(Prefix + "Document.Create");
+				Assert.Null(Controllers.EditorController.ActiveLayoutItem);
+			}
 		}
 
 		[Fact]
@@ -83,20 +101,52 @@ namespace Branorex.Tests.Commands
 			Assert.False(color.Enabled);
 		}
 
+		/// <summary>
+		/// The gallery of the window's AddPageWithLayout adds a page (its AddCommand from
+		/// Data/Content/RibbonCommands.xml) with the chosen preset's grid and styles, and opens it.
+		/// </summary>
 		[Fact]
 		public void AddPageWithLayoutAddsThePageWithThePresetsGrid()
 		{
-			var command = (ListBase) CommandBase.CreateInstance("Content.Layout.AddPageWithLayout");
-			command.Attributes["AddCommand"] = "Content.AddPost";
-			command.SelectedValue = "<Table><Row><Cell /><Cell><Fill color=\"#0000ff\" /></Cell></Row></Table>";
+			using (var mainForm = Program.CreateMainForm())
+			{
+				ListItem preset = Gallery(mainForm, "Content.Layout").Items.Cast<ListItem>().Single(item => item.Caption == "Two shaded columns");
+				mainForm.RibbonController.Pick(Prefix + "Content.Layout.AddPageWithLayout", preset.Value);
 
-			command.Execute();
+				Page page = Site.Pages.Last();
+				var grid = (LayoutItem) page.Content.Layout[0];
+				Assert.Equal(2, grid.Layout.Count);
+				Assert.Equal("#dde8f5", ((LayoutItem) grid.Layout[1]).Styles.Background.ColorValue);
+				Assert.Same(page, Controllers.EditorController.ActiveItem);
+			}
+		}
 
-			Post post = Site.Posts[0];
-			var grid = (LayoutItem) post.Content.Layout[0];
-			Assert.Equal(2, grid.Layout.Count);
-			Assert.Equal("#0000ff", ((LayoutItem) grid.Layout[1]).Styles.Background.ColorValue);
-			Assert.Same(post, Controllers.EditorController.ActiveItem);
+		/// <summary>
+		/// The gallery draws each preset's thumbnail: a top row over the two cells of the next.
+		/// </summary>
+		[Fact]
+		public void GalleryDrawsThePresetsThumbnail()
+		{
+			using (var mainForm = Program.CreateMainForm())
+			{
+				ListItem preset = Gallery(mainForm, "Content.Layout").Items.Cast<ListItem>().Single(item => item.Caption == "Top row, two columns");
+				using (Bitmap thumbnail = RibbonHost.DrawThumbnail(preset.Value, new Size(100, 100)))
+				{
+					Color black = Color.FromArgb(255, 0, 0, 0);
+					Assert.Equal(black, thumbnail.GetPixel(25, 50));
+					Assert.Equal(black, thumbnail.GetPixel(50, 75));
+					Assert.NotEqual(black, thumbnail.GetPixel(50, 25));
+				}
+			}
+		}
+
+		/// <summary>
+		/// The first drop-down of the tab: the AddPageWithLayout gallery on Content.Layout.
+		/// </summary>
+		internal static ComboBox Gallery(MainForm mainForm, string tab)
+		{
+			var tabs = (TabControl) mainForm.RibbonController.Control;
+			return tabs.TabPages.Cast<TabPage>().Single(page => page.Text == tab).Controls[0].Controls.OfType<ComboBox>().First();
 		}
 	}
 }

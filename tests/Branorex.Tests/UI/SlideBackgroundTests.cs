@@ -71,7 +71,7 @@ namespace Branorex.Tests.UI
 				Assert.Equal(300, slide.Background.LayersManager.ImageLayer.Source.Width);
 			}
 		}
-	
+
 		[Fact]
 		public void HeaderAddSlideCommandPutsThePictureOnTheHeadersSlide()
 		{
@@ -104,6 +104,7 @@ namespace Branorex.Tests.UI
 			}
 			Slide slide = SlideImageHelper.GetSlide(Singleton<AppControllers>.Instance.HeaderController.SliderObject);
 			Assert.Equal(900, slide.Background.LayersManager.ImageLayer.Source.Width);
+			Assert.Same(slide, Singleton<AppControllers>.Instance.HeaderController.ActiveSlide);
 		}
-}
+	}
 }

@@ -75,14 +75,16 @@ namespace Branorex.Presentation.Controllers
 		}
 
 		/// <summary>
-		/// Makes this the open project: nothing is open in the editor, and the header commands
-		/// work on the site's header.
+		/// Makes this the open project: nothing is open or selected in the editors, and the header
+		/// commands work on the site's header.
 		/// </summary>
 		public void MakeCurrent()
 		{
 			AppControllers controllers = Singleton<AppControllers>.Instance;
 			controllers.Project = this;
 			controllers.EditorController.ActiveItem = null;
+			controllers.EditorController.ActiveLayoutItem = null;
+			controllers.SliderEditorController.SelectedShape = null;
 			controllers.HeaderController.SliderObject = this.Site.Content.Header;
 			controllers.HeaderController.ActiveSlide = this.Site.Content.Header.Slides.Count > 0 ? this.Site.Content.Header.Slides[0] : null;
 		}

@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Branorex.Business.Content;
+using Branorex.Business.Layout;
+using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controls.ContentEditor;
+using WebKitNet;
 
 namespace Branorex.Presentation.Controls
 {
@@ -24,6 +29,7 @@ namespace Branorex.Presentation.Controls
 			this.SearchUniversalPanel = new ArtPreviewPanel { Dock = DockStyle.Right };
 			this.Controls.Add(this.Browser);
 			this.Controls.Add(this.SearchUniversalPanel);
+			this.Browser.SelectionChanged += (sender, e) => this.SelectLayoutItem(this.Browser.SelectedNode);
 		}
 
 		public BranorexEditableBrowser Browser { get; private set; }
@@ -43,6 +49,40 @@ namespace Branorex.Presentation.Controls
 			}
 			string file = PreviewController.BuildSite(project.Site, activeItem, this.folder);
 			this.Browser.LoadHtml(File.Exists(file) ? File.ReadAllText(file) : string.Empty, new Uri(file).AbsoluteUri);
+		}
+
+		/// <summary>
+		/// A click in a layout cell of the page makes that cell of the shown item (the front page
+		/// while nothing is open) the active layout item: the page marks the rows and cells of the
+		/// layout, in its order, with the classes "layout-row" and "layout-cell" (LayoutController).
+		/// </summary>
+		private void SelectLayoutItem(DomNode node)
+		{
+			AppControllers controllers = Singleton<AppControllers>.Instance;
+			SiteItem item = controllers.EditorController.ActiveItem ?? (controllers.Project != null && controllers.Project.Site.Pages.Count > 0 ? controllers.Project.Site.Pages[0] : null);
+			var content = item != null ? item.GetContent() as WebContent : null;
+			while (node != null && !HasClass(node, "layout-cell"))
+				node = node.ParentNode;
+			if (node == null || content == null || content.Layout == null)
+				return;
+			var marked = new List<DomNode>();
+			DomNodeList divs = this.Browser.DomDocument.GetElementsByTagName("div");
+			for (int i = 0; i < divs.Count; i++)
+				if (HasClass(divs[i], "layout-row") || HasClass(divs[i], "layout-cell"))
+					marked.Add(divs[i]);
+			controllers.EditorController.ActiveItem = item;
+			controllers.EditorController.ActiveLayoutItem = ItemsInOrder(content.Layout).ElementAtOrDefault(marked.FindIndex(node.IsSameNode));
+		}
+
+		private static bool HasClass(DomNode node, string name)
+		{
+			var element = node as DomElement;
+			return element != null && (element.GetAttribute("class") ?? string.Empty).Split(' ').Contains(name);
+		}
+
+		private static IEnumerable<LayoutItem> ItemsInOrder(ILayout layout)
+		{
+			return layout.Cast<LayoutItem>().SelectMany(item => new[] { item }.Concat(item.Layout != null ? ItemsInOrder(item.Layout) : Enumerable.Empty<LayoutItem>()));
 		}
 
 		protected override void Dispose(bool disposing)

@@ -60,11 +60,6 @@ namespace Branorex.Presentation.Helpers
 				// (-1, -1) instead of a stale point.
 				lastMouseDownCoords = new Point(-1, -1);
 			}
-			// A click on the header makes the header's slider the one the slider commands work on.
-			if (DomNodeClassifier.IsSelectedNodeInEditableHeader(browser.GetElementAtPoint(this.LastMouseDownCoords)))
-			{
-				Singleton<AppControllers>.Instance.CollageController.ActiveSliderController = Singleton<AppControllers>.Instance.HeaderController;
-			}
 
 			this.UpdatePanelCore(eventArgs);
 			var panel = Singleton<AppControllers>.Instance.CollageController.ActiveSliderController;

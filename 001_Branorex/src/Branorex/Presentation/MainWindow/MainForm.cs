@@ -28,6 +28,7 @@ namespace Branorex.Presentation.MainWindow
 			this.PreviewControl = new ArtPreview { Dock = DockStyle.Fill };
 			this.RibbonController = new RibbonHost(this.SetStatus);
 			this.RibbonController.CommandRun += (sender, e) => this.RefreshPreview();
+			this.PreviewControl.Browser.SelectionChanged += (sender, e) => this.RibbonController.RefreshStates();
 			this.statusStrip.Items.Add(this.statusLabel);
 
 			this.Controls.Add(this.PreviewControl);

@@ -1,9 +1,13 @@
+using System.ComponentModel;
 using System.Diagnostics;
+using Branorex.Patterns;
+using Branorex.Presentation.Controllers;
 
 namespace Branorex.Presentation.Commands.Browsers
 {
     /// <summary>
-    /// Opens an address or file in the system's default browser.
+    /// Opens an address or file in the system's default browser; where the system has none, the
+    /// status bar says so.
     /// </summary>
     public sealed class Default : CommandBase
     {
@@ -20,7 +24,18 @@ namespace Branorex.Presentation.Commands.Browsers
         {
             if (!string.IsNullOrEmpty(url))
             {
-                Process.Start(url);
+                try
+                {
+                    Process.Start(url);
+                }
+                catch (Win32Exception exception)
+                {
+                    var mainForm = Singleton<AppControllers>.Instance.MainForm;
+                    if (mainForm != null)
+                    {
+                        mainForm.SetStatus(url + ": " + exception.Message);
+                    }
+                }
             }
         }
     }

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using Branorex.Browser;
+using Branorex.Patterns;
+using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Helpers;
 using WebKitNet;
 
@@ -68,6 +70,9 @@ namespace Branorex.Presentation.Controls.ContentEditor
 			bool isImage = node is DomElement && ((DomElement) node).TagName == "IMG";
 			string options = isImage && (DomNodeClassifier.IsSelectedNodeInContentOrSidebar(node) || DomNodeClassifier.IsSelectedNodeInPost(node)) ? PictureOptions : null;
 			var args = new SelectionEventArgs(range, isImage, options);
+			// A click on the header makes the header's slider the one the slider commands work on.
+			if (DomNodeClassifier.IsSelectedNodeInEditableHeader(node))
+				Singleton<AppControllers>.Instance.CollageController.ActiveSliderController = Singleton<AppControllers>.Instance.HeaderController;
 			if (this.SelectionChanged != null)
 				this.SelectionChanged(this, args);
 			this.PanelsHelper.RefreshDialogState(args);

@@ -96,7 +96,11 @@ namespace Branorex.Presentation.Dialogs.SlideBg
                 slider.Size = size.Value;
             }
             SliderController controller = Singleton<AppControllers>.Instance.CollageController.ActiveSliderController;
-            if (controller != null && controller.SliderObject == slider)
+            if (controller == null || controller.SliderObject != slider)
+            {
+                controller = Singleton<AppControllers>.Instance.HeaderController;
+            }
+            if (controller.SliderObject == slider)
             {
                 controller.ActiveSlide = GetSlide(slider);
             }

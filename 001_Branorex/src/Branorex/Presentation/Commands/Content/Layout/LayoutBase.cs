@@ -93,7 +93,7 @@ namespace Branorex.Presentation.Commands.Content.Layout
 		/// <summary>
 		/// One row for each Row of the preset, one column for each of its Cells (at least one).
 		/// </summary>
-		private static RowLayout CreateGrid(XmlElement table)
+		internal static RowLayout CreateGrid(XmlElement table)
 		{
 			var rows = new RowLayout();
 			foreach (XmlElement rowElement in table.SelectNodes("Row"))
