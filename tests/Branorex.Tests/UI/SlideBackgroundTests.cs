@@ -105,6 +105,8 @@ namespace Branorex.Tests.UI
 			Slide slide = SlideImageHelper.GetSlide(Singleton<AppControllers>.Instance.HeaderController.SliderObject);
 			Assert.Equal(900, slide.Background.LayersManager.ImageLayer.Source.Width);
 			Assert.Same(slide, Singleton<AppControllers>.Instance.HeaderController.ActiveSlide);
+			slide.Background.Render();
+			Assert.Equal(new Size(900, 250), slide.Background.RenderedImage.Size);
 		}
 	}
 }

@@ -58,7 +58,8 @@ namespace Branorex.Presentation.Dialogs.SlideBg
 
         /// <summary>
         /// Makes the picture the slide's background image, at the scale chosen in the position
-        /// manager. False when there is no slide or the file is not a picture.
+        /// manager, on a background of the manager's size. False when there is no slide or the
+        /// file is not a picture.
         /// </summary>
         public static bool ProcessBg(Slide slide, string file, string id, HeaderObjectPositionManager manager)
         {
@@ -76,7 +77,9 @@ namespace Branorex.Presentation.Dialogs.SlideBg
                 return false;
             }
             slide.Background.Id = id;
+            slide.Background.Size = manager.Size;
             slide.Background.LayersManager.ImageLayer.Source = picture;
+            slide.Background.LayersManager.ImageLayer.Enabled = true;
             slide.Background.LayersManager.ImageLayer.Scale = (float) manager.ObjectScale;
             return true;
         }
@@ -94,6 +97,7 @@ namespace Branorex.Presentation.Dialogs.SlideBg
             if (size != null)
             {
                 slider.Size = size.Value;
+                GetSlide(slider).Background.Size = size.Value;
             }
             SliderController controller = Singleton<AppControllers>.Instance.CollageController.ActiveSliderController;
             if (controller == null || controller.SliderObject != slider)
