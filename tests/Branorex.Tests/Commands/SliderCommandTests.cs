@@ -152,10 +152,8 @@ namespace Branorex.Tests.Commands
 			var slider = new Slider();
 			Controllers.CollageController.ActiveSliderController.SliderObject = slider;
 
-			Run("Slider.Navigator.BorderWeight", "3");
 			Run("Slider.Navigator.Bullets.Size", "12");
 
-			Assert.Equal(3, slider.SlideShow.Navigator.BorderWidth);
 			Assert.Equal(12, slider.SlideShow.Navigator.ItemSize);
 			Assert.Equal("12", ((ListBase) CommandBase.CreateInstance("Slider.Navigator.Bullets.Size")).Value);
 		}

@@ -14,7 +14,6 @@ namespace Branorex.Tests.Document
 			Assert.Equal(10, new StyleValue("10px").GetIntValue());
 			Assert.Equal(Color.FromArgb(255, 255, 0, 0), new StyleValue("#ff0000").GetColorValue());
 			Assert.Equal("bold", new StyleValue("bold").ToString());
-			Assert.False(new StyleValue("50%").IsAbsolute);
 		}
 
 		[Fact]

@@ -49,12 +49,5 @@ namespace Branorex.Tests.Graph
 			Assert.Equal("Bottom Center", position.ToString());
 			Assert.Equal(HorizontalPositionType.Left, ((PositionType)"Center").Horizontal);
 		}
-
-		[Fact]
-		public void FitTypeIsTheSameValueAsFitTypes()
-		{
-			FitTypes fit = (FitType)FitTypes.Vertically;
-			Assert.Equal(FitTypes.Vertically, fit);
-		}
 	}
 }

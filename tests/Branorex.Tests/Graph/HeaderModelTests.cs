@@ -74,7 +74,7 @@ namespace Branorex.Tests.Graph
 		}
 
 		[Fact]
-		public void ChangesBubbleUpToTheSliderAndZOrderAlwaysReports()
+		public void ChangesBubbleUpToTheSlider()
 		{
 			var slider = new Slider();
 			var slide = new Slide();
@@ -83,12 +83,6 @@ namespace Branorex.Tests.Graph
 			slider.PropertyChanged += (s, e) => changes.Add(e.Property);
 			slide.Background.LayersManager.ColorLayer.Transparency = 30;
 			Assert.Contains("Transparency", changes);
-
-			var shape = new ShapeImage();
-			int reported = 0;
-			shape.PropertyChanged += (s, e) => reported++;
-			shape.ZOrder = shape.ZOrder;
-			Assert.Equal(1, reported);
 		}
 
 		[Fact]

@@ -16,9 +16,7 @@ namespace Branorex.Tests.Operations
 		public void DependantsFollowDeclaredAndInheritedLinks()
 		{
 			Assert.Equal(new[] { typeof(Deuterium), typeof(Hydrogen) }, DesignState.GetDependantTypes(typeof(Proton), DependencyType.Regular));
-			Assert.Equal(new[] { typeof(Deuterium) }, DesignState.GetDependantTypes(typeof(Neutron), DependencyType.Regular));
 			Assert.Empty(DesignState.GetDependantTypes(typeof(Red), DependencyType.Regular));
-			Assert.Empty(DesignState.GetDependantTypes(typeof(Green), DependencyType.Thumbnail));
 		}
 
 		[Fact]

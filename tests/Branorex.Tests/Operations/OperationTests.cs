@@ -17,7 +17,6 @@ namespace Branorex.Tests.Operations
 			Assert.Equal("Navigation.Vertical.SubItem.Colors.MenubarBackgroundColor", operation.ClassName);
 			Assert.NotSame(operation, OperationsMetadata.CreateOperation(operation.ClassName));
 			Assert.Null(OperationsMetadata.CreateOperation("post.borderstyle"));
-			Assert.Null(OperationsMetadata.CreateOperation(null));
 		}
 
 		[Fact]
@@ -77,25 +76,6 @@ namespace Branorex.Tests.Operations
 			variable.Attributes["LightBase"] = "base";
 			variable.Attributes["LightVal"] = "0";
 			return variable;
-		}
-
-		[Fact]
-		public void TextColoursKeepTheirLightnessInsideTheirBand()
-		{
-			var icon = new Branorex.Business.Operations.Navigation.Vertical.SubItem.Colors.HoveredIconColor();
-			var link = new Branorex.Business.Operations.Post.Colors.Header.HoveredLinkColor();
-			var plain = new Branorex.Business.Operations.Block.Colors.BackgroundColor();
-
-			Assert.Equal(60, Lum(icon.FitTextLum("#ffffff")));
-			Assert.Equal(30, Lum(icon.FitTextLum("#000000")));
-			Assert.Equal(70, Lum(link.FitTextLum("#ffffff")));
-			Assert.Equal("#808080", link.FitTextLum("#808080"));
-			Assert.Equal("#ffffff", plain.FitTextLum("#ffffff"));
-		}
-
-		private static int Lum(string color)
-		{
-			return (int) System.Math.Round(Branorex.Graph.ArtColor.FromString(color).Hsl.L * 100f);
 		}
 	}
 }

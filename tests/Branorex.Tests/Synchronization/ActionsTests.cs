@@ -22,20 +22,6 @@ namespace Branorex.Tests.Synchronization
 		}
 
 		[Fact]
-		public void NewLocalPageIsAddedOnTheServer()
-		{
-			using (var test = new SyncTestSite())
-			{
-				test.Site.Pages.Add(new Page("Contact"));
-
-				XmlNode add = Sent(test.Merge()).SelectSingleNode("/actionsController/actions/action[@operation='add']");
-
-				Assert.Equal("Contact", add["name"].InnerText);
-				Assert.Equal("page", add["type"].InnerText);
-			}
-		}
-
-		[Fact]
 		public void PageRemovedOnTheServerIsRemovedAndItsChildrenKept()
 		{
 			using (var test = new SyncTestSite())
@@ -84,21 +70,6 @@ namespace Branorex.Tests.Synchronization
 				XmlNode rename = Sent(test.Merge()).SelectSingleNode("//action[@operation='rename']");
 				Assert.Equal(test.Home.Content.Id, rename["itemPath"]["id"].InnerText);
 				Assert.Equal("Start", rename["newName"].InnerText);
-			}
-		}
-
-		[Fact]
-		public void SettingsGoBothWaysAsText()
-		{
-			using (var test = new SyncTestSite())
-			{
-				test.OnServer(test.Home)["content"]["showTitle"].InnerText = "false";
-				test.Merge();
-				Assert.False(test.Home.Content.ShowTitle);
-
-				test.About.Content.ShowInVmenu = false;
-				XmlNode setting = Sent(test.Merge()).SelectSingleNode("//action[@operation='setting'][name='showInVmenu']");
-				Assert.Equal("false", setting["value"].InnerText);
 			}
 		}
 

@@ -11,7 +11,7 @@ namespace Branorex.Tests.UI
 {
 	public class PanelChoiceTests
 	{
-		private const string Page = "<html><body><div class='art-header'><h1>Site</h1></div>"
+		private const string Page = "<html><body><div class='art-header'><h1>Site</h1><div class='object7'><em>Slogan</em></div></div>"
 			+ "<ul class='art-nav'><li><a href='#'>Home</a></li></ul>"
 			+ "<form class='art-search'><input name='s'></form>"
 			+ "<div class='art-slider'><span>Slide</span></div>"
@@ -41,6 +41,13 @@ namespace Branorex.Tests.UI
 				Assert.Equal("Navigator", ClickAndGetPanel(mainForm, "a"));
 				Assert.Equal("Header", ClickAndGetPanel(mainForm, "h1"));
 				Assert.Same(Singleton<AppControllers>.Instance.HeaderController, Singleton<AppControllers>.Instance.CollageController.ActiveSliderController);
+				var slide = new Slide();
+				var slogan = new Textblock { Id = "7" };
+				slide.Shapes.Add(slogan);
+				Singleton<AppControllers>.Instance.HeaderController.ActiveSlide = slide;
+				Assert.Equal("Textblock", ClickAndGetPanel(mainForm, "em"));
+				Assert.Same(slogan, Singleton<AppControllers>.Instance.SliderEditorController.SelectedShape);
+				Singleton<AppControllers>.Instance.HeaderController.ActiveSlide = null;
 				Assert.Equal("Search", ClickAndGetPanel(mainForm, "input"));
 				Assert.Equal("Block", ClickAndGetPanel(mainForm, "p"));
 

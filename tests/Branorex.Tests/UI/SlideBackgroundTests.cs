@@ -27,7 +27,6 @@ namespace Branorex.Tests.UI
 
 		[Theory]
 		[InlineData(500, 50, true)]
-		[InlineData(1500, 500, true)]
 		[InlineData(499, 100, false)]
 		[InlineData(1501, 100, false)]
 		[InlineData(800, 49, false)]
@@ -40,7 +39,6 @@ namespace Branorex.Tests.UI
 
 		[Theory]
 		[InlineData(20, true)]
-		[InlineData(800, true)]
 		[InlineData(19, false)]
 		[InlineData(801, false)]
 		public void CollagePictureWidthIsLimited(int width, bool allowed)

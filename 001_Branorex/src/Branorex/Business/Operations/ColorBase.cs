@@ -1,12 +1,9 @@
-using System;
 using App.Delegates;
-using Branorex.Graph;
 
 namespace Branorex.Business.Operations
 {
     /// <summary>
-    /// A colour setting, held as a web colour. Text colours keep their lightness inside a band of
-    /// MinTextLumValue to MaxTextLumValue percent.
+    /// A colour setting, held as a web colour; text colours name their lightness band in percent.
     /// </summary>
     public abstract class ColorBase : Operation
     {
@@ -27,18 +24,6 @@ namespace Branorex.Business.Operations
         protected virtual int MaxTextLumValue
         {
             get { return 100; }
-        }
-
-        /// <summary>
-        /// The colour with its lightness moved into the band: with 30 to 70, white becomes the grey
-        /// of lightness 70 and a colour already inside keeps its lightness.
-        /// </summary>
-        public string FitTextLum(string color)
-        {
-            ArtColor artColor = ArtColor.FromString(color);
-            Hsl hsl = artColor.Hsl;
-            float lightness = Math.Max(MinTextLumValue, Math.Min(MaxTextLumValue, hsl.L * 100f));
-            return ArtColor.FromHsl(hsl.H, hsl.S, lightness / 100f).ToWeb();
         }
     }
 }

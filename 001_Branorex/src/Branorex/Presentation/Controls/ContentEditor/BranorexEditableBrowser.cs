@@ -1,5 +1,8 @@
 using System;
 using System.Drawing;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Branorex.Business.Header;
 using Branorex.Browser;
 using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
@@ -62,6 +65,19 @@ namespace Branorex.Presentation.Controls.ContentEditor
 		/// Selects the node: the selection range spans it, and a picture in the content, a sidebar
 		/// or a post is offered its picture options.
 		/// </summary>
+		private static Shape FindShape(DomNode node, Slide slide)
+		{
+			for (var element = node as DomElement ?? node.ParentNode as DomElement; element != null && slide != null; element = element.ParentNode as DomElement)
+			{
+				Match match = Regex.Match(element.GetAttribute("id") + " " + element.GetAttribute("class"), @"(?:^textblock-|(?:^|[\s-])object)(\S+)");
+				if (match.Success)
+				{
+					return slide.Shapes.FirstOrDefault(shape => shape.Id == match.Groups[1].Value);
+				}
+			}
+			return null;
+		}
+
 		public void Select(DomNode node)
 		{
 			this.SelectedNode = node;
@@ -70,9 +86,13 @@ namespace Branorex.Presentation.Controls.ContentEditor
 			bool isImage = node is DomElement && ((DomElement) node).TagName == "IMG";
 			string options = isImage && (DomNodeClassifier.IsSelectedNodeInContentOrSidebar(node) || DomNodeClassifier.IsSelectedNodeInPost(node)) ? PictureOptions : null;
 			var args = new SelectionEventArgs(range, isImage, options);
-			// A click on the header makes the header's slider the one the slider commands work on.
+			// A click on the header makes the header's slider the one the slider commands work on;
+			// the shape clicked (its element "textblock-Id" or class "objectId") becomes the selected one.
+			var controllers = Singleton<AppControllers>.Instance;
 			if (DomNodeClassifier.IsSelectedNodeInEditableHeader(node))
-				Singleton<AppControllers>.Instance.CollageController.ActiveSliderController = Singleton<AppControllers>.Instance.HeaderController;
+				controllers.CollageController.ActiveSliderController = controllers.HeaderController;
+			var slider = controllers.CollageController.ActiveSliderController;
+			controllers.SliderEditorController.SelectedShape = slider == null ? null : FindShape(node, slider.ActiveSlide);
 			if (this.SelectionChanged != null)
 				this.SelectionChanged(this, args);
 			this.PanelsHelper.RefreshDialogState(args);
