@@ -157,8 +157,7 @@ namespace Stubs.Publishing
 			string id = Text(path, "id"), name = Text(path, "path"), type = Text(path, "itemType");
 			if (type == "footer" || type == "defaults")
 			{
-				XmlElement content = this.Site.DocumentElement["content"] ?? (XmlElement)this.Site.DocumentElement.AppendChild(this.Site.CreateElement("content"));
-				return content[type] ?? (XmlElement)content.AppendChild(this.Site.CreateElement(type));
+				return Child(Child(this.Site.DocumentElement, "content"), type);
 			}
 
 			string anyType = string.IsNullOrEmpty(type) ? "*" : type;
@@ -255,8 +254,7 @@ namespace Stubs.Publishing
 				}
 			}
 
-			XmlElement element = target[name] ?? (XmlElement)target.AppendChild(target.OwnerDocument.CreateElement(name));
-			element.InnerXml = value != null ? value.InnerXml : "";
+			Child(target, name).InnerXml = value != null ? value.InnerXml : "";
 		}
 
 		private static string ParentId(XmlElement parent)
@@ -270,14 +268,7 @@ namespace Stubs.Publishing
 		/// </summary>
 		private static XmlNode Container(XmlElement parent, string type)
 		{
-			XmlNode container = parent.SelectSingleNode("*[" + type + "]");
-			if (container == null)
-			{
-				container = parent[parent.Name == "sidebar" ? "blocks" : type + "s"]
-				            ?? parent.AppendChild(parent.OwnerDocument.CreateElement(parent.Name == "sidebar" ? "blocks" : type + "s"));
-			}
-
-			return container;
+			return parent.SelectSingleNode("*[" + type + "]") ?? Child(parent, parent.Name == "sidebar" ? "blocks" : type + "s");
 		}
 
 		private static string Text(XmlElement element, string name)
@@ -288,8 +279,15 @@ namespace Stubs.Publishing
 
 		private static void SetText(XmlElement element, string name, string value)
 		{
-			XmlElement child = element[name] ?? (XmlElement)element.AppendChild(element.OwnerDocument.CreateElement(name));
-			child.InnerText = value ?? "";
+			Child(element, name).InnerText = value ?? "";
+		}
+
+		/// <summary>
+		/// The first child element of the name, made when missing.
+		/// </summary>
+		private static XmlElement Child(XmlElement parent, string name)
+		{
+			return parent[name] ?? (XmlElement)parent.AppendChild(parent.OwnerDocument.CreateElement(name));
 		}
 
 		private static string Literal(string value)

@@ -19,8 +19,7 @@ namespace WebKit
 
 		public string getAttribute(string name)
 		{
-			HtmlAttribute attribute = this.Node.Attributes[name];
-			return attribute == null ? null : HtmlEntity.DeEntitize(attribute.Value);
+			return HtmlEntity.DeEntitize(this.Node.GetAttributeValue(name, null));
 		}
 
 		public void setAttribute(string name, string value)

@@ -185,9 +185,7 @@ namespace WebKit
 		{
 			HtmlDomEvent e = (HtmlDomEvent) evt;
 			e.Target = this;
-			List<HtmlDomNode> path = new List<HtmlDomNode>();
-			for (HtmlNode node = this.Node.ParentNode; node != null; node = node.ParentNode)
-				path.Insert(0, (HtmlDomNode) this.Document.Wrap(node));
+			List<HtmlDomNode> path = this.Node.Ancestors().Reverse().Select(node => (HtmlDomNode) this.Document.Wrap(node)).ToList();
 			foreach (HtmlDomNode node in path)
 				node.Fire(e, 1, true);
 			this.Fire(e, 2, null);

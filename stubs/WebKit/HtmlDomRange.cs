@@ -1,6 +1,7 @@
 // Stand-in for the WebKit COM engine, which cannot be had here: a DOM range over the
 // HtmlAgilityPack tree. Boundary points are compared by their index paths from the root.
 using System.Collections.Generic;
+using System.Linq;
 using HtmlAgilityPack;
 
 namespace WebKit
@@ -150,13 +151,8 @@ namespace WebKit
 
 		private static HtmlNode CommonAncestor(HtmlNode a, HtmlNode b)
 		{
-			HashSet<HtmlNode> ancestors = new HashSet<HtmlNode>();
-			for (; a != null; a = a.ParentNode)
-				ancestors.Add(a);
-			for (; !ancestors.Contains(b); b = b.ParentNode)
-			{
-			}
-			return b;
+			HashSet<HtmlNode> ancestors = new HashSet<HtmlNode>(a.AncestorsAndSelf());
+			return b.AncestorsAndSelf().FirstOrDefault(ancestors.Contains);
 		}
 	}
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.IO;
 
@@ -14,7 +13,7 @@ namespace Branorex
 		/// </summary>
 		public static Image LoadImage(string file, Image fallback)
 		{
-			string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Images", file);
+			string path = LoadOptions.CombinePath(new[] { "Data", "Images", file });
 			if (!File.Exists(path))
 				return fallback;
 			using (var stream = new MemoryStream(File.ReadAllBytes(path)))

@@ -17,7 +17,7 @@ namespace Branorex
 			if (strings == null)
 			{
 				var read = new Dictionary<string, string>(StringComparer.Ordinal);
-				string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "ResourceStrings.txt");
+				string file = LoadOptions.CombinePath(new[] { "Data", "ResourceStrings.txt" });
 				if (File.Exists(file))
 				{
 					foreach (string line in File.ReadAllLines(file))

@@ -21,8 +21,6 @@ namespace ns64
 	/// </summary>
 	public class RibbonHost
 	{
-		private const string NamespacePrefix = "Branorex.Presentation.Commands.";
-
 		private static readonly Size ThumbnailSize = new Size(48, 36);
 
 		private static XmlDocument ribbonCommands;
@@ -62,7 +60,7 @@ namespace ns64
 
 		public static string GroupOf(string commandName)
 		{
-			string relative = commandName.StartsWith(NamespacePrefix, StringComparison.Ordinal) ? commandName.Substring(NamespacePrefix.Length) : commandName;
+			string relative = commandName.StartsWith(CommandBase.NamespacePrefix, StringComparison.Ordinal) ? commandName.Substring(CommandBase.NamespacePrefix.Length) : commandName;
 			int dot = relative.LastIndexOf('.');
 			return dot < 0 ? "Commands" : relative.Substring(0, dot);
 		}
@@ -143,7 +141,7 @@ namespace ns64
 			CommandBase command = CommandBase.CreateInstance(commandName);
 			if (ribbonCommands == null)
 				ribbonCommands = AppControllers.Library.LoadXml(LoadOptions.CombinePath(new[] { "Data", "Content", "RibbonCommands.xml" })) ?? new XmlDocument();
-			foreach (XmlElement tag in ribbonCommands.SelectNodes("/Commands/Command").Cast<XmlElement>().Where(tag => NamespacePrefix + tag.GetAttribute("Name") == commandName))
+			foreach (XmlElement tag in ribbonCommands.SelectNodes("/Commands/Command").Cast<XmlElement>().Where(tag => CommandBase.NamespacePrefix + tag.GetAttribute("Name") == commandName))
 			{
 				foreach (XmlAttribute attribute in tag.Attributes.Cast<XmlAttribute>().Where(attribute => attribute.Name != "Name"))
 					command.Attributes[attribute.Name] = attribute.Value;

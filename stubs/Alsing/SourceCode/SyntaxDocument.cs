@@ -52,7 +52,12 @@ namespace Alsing.SourceCode
 		private void SetText(string text)
 		{
 			this.lines.Clear();
-			this.lines.AddRange((text ?? string.Empty).Replace("\r\n", "\n").Split('\n'));
+			this.lines.AddRange(Lines(text));
+		}
+
+		private static string[] Lines(string text)
+		{
+			return (text ?? string.Empty).Replace("\r\n", "\n").Split('\n');
 		}
 
 		private void OnChange()
@@ -93,7 +98,7 @@ namespace Alsing.SourceCode
 		public TextPoint InsertText(string text, int column, int row)
 		{
 			this.Record();
-			string[] parts = (text ?? string.Empty).Replace("\r\n", "\n").Split('\n');
+			string[] parts = Lines(text);
 			string head = this.lines[row].Substring(0, column);
 			string tail = this.lines[row].Substring(column);
 			this.lines[row] = head + parts[0];

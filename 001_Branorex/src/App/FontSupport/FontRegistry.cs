@@ -1,18 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Web;
 
 namespace App.FontSupport
 {
 	/// <summary>
-	/// Keeps the web fonts a page links to: each font stylesheet address with the families it
-	/// names ("...css?family=Open+Sans|Lato:400,700" names Open Sans and Lato).
+	/// Keeps the web fonts a page links to: the address of each font stylesheet.
 	/// </summary>
 	public sealed class FontRegistry
 	{
 		private static readonly FontRegistry instance = new FontRegistry();
 
-		private readonly Dictionary<string, List<string>> cache = new Dictionary<string, List<string>>(StringComparer.Ordinal);
+		private readonly HashSet<string> cache = new HashSet<string>(StringComparer.Ordinal);
 
 		private FontRegistry()
 		{
@@ -25,31 +23,10 @@ namespace App.FontSupport
 
 		public void AddFontToCache(string url)
 		{
-			if (string.IsNullOrEmpty(url) || this.cache.ContainsKey(url))
+			if (!string.IsNullOrEmpty(url))
 			{
-				return;
+				this.cache.Add(url);
 			}
-			var families = new List<string>();
-			int query = url.IndexOf('?');
-			if (query >= 0)
-			{
-				string family = HttpUtility.ParseQueryString(url.Substring(query + 1))["family"];
-				if (!string.IsNullOrEmpty(family))
-				{
-					foreach (string part in family.Split('|'))
-					{
-						int weights = part.IndexOf(':');
-						families.Add((weights >= 0 ? part.Substring(0, weights) : part).Trim());
-					}
-				}
-			}
-			this.cache.Add(url, families);
-		}
-
-		public IList<string> GetFamilies(string url)
-		{
-			List<string> families;
-			return this.cache.TryGetValue(url, out families) ? families : new List<string>();
 		}
 
 		/// <summary>
@@ -61,7 +38,7 @@ namespace App.FontSupport
 			var result = new List<string>();
 			foreach (string url in urls)
 			{
-				if (!this.cache.ContainsKey(url))
+				if (!this.cache.Contains(url))
 				{
 					continue;
 				}

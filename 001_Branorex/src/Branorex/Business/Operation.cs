@@ -62,14 +62,6 @@ namespace Branorex.Business
             get { return 8 * 6; }
         }
 
-        /// <summary>
-        /// The [Dependency] marks of this setting, its bases' included.
-        /// </summary>
-        public IEnumerable<DependencyAttribute> Dependencies
-        {
-            get { return GetDependencies(GetType()); }
-        }
-
         public static string GetClassName(Type type)
         {
             return type.FullName.StartsWith(NamespacePrefix, StringComparison.Ordinal)

@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using Branorex.Business.Content.Syncronization;
 
 namespace Branorex.Business.Content
 {
@@ -56,14 +57,6 @@ namespace Branorex.Business.Content
             return root != null ? root.ElementName : item.GetType().Name;
         }
 
-        private static string GetId(SiteItem item)
-        {
-            if (item is Sidebar)
-                return null;
-            ContentItemAbstract content = item.GetContent();
-            return content != null ? content.Id : null;
-        }
-
         public static PathNavigator FromSiteItem(SiteItem item)
         {
             if (item == null)
@@ -71,7 +64,7 @@ namespace Branorex.Business.Content
             TreeItem treeItem = item as TreeItem;
             return new PathNavigator(GetItemType(item))
             {
-                Id = GetId(item),
+                Id = Helpers.GetId(item),
                 Path = treeItem != null ? treeItem.GetPath().TrimStart('/') : item.Name
             };
         }
@@ -117,7 +110,7 @@ namespace Branorex.Business.Content
             SiteItem found = null;
             Action<SiteItem> match = delegate(SiteItem item)
             {
-                if (found == null && (path.ItemType == null || GetItemType(item) == path.ItemType) && GetId(item) == path.Id)
+                if (found == null && (path.ItemType == null || GetItemType(item) == path.ItemType) && Helpers.GetId(item) == path.Id)
                     found = item;
             };
             foreach (Page page in site.Pages)

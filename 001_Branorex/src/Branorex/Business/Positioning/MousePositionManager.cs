@@ -33,11 +33,6 @@ namespace Branorex.Business.Positioning
             get { return _manager.Height; }
         }
 
-        public ScaledPositionManager Manager
-        {
-            get { return _manager; }
-        }
-
         public void OnMouseDown(Point location)
         {
             if (IsOnScaleHandle(location))

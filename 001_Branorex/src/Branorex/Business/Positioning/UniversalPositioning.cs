@@ -56,11 +56,6 @@ namespace Branorex.Business.Positioning
             node.Offset = position - GetAnchorPosition(node);
         }
 
-        public void SetLength(string name, float length)
-        {
-            _positions[name].Length = length;
-        }
-
         public float GetPosition(string name)
         {
             var node = _positions[name];

@@ -72,8 +72,9 @@ namespace Branorex.IO.Fso
         {
             if (DirectoryExists(path))
             {
+                string folder = GetRelativePath(GetFullPath(path));
                 foreach (string file in GetFiles(path, SearchOption.AllDirectories))
-                    destinationFso.Write(destinationPath + "/" + file.Substring(GetRelativePath(GetFullPath(path)).Length).TrimStart('/'), ReadBytes(file));
+                    destinationFso.Write(destinationPath + "/" + file.Substring(folder.Length).TrimStart('/'), ReadBytes(file));
                 return;
             }
             destinationFso.Write(destinationPath, ReadBytes(path));

@@ -11,7 +11,10 @@ namespace Branorex.Presentation.Commands
 	/// </summary>
 	public abstract class CommandBase
 	{
-		private const string NamespacePrefix = "Branorex.Presentation.Commands.";
+		/// <summary>
+		/// The namespace of the commands, which a short command name is relative to.
+		/// </summary>
+		internal const string NamespacePrefix = "Branorex.Presentation.Commands.";
 
 		protected CommandBase()
 		{

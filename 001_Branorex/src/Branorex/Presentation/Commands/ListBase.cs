@@ -45,11 +45,6 @@ namespace Branorex.Presentation.Commands
 			get { return this.GetOptionValue(); }
 		}
 
-		public string OptionName
-		{
-			get { return this.GetOptionName(); }
-		}
-
 		protected abstract string GetOptionName();
 
 		protected virtual string GetOptionValue()
@@ -66,11 +61,6 @@ namespace Branorex.Presentation.Commands
 		protected virtual void ResetOptions()
 		{
 			OptionValues.Remove(this.GetOptionName());
-		}
-
-		public void Reset()
-		{
-			this.ResetOptions();
 		}
 
 		protected override void Execute()
@@ -93,6 +83,14 @@ namespace Branorex.Presentation.Commands
 
 		protected virtual void RefreshEnabled()
 		{
+		}
+
+		/// <summary>
+		/// The active slide of the active slider.
+		/// </summary>
+		protected Business.Header.Slide GetSlide()
+		{
+			return Singleton<AppControllers>.Instance.CollageController.ActiveSlide;
 		}
 
 		/// <summary>

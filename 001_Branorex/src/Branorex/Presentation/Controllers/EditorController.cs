@@ -22,6 +22,14 @@ namespace Branorex.Presentation.Controllers
 		public LayoutItem ActiveLayoutItem { get; set; }
 
 		/// <summary>
+		/// The content of the open item when it is a page or post; null otherwise.
+		/// </summary>
+		public WebContent ActiveContent
+		{
+			get { return this.ActiveItem != null ? this.ActiveItem.GetContent() as WebContent : null; }
+		}
+
+		/// <summary>
 		/// The editable browser of the main window's preview; null while no main window is set.
 		/// </summary>
 		public BranorexEditableBrowser Browser

@@ -17,7 +17,6 @@ namespace Branorex.Presentation.Controls
 
 		public override Size GetPreferredSize(Size proposedSize)
 		{
-			Size size = base.GetPreferredSize(proposedSize);
 			switch (this.AutoSizeMode)
 			{
 				case LabelSizeMode.const_0:
@@ -28,7 +27,7 @@ namespace Branorex.Presentation.Controls
 					int width = this.MaximumSize.Width > 0 ? this.MaximumSize.Width : this.Width;
 					return base.GetPreferredSize(new Size(width, 0));
 			}
-			return size;
+			return base.GetPreferredSize(proposedSize);
 		}
 	}
 }

@@ -42,6 +42,7 @@ namespace Branorex.Presentation.Dialogs
             {
                 if (this.SelectionChanged != null)
                     this.SelectionChanged(this, EventArgs.Empty);
+                this.RefreshCommands();
             };
             this.okButton = new ArtButton { Name = "okButton", Text = ResourceStrings.GetString("OK"), DialogResult = DialogResult.OK, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             this.cancelButton = new ArtButton { Text = ResourceStrings.GetString("Cancel"), DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
@@ -58,7 +59,6 @@ namespace Branorex.Presentation.Dialogs
                 item.Click += delegate { command.Execute(); this.RefreshCommands(); this.editor.Focus(); };
                 this.commands.Items.Add(item);
             }
-            this.editor.SelectionChanged += delegate { this.RefreshCommands(); };
             this.Controls.Add(this.editor);
             this.Controls.Add(this.commands);
             this.Controls.Add(buttons);

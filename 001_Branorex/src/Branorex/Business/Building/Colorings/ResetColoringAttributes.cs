@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using Branorex.Business.Core.Data;
 using Branorex.Business.Operations.Navigation.Horizontal.Item;
 
@@ -80,13 +79,13 @@ namespace Branorex.Business.Building.Colorings
 				return;
 			}
 
-			foreach (string list in data.Keys.ToList())
+			foreach (var entry in data)
 			{
-				string coloringName = ToMenuColoringName(list);
+				string coloringName = ToMenuColoringName(entry.Key);
 				string flag;
 				if (coloringName != null && coloring.Value.TryGetValue(coloringName, out flag))
 				{
-					data[list].Value[ColoringAttribute] = FormatColoringFlag(NormalizeColoringType(ParseColoringFlag(flag)));
+					entry.Value.Value[ColoringAttribute] = FormatColoringFlag(NormalizeColoringType(ParseColoringFlag(flag)));
 				}
 			}
 		}

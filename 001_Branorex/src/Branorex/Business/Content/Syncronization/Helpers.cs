@@ -75,7 +75,7 @@ namespace Branorex.Business.Content.Syncronization
 		{
 			XmlDocument doc = new XmlDocument();
 			doc.LoadXml(xml);
-			XmlSerializer serializer = new XmlSerializer(type, new XmlRootAttribute(doc.DocumentElement.Name));
+			XmlSerializer serializer = ClassFactory.GetXmlSerializer(type, doc.DocumentElement.Name);
 			using (XmlNodeReader reader = new XmlNodeReader(doc.DocumentElement))
 			{
 				return serializer.Deserialize(reader);

@@ -23,7 +23,13 @@ namespace Branorex.Business.Content.Templating
 
         public IDictionary<string, object> Variables { get; private set; }
 
-        public abstract ViewResult Build(string template);
+        /// <summary>
+        /// The template filled with the variables.
+        /// </summary>
+        public virtual ViewResult Build(string template)
+        {
+            return new ViewResult(SpotContent(template));
+        }
 
         /// <summary>
         /// Appends value to the list held under key; a single value already there becomes the

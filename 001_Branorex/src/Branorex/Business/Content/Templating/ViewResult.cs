@@ -29,5 +29,16 @@ namespace Branorex.Business.Content.Templating
         public ICollection<KeyValuePair<string, object>> Images { get; private set; }
 
         public ICollection<FontFamily> FontFamilies { get; private set; }
+
+        /// <summary>
+        /// Takes over the images and fonts of a part built into this result.
+        /// </summary>
+        public void AddParts(ViewResult part)
+        {
+            foreach (var image in part.Images)
+                Images.Add(image);
+            foreach (var font in part.FontFamilies)
+                FontFamilies.Add(font);
+        }
     }
 }

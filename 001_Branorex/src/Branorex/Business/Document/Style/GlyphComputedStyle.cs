@@ -43,8 +43,8 @@ namespace Branorex.Business.Document.Style
 			}
 
 			GlyphStyleProperty property;
-			bool known = System.Enum.TryParse(propertyName.Replace("-", ""), true, out property);
-			if (known && property >= GlyphStyleProperty.Font && owner.ParentGlyph != null && owner.ParentGlyph.ComputedStyle != null)
+			bool inherited = TryGetStyleProperty(propertyName, out property) && property >= GlyphStyleProperty.Font;
+			if (inherited && owner.ParentGlyph != null && owner.ParentGlyph.ComputedStyle != null)
 			{
 				return owner.ParentGlyph.ComputedStyle.GetProperty(propertyName);
 			}
@@ -53,7 +53,7 @@ namespace Branorex.Business.Document.Style
 			{
 				return "#000000";
 			}
-			return known && property >= GlyphStyleProperty.Font ? null : "0px";
+			return inherited ? null : "0px";
 		}
 
 		public StyleValue GetPropertyValue(GlyphStyleProperty property)

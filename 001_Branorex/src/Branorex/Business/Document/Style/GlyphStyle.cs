@@ -138,6 +138,14 @@ namespace Branorex.Business.Document.Style
 			return sb.ToString();
 		}
 
+		/// <summary>
+		/// The property a CSS name (as GetCssName writes it) stands for.
+		/// </summary>
+		protected static bool TryGetStyleProperty(string propertyName, out GlyphStyleProperty property)
+		{
+			return PropertiesByName.TryGetValue(propertyName, out property);
+		}
+
 		private static Dictionary<string, GlyphStyleProperty> CreatePropertiesByName()
 		{
 			var result = new Dictionary<string, GlyphStyleProperty>(StringComparer.OrdinalIgnoreCase);

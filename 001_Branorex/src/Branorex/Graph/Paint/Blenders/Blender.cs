@@ -103,7 +103,8 @@ namespace Branorex.Graph.Paint.Blenders
             return backdrop + (2f * source - 1f) * (d - backdrop);
         }
 
-        private static float Luminosity(float r, float g, float b)
+        /// <summary>The luminosity of a colour, in the unit of its channels (0-1 or 0-255).</summary>
+        internal static float Luminosity(float r, float g, float b)
         {
             return 0.3f * r + 0.59f * g + 0.11f * b;
         }

@@ -68,12 +68,12 @@ namespace Branorex.Graph.Paint.ImageEffects
             float factor = 1f + Saturation / 100f;
             float weight = Math.Max(0f, Math.Min(1f, ColorWeight / 100f));
             var tint = Color ?? new ArtColor();
-            float tintLum = Math.Max(1f, 0.3f * tint.R + 0.59f * tint.G + 0.11f * tint.B);
+            float tintLum = Math.Max(1f, Blender.Luminosity(tint.R, tint.G, tint.B));
             for (int i = 0; i < buffer.Pixels.Length; i++)
             {
                 int p = buffer.Pixels[i];
                 float r = (p >> 16) & 255, g = (p >> 8) & 255, b = p & 255;
-                float lum = 0.3f * r + 0.59f * g + 0.11f * b;
+                float lum = Blender.Luminosity(r, g, b);
                 r = lum + (r - lum) * factor;
                 g = lum + (g - lum) * factor;
                 b = lum + (b - lum) * factor;

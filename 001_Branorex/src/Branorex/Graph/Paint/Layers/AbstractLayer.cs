@@ -131,8 +131,7 @@ namespace Branorex.Graph.Paint.Layers
             var below = renderer.RenderedImage;
             var belowArea = below == null ? RectangleF.Empty : new RectangleF(renderer.RenderedArea.Location, below.Size);
             var area = below == null ? Area : RectangleF.Union(belowArea, Area);
-            var bounds = Rectangle.FromLTRB((int)Math.Floor(area.Left), (int)Math.Floor(area.Top),
-                                            (int)Math.Ceiling(area.Right), (int)Math.Ceiling(area.Bottom));
+            var bounds = ToPixels(area);
             var result = CreateBitmap(bounds.Size);
             var layerOffset = new Point((int)Math.Round(Area.X) - bounds.X, (int)Math.Round(Area.Y) - bounds.Y);
             if (below != null)

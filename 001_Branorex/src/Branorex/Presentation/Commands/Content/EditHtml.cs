@@ -17,24 +17,16 @@ namespace Branorex.Presentation.Commands.Content
 		{
 		}
 
-		private static WebContent ActiveContent
-		{
-			get
-			{
-				EditorController editor = Singleton<AppControllers>.Instance.EditorController;
-				return editor.ActiveItem != null ? editor.ActiveItem.GetContent() as WebContent : null;
-			}
-		}
-
 		protected override void UpdateEnabled()
 		{
-			this.Enabled = ActiveContent != null;
+			this.Enabled = Singleton<AppControllers>.Instance.EditorController.ActiveContent != null;
 		}
 
 		protected override void Execute()
 		{
-			WebContent content = ActiveContent;
-			LayoutItem cell = Singleton<AppControllers>.Instance.EditorController.ActiveLayoutItem;
+			EditorController editor = Singleton<AppControllers>.Instance.EditorController;
+			WebContent content = editor.ActiveContent;
+			LayoutItem cell = editor.ActiveLayoutItem;
 			int index = content.Layout != null && cell != null ? Helper.GetLeafItems(content.Layout).IndexOf(cell) : 0;
 			index = index < 0 ? 0 : index;
 			using (var dialog = new HtmlEditorDialog(index < content.Html.Count ? content.Html[index] : string.Empty))

@@ -1,8 +1,6 @@
 using System;
 using Branorex.Graph.Paint.Layers;
 using Branorex.Graph.Paint.Managers;
-using Branorex.Patterns;
-using Branorex.Presentation.Controllers;
 
 namespace Branorex.Presentation.Commands.Slider
 {
@@ -58,14 +56,6 @@ namespace Branorex.Presentation.Commands.Slider
 		protected virtual void ValidateLayerState()
 		{
 			this.Enabled = this.GetLayersManager() != null;
-		}
-
-		/// <summary>
-		/// The active slide of the active slider.
-		/// </summary>
-		protected Business.Header.Slide GetSlide()
-		{
-			return Singleton<AppControllers>.Instance.CollageController.ActiveSlide;
 		}
 
 		protected object GetContent()

@@ -61,10 +61,6 @@ namespace Branorex.Presentation.Controls.ContentEditor
 			this.Select(e.Target);
 		}
 
-		/// <summary>
-		/// Selects the node: the selection range spans it, and a picture in the content, a sidebar
-		/// or a post is offered its picture options.
-		/// </summary>
 		private static Shape FindShape(DomNode node, Slide slide)
 		{
 			for (var element = node as DomElement ?? node.ParentNode as DomElement; element != null && slide != null; element = element.ParentNode as DomElement)
@@ -78,6 +74,10 @@ namespace Branorex.Presentation.Controls.ContentEditor
 			return null;
 		}
 
+		/// <summary>
+		/// Selects the node: the selection range spans it, and a picture in the content, a sidebar
+		/// or a post is offered its picture options.
+		/// </summary>
 		public void Select(DomNode node)
 		{
 			this.SelectedNode = node;

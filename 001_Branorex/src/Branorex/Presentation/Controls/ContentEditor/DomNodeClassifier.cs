@@ -37,18 +37,12 @@ namespace Branorex.Presentation.Controls.ContentEditor
 		/// </summary>
 		public static bool IsTextEditable(DomNode node)
 		{
-			for (DomNode n = Resolve(node); n != null; n = n.ParentNode)
-			{
-				var element = n as DomElement;
-				if (element != null && string.Equals(element.GetAttribute("contenteditable"), "true", StringComparison.OrdinalIgnoreCase))
-					return true;
-			}
-			return false;
+			return HasAncestor(node, element => string.Equals(element.GetAttribute("contenteditable"), "true", StringComparison.OrdinalIgnoreCase));
 		}
 
 		public static bool IsSelectedNodeInContentOrSidebar(DomNode node)
 		{
-			return HasAncestorWithClass(node, "art-content") || HasAncestorWithClass(node, "art-sidebar1") || HasAncestorWithClass(node, "art-sidebar2");
+			return HasAncestorWithClass(node, "art-content", "art-sidebar1", "art-sidebar2");
 		}
 
 		public static bool IsSelectedNodeInPost(DomNode node)
@@ -64,14 +58,25 @@ namespace Branorex.Presentation.Controls.ContentEditor
 			return browser != null ? browser.SelectedNode : null;
 		}
 
-		private static bool HasAncestorWithClass(DomNode node, string name)
+		/// <summary>
+		/// True when the node or one of its ancestors is an element with one of the classes.
+		/// </summary>
+		private static bool HasAncestorWithClass(DomNode node, params string[] names)
 		{
-			string cssClass = PreviewController.GetCssClassInfo(name);
+			string[] cssClasses = names.Select(PreviewController.GetCssClassInfo).ToArray();
+			return HasAncestor(node, element =>
+			{
+				string classes = element.GetAttribute("class");
+				return classes != null && classes.Split(new[] { ' ', '\t', '\n' }, StringSplitOptions.RemoveEmptyEntries).Intersect(cssClasses).Any();
+			});
+		}
+
+		private static bool HasAncestor(DomNode node, Func<DomElement, bool> test)
+		{
 			for (DomNode n = Resolve(node); n != null; n = n.ParentNode)
 			{
 				var element = n as DomElement;
-				string classes = element != null ? element.GetAttribute("class") : null;
-				if (classes != null && classes.Split(new[] { ' ', '\t', '\n' }, StringSplitOptions.RemoveEmptyEntries).Contains(cssClass))
+				if (element != null && test(element))
 					return true;
 			}
 			return false;

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using Branorex.Business.Positioning;
 using Branorex.Presentation.Commands.Slider.Dialog.OpenFileDialogs;
@@ -107,12 +106,8 @@ namespace Branorex.Presentation.Dialogs.SlideBg
         /// </summary>
         public bool LoadPicture(string fileName)
         {
-            Bitmap bitmap;
-            try
-            {
-                bitmap = new Bitmap(new MemoryStream(File.ReadAllBytes(fileName)));
-            }
-            catch (ArgumentException)
+            Bitmap bitmap = SlideImageHelper.ReadPicture(fileName);
+            if (bitmap == null)
             {
                 return false;
             }

@@ -67,12 +67,8 @@ namespace Branorex.Presentation.Dialogs.SlideBg
             {
                 return false;
             }
-            Bitmap picture;
-            try
-            {
-                picture = new Bitmap(new MemoryStream(File.ReadAllBytes(file)));
-            }
-            catch (ArgumentException)
+            Bitmap picture = ReadPicture(file);
+            if (picture == null)
             {
                 return false;
             }
@@ -82,6 +78,22 @@ namespace Branorex.Presentation.Dialogs.SlideBg
             slide.Background.LayersManager.ImageLayer.Enabled = true;
             slide.Background.LayersManager.ImageLayer.Scale = (float) manager.ObjectScale;
             return true;
+        }
+
+        /// <summary>
+        /// The picture of the file, read into memory so the file stays free; null when the file
+        /// is not a picture.
+        /// </summary>
+        public static Bitmap ReadPicture(string file)
+        {
+            try
+            {
+                return new Bitmap(new MemoryStream(File.ReadAllBytes(file)));
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
         }
 
         /// <summary>

@@ -16,19 +16,6 @@ namespace Branorex.Presentation.Dialogs.SlideBg
             items.Add(new[] { name, property, value });
         }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        /// <summary>
-        /// The value of the parameter of that name, or null.
-        /// </summary>
-        public string this[string name]
-        {
-            get { return items.Where(i => i[0] == name).Select(i => i[2]).FirstOrDefault(); }
-        }
-
         /// <summary>
         /// The parameters as HTML attributes data-property="value".
         /// </summary>

@@ -156,18 +156,19 @@ namespace Branorex.Web.Parsers.TidyCss
 				var colons = FindAll(segment, ':');
 				if (colons.Count == 0)
 				{
-					if (Tokens(segment).Exists(token => !(token is WhiteSpaces || token is Comment || token is UserData)))
+					List<Block> tokens = Tokens(segment);
+					if (tokens.Exists(token => !(token is WhiteSpaces || token is Comment || token is UserData)))
 						throw new CssParserException();
 
-					if (terminator == ';' && !Tokens(segment).Exists(token => token is UserData))
+					if (terminator == ';' && !tokens.Exists(token => token is UserData))
 					{
 						var empty = new Declaration();
-						AddParts(empty.PropertyName, segment);
+						empty.PropertyName.AddChildRange(tokens);
 						rule.AddChild(empty);
 					}
 					else
 					{
-						AddParts(rule, segment);
+						rule.AddChildRange(tokens);
 						if (terminator == ';')
 							rule.AddTextValue(";");
 					}

@@ -94,6 +94,7 @@ namespace Branorex.Business.Content.Syncronization.Synchronizers
         protected bool SynchronizeItem(SiteItem item, PathNavigator path)
         {
             XmlNode node = path.HasId ? this.ContentSyncController.ServerXml.SelectSingleNode(Helpers.GetParentPath(path)) : null;
+            XmlNode content = node != null ? node.SelectSingleNode("content") : null;
             foreach (PropertyInfo property in Helpers.GetProperties(item.GetType()))
             {
                 Synchronizer synchronizer = (Synchronizer)Attribute.GetCustomAttribute(property, typeof(Synchronizer));
@@ -109,7 +110,6 @@ namespace Branorex.Business.Content.Syncronization.Synchronizers
                 }
 
                 object local = property.GetValue(item, null);
-                XmlNode content = node != null ? node.SelectSingleNode("content") : null;
                 SyncItemParams syncItemParams = new SyncItemParams
                 {
                     SiteItem = item,

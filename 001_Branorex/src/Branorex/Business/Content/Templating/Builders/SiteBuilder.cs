@@ -133,7 +133,6 @@ namespace Branorex.Business.Content.Templating.Builders
             var view = new ContentView { WebContent = footerContent };
             var controller = new LayoutController(view, this.placeholders, this.collages);
             controller.Build();
-            view.Content = controller.ViewResult.Content;
             this.footer = view.Build(this.placeholders.Get("footer") ?? "[content]").Content;
             footerContent.FillUsedImages(this.usedImages);
             AddResult(controller.ViewResult);
@@ -149,7 +148,7 @@ namespace Branorex.Business.Content.Templating.Builders
         /// </summary>
         public void BuildWebContentStyle(WebContent webContent, SiteImagesCollection siteImagesCollection)
         {
-            if (webContent.Layout != null && !Layout.Helper.IsNullOrEmpty(webContent.Layout))
+            if (!Layout.Helper.IsNullOrEmpty(webContent.Layout))
             {
                 this.css.MergeVariables(new Dictionary<string, object> { { "contentlayoutstyles", ".layout-row{display:flex;}.layout-cell{box-sizing:border-box;}\n" } });
             }

@@ -46,10 +46,7 @@ namespace Branorex.Business.Content.Templating.Controllers
             foreach (ViewResult collage in this.usedCollages)
             {
                 css.Append(collage.CssVariables.ContainsKey("headerobjects_css") ? collage.CssVariables["headerobjects_css"] as string : null);
-                foreach (var image in collage.Images)
-                    this.ViewResult.Images.Add(image);
-                foreach (var font in collage.FontFamilies)
-                    this.ViewResult.FontFamilies.Add(font);
+                this.ViewResult.AddParts(collage);
             }
             if (css.Length > 0)
                 this.ViewResult.CssVariables["headerobjects_css"] = css.ToString();

@@ -13,10 +13,5 @@ namespace Branorex.Business.Content.Templating.Views
         public SizeF ParentSize { get; set; }
 
         public Dictionary<string, AbstractShape> ShapesBitmap { get; set; }
-
-        public override ViewResult Build(string template)
-        {
-            return new ViewResult(SpotContent(template));
-        }
     }
 }

@@ -16,10 +16,5 @@ namespace Branorex.Business.Content.Templating.Views
             get { return Variables["content"] as string; }
             set { Variables["content"] = value; }
         }
-
-        public override ViewResult Build(string template)
-        {
-            return new ViewResult(SpotContent(template));
-        }
     }
 }

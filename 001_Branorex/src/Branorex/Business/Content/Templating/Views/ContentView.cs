@@ -25,10 +25,5 @@ namespace Branorex.Business.Content.Templating.Views
             get { return Variables["content"] as string; }
             set { Variables["content"] = value; }
         }
-
-        public override ViewResult Build(string template)
-        {
-            return new ViewResult(SpotContent(template));
-        }
     }
 }

@@ -18,10 +18,5 @@ namespace Branorex.Business.Content.Templating.Views
             get { return Variables["imagename"] as string; }
             set { Variables["imagename"] = value; }
         }
-
-        public override ViewResult Build(string template)
-        {
-            return new ViewResult(SpotContent(template));
-        }
     }
 }

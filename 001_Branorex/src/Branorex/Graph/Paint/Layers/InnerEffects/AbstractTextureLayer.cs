@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Xml.Serialization;
 using Branorex.Graph.ImageManipulation;
 
@@ -86,6 +87,38 @@ namespace Branorex.Graph.Paint.Layers.InnerEffects
             layer.Rotate = Rotate;
             layer.Flip = Flip;
             layer.Repeat = Repeat;
+        }
+
+        /// <summary>
+        /// Tiles the texture, turned and mirrored, over the canvas.
+        /// </summary>
+        protected override void Paint(Graphics graphics, Size canvas)
+        {
+            using (var tile = CreateTile(Source, Rotate, Flip))
+            {
+                DrawTiles(graphics, tile, new SizeF(tile.Width * Scale, tile.Height * Scale), canvas, Repeat);
+            }
+        }
+
+        /// <summary>
+        /// A copy of the texture turned and mirrored as the layer says.
+        /// </summary>
+        private static Bitmap CreateTile(Bitmap source, ObjectRotate rotate, ObjectFlip flip)
+        {
+            var tile = new Bitmap(source);
+            var rotation = rotate == ObjectRotate.CW90 ? RotateFlipType.Rotate90FlipNone
+                           : rotate == ObjectRotate.CCW90 ? RotateFlipType.Rotate270FlipNone
+                           : RotateFlipType.RotateNoneFlipNone;
+            tile.RotateFlip(rotation);
+            if (flip == ObjectFlip.Horizontal)
+            {
+                tile.RotateFlip(RotateFlipType.RotateNoneFlipX);
+            }
+            else if (flip == ObjectFlip.Vertical)
+            {
+                tile.RotateFlip(RotateFlipType.RotateNoneFlipY);
+            }
+            return tile;
         }
     }
 }

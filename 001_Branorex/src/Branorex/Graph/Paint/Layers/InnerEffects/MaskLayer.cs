@@ -39,7 +39,7 @@ namespace Branorex.Graph.Paint.Layers.InnerEffects
                     if (mx >= 0 && my >= 0 && mx < mask.Width && my < mask.Height)
                     {
                         int m = mask.Pixels[my * mask.Width + mx];
-                        float lum = (0.3f * ((m >> 16) & 255) + 0.59f * ((m >> 8) & 255) + 0.11f * (m & 255)) / 255f;
+                        float lum = Blender.Luminosity((m >> 16) & 255, (m >> 8) & 255, m & 255) / 255f;
                         keep = lum * ((m >> 24) & 255) / 255f;
                     }
                     keep = 1f - strength * (1f - keep);
@@ -50,14 +50,6 @@ namespace Branorex.Graph.Paint.Layers.InnerEffects
                 }
             }
             picture.Save();
-        }
-
-        protected override void Paint(Graphics graphics, Size canvas)
-        {
-            using (var tile = TextureLayer.CreateTile(Source, Rotate, Flip))
-            {
-                DrawTiles(graphics, tile, new SizeF(tile.Width * Scale, tile.Height * Scale), canvas, Repeat);
-            }
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Xml.Serialization;
-using Branorex.Graph.ImageManipulation;
 using Branorex.Graph.Paint.Blenders;
 using Branorex.Graph.Paint.ImageEffects;
 
@@ -157,14 +156,6 @@ namespace Branorex.Graph.Paint.Layers.InnerEffects
             _isDuotone = null;
         }
 
-        protected override void Paint(Graphics graphics, Size canvas)
-        {
-            using (var tile = CreateTile(Source, Rotate, Flip))
-            {
-                DrawTiles(graphics, tile, new SizeF(tile.Width * Scale, tile.Height * Scale), canvas, Repeat);
-            }
-        }
-
         protected override void AfterPaint(Bitmap image)
         {
             if (Contrast != 0 || SmartInvert || ColorizeInTwoColors)
@@ -197,14 +188,14 @@ namespace Branorex.Graph.Paint.Layers.InnerEffects
                 if (SmartInvert)
                 {
                     // Lightness turned over, hue kept: a pixel moves by (255 - 2 * its lightness).
-                    float shift = 255f - 2f * (0.3f * r + 0.59f * g + 0.11f * b);
+                    float shift = 255f - 2f * Blender.Luminosity(r, g, b);
                     r += shift;
                     g += shift;
                     b += shift;
                 }
                 if (ColorizeInTwoColors)
                 {
-                    float t = Math.Max(0f, Math.Min(1f, (0.3f * r + 0.59f * g + 0.11f * b) / 255f));
+                    float t = Math.Max(0f, Math.Min(1f, Blender.Luminosity(r, g, b) / 255f));
                     r = first.R + (second.R - first.R) * t;
                     g = first.G + (second.G - first.G) * t;
                     b = first.B + (second.B - first.B) * t;
@@ -212,27 +203,6 @@ namespace Branorex.Graph.Paint.Layers.InnerEffects
                 buffer.Pixels[i] = PixelBuffer.ToArgb(a, (int)(r + 0.5f), (int)(g + 0.5f), (int)(b + 0.5f));
             }
             buffer.Save();
-        }
-
-        /// <summary>
-        /// A copy of the texture turned and mirrored as the layer says.
-        /// </summary>
-        internal static Bitmap CreateTile(Bitmap source, ObjectRotate rotate, ObjectFlip flip)
-        {
-            var tile = new Bitmap(source);
-            var rotation = rotate == ObjectRotate.CW90 ? RotateFlipType.Rotate90FlipNone
-                           : rotate == ObjectRotate.CCW90 ? RotateFlipType.Rotate270FlipNone
-                           : RotateFlipType.RotateNoneFlipNone;
-            tile.RotateFlip(rotation);
-            if (flip == ObjectFlip.Horizontal)
-            {
-                tile.RotateFlip(RotateFlipType.RotateNoneFlipX);
-            }
-            else if (flip == ObjectFlip.Vertical)
-            {
-                tile.RotateFlip(RotateFlipType.RotateNoneFlipY);
-            }
-            return tile;
         }
 
         private void Analyze()

@@ -49,12 +49,14 @@ namespace Branorex.Graph.Paint.Layers.OuterEffects
                 Image = null;
                 return;
             }
-            var image = new Bitmap(below);
-            image.RotateFlip(RotateFlipType.RotateNoneFlipY);
-            var buffer = new PixelBuffer(image);
+            var flipped = new Bitmap(below);
+            flipped.RotateFlip(RotateFlipType.RotateNoneFlipY);
+            var cropped = flipped.Clone(new Rectangle(0, 0, flipped.Width, height), flipped.PixelFormat);
+            flipped.Dispose();
+            var buffer = new PixelBuffer(cropped);
             for (int y = 0; y < buffer.Height; y++)
             {
-                float fade = y < height ? 0.5f * (1f - (float)y / height) : 0f;
+                float fade = 0.5f * (1f - (float)y / height);
                 for (int x = 0; x < buffer.Width; x++)
                 {
                     int i = y * buffer.Width + x;
@@ -63,8 +65,6 @@ namespace Branorex.Graph.Paint.Layers.OuterEffects
                 }
             }
             buffer.Save();
-            var cropped = image.Clone(new Rectangle(0, 0, image.Width, height), image.PixelFormat);
-            image.Dispose();
             Image = cropped;
             var area = renderer.RenderedArea;
             Area = new RectangleF(area.X, area.Y + below.Height + (float)Math.Round(Distance), cropped.Width, cropped.Height);

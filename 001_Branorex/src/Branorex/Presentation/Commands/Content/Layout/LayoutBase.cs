@@ -62,11 +62,7 @@ namespace Branorex.Presentation.Commands.Content.Layout
 		/// </summary>
 		protected static WebContent ActiveContent
 		{
-			get
-			{
-				EditorController editor = Singleton<AppControllers>.Instance.EditorController;
-				return editor.ActiveItem != null ? editor.ActiveItem.GetContent() as WebContent : null;
-			}
+			get { return Singleton<AppControllers>.Instance.EditorController.ActiveContent; }
 		}
 
 		/// <summary>

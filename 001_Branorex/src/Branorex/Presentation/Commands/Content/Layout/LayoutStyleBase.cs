@@ -52,8 +52,7 @@ namespace Branorex.Presentation.Commands.Content.Layout
 			{
 				return item;
 			}
-			EditorController editor = Singleton<AppControllers>.Instance.EditorController;
-			var content = editor.ActiveItem != null ? editor.ActiveItem.GetContent() as WebContent : null;
+			WebContent content = Singleton<AppControllers>.Instance.EditorController.ActiveContent;
 			return content != null && content.Layout != null ? content.Layout.FindItemParent(item, null) : null;
 		}
 

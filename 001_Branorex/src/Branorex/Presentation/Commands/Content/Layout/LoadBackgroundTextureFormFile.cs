@@ -1,13 +1,11 @@
-using System.Windows.Forms;
-
 namespace Branorex.Presentation.Commands.Content.Layout
 {
 	/// <summary>
 	/// Picks a picture file and makes it the background texture of the active cell.
 	/// </summary>
-	public abstract class LoadBackgroundTextureFormFile : CommandBase
+	public abstract class LoadBackgroundTextureFormFile : LoadFromFileBase
 	{
-		protected virtual ListBase CreateTextureCommand()
+		protected override ListBase CreateListCommand()
 		{
 			return new Cell.BackgroundTexture();
 		}
@@ -15,20 +13,6 @@ namespace Branorex.Presentation.Commands.Content.Layout
 		protected override void UpdateEnabled()
 		{
 			this.Enabled = Helper.GetActiveLayout() != null;
-		}
-
-		protected override void Execute()
-		{
-			using (var dialog = new OpenFileDialog { Filter = "Images|*.png;*.jpg;*.jpeg;*.gif;*.bmp" })
-			{
-				if (dialog.ShowDialog() != DialogResult.OK)
-				{
-					return;
-				}
-				ListBase command = this.CreateTextureCommand();
-				command.SelectedValue = dialog.FileName;
-				command.Execute();
-			}
 		}
 	}
 }

@@ -18,11 +18,6 @@ namespace Branorex.Presentation.Commands.Slider.Background
             return slide != null ? slide.Background.LayersManager : null;
         }
 
-        protected Business.Header.Slide GetSlide()
-        {
-            return Patterns.Singleton<Controllers.AppControllers>.Instance.CollageController.ActiveSlide;
-        }
-
         protected override string GetOptionName()
         {
             return "Commands.Slider.Background.Color";

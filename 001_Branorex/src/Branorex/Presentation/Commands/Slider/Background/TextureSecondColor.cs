@@ -14,7 +14,7 @@ namespace Branorex.Presentation.Commands.Slider.Background
 
         protected override TextureLayer GetLayer()
         {
-            var slide = Patterns.Singleton<Controllers.AppControllers>.Instance.CollageController.ActiveSlide;
+            var slide = GetSlide();
             return slide != null ? slide.Background.LayersManager.TextureLayer : null;
         }
 

@@ -68,10 +68,7 @@ namespace Branorex.Business.Content.Templating.Controllers.Slider
                 }
                 html.Append(result.Content);
                 this.css.Append(result.CssVariables.ContainsKey("headerobjects_css") ? result.CssVariables["headerobjects_css"] as string : null);
-                foreach (var image in result.Images)
-                    this.parts.Images.Add(image);
-                foreach (var font in result.FontFamilies)
-                    this.parts.FontFamilies.Add(font);
+                this.parts.AddParts(result);
             }
             view.Content = html.ToString();
             this.Template = this.Placeholders.Get("shapecollection_html") ?? "[content]";
@@ -101,10 +98,7 @@ namespace Branorex.Business.Content.Templating.Controllers.Slider
         protected override void BuildResult()
         {
             this.ViewResult.CssVariables["headerobjects_css"] = this.css.ToString();
-            foreach (var image in this.parts.Images)
-                this.ViewResult.Images.Add(image);
-            foreach (var font in this.parts.FontFamilies)
-                this.ViewResult.FontFamilies.Add(font);
+            this.ViewResult.AddParts(this.parts);
             this.parts.Images.Clear();
             this.parts.FontFamilies.Clear();
         }

@@ -53,19 +53,13 @@ namespace Branorex.Business.Content.Templating.Controllers.Slider
             controller.Build();
             html.Append(controller.ViewResult.Content);
             this.css.Append(controller.ViewResult.CssVariables["headerobjects_css"] as string);
-            foreach (var image in controller.ViewResult.Images)
-                this.parts.Images.Add(image);
-            foreach (var font in controller.ViewResult.FontFamilies)
-                this.parts.FontFamilies.Add(font);
+            this.parts.AddParts(controller.ViewResult);
         }
 
         protected override void BuildResult()
         {
             this.ViewResult.CssVariables["headerobjects_css"] = this.css.ToString();
-            foreach (var image in this.parts.Images)
-                this.ViewResult.Images.Add(image);
-            foreach (var font in this.parts.FontFamilies)
-                this.ViewResult.FontFamilies.Add(font);
+            this.ViewResult.AddParts(this.parts);
             this.parts.Images.Clear();
             this.parts.FontFamilies.Clear();
         }

@@ -27,10 +27,5 @@ namespace Branorex.Business.Content.Templating.Views.Slider
                 Variables["height"] = value.Height;
             }
         }
-
-        public override ViewResult Build(string template)
-        {
-            return new ViewResult(SpotContent(template));
-        }
     }
 }

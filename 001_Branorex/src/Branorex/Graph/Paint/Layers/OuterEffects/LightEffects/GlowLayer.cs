@@ -37,12 +37,7 @@ namespace Branorex.Graph.Paint.Layers.OuterEffects.LightEffects
 
         public override void Draw(AbstractRenderer renderer)
         {
-            using (var helper = new ShadowLayer())
-            {
-                helper.DrawSilhouette(renderer, PaintColor, (int)Math.Ceiling(Size), PointF.Empty);
-                Image = helper.Image != null ? (Bitmap)helper.Image.Clone() : null;
-                Area = helper.Area;
-            }
+            DrawSilhouette(renderer, (int)Math.Ceiling(Size), PointF.Empty);
         }
 
         public override object Clone()

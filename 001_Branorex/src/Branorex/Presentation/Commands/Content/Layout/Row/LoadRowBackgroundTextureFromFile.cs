@@ -9,7 +9,7 @@ namespace Branorex.Presentation.Commands.Content.Layout.Row
         {
         }
 
-        protected override ListBase CreateTextureCommand()
+        protected override ListBase CreateListCommand()
         {
             return new BackgroundTexture();
         }

@@ -26,7 +26,7 @@ namespace Branorex.Presentation.Commands.Slider.Dialog.OpenFileDialogs
 
         protected override void Execute()
         {
-            using (var dialog = new OpenFileDialog { Filter = "Images|*.png;*.jpg;*.jpeg;*.gif;*.bmp" })
+            using (var dialog = new OpenFileDialog { Filter = LoadFromFileBase.ImageFilter })
             {
                 if (dialog.ShowDialog() == DialogResult.OK && File.Exists(dialog.FileName))
                 {
