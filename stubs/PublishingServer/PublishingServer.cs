@@ -135,6 +135,11 @@ namespace Stubs.Publishing
 						if (node != null)
 						{
 							Set(node["content"] ?? node, Text(action, "name"), action["value"], action.GetAttribute("operation") == "layout");
+							// As in the site XML the program saves, an item's caption stands beside its content too.
+							if (node["content"] != null && Text(action, "name") == "caption")
+							{
+								SetText(node, "caption", Text(action, "value"));
+							}
 						}
 
 						break;

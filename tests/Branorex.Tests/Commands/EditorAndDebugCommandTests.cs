@@ -1,8 +1,13 @@
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using System.Xml;
+using Branorex.Business.Content;
 using Branorex.Business.Templates;
 using Branorex.Patterns;
 using Branorex.Presentation.Commands;
+using Branorex.Presentation.Commands.Content.Layout;
 using Branorex.Presentation.Dialogs;
 using Xunit;
 
@@ -32,13 +37,25 @@ namespace Branorex.Tests.Commands
 			Assert.False(insert.Enabled);
 		}
 
+		/// <summary>
+		/// The HTML CMS debug exports the open project under the Html template: its files, the site's
+		/// data and pages, and the open page's layout as the template's skeleton.
+		/// </summary>
 		[Fact]
-		public void DebugCommandsShowTheirWindowAndPutTheTemplateBack()
+		public void DebugCommandsExportUnderTheHtmlTemplateShowTheirWindowAndPutTheTemplateBack()
 		{
 			Singleton<TemplateProvider>.Instance.SelectedTemplate = "Blog";
+			var preset = new XmlDocument();
+			preset.LoadXml("<Table><Row><Cell /><Cell /></Row></Table>");
+			Site.Pages.Add(new Page("Home")).Content.Layout = LayoutBase.CreateGrid(preset.DocumentElement);
 			Run("Debug.DebugHtmlCms");
 			Run("Debug.TestHtmlCms");
 			Assert.Equal("Blog", Singleton<TemplateProvider>.Instance.SelectedTemplate);
+			string debug = Path.Combine(Path.GetTempPath(), "Branorex", "debug");
+			Assert.Equal(2, Regex.Matches(File.ReadAllText(Path.Combine(debug, "debug.html")), "<div class=\"art-layout-cell\"").Count);
+			Assert.True(File.Exists(Path.Combine(debug, "template", "glyphs", "LayoutCell.html")));
+			Assert.Contains(Site.Pages[0].Name, File.ReadAllText(Path.Combine(debug, "content", "site.xml")));
+			Assert.True(File.Exists(Path.Combine(debug, "index.html")));
 
 			Run("Debug.Configurations");
 			Form window = Application.OpenForms.OfType<Debug_Configurations>().Single();

@@ -3,6 +3,8 @@ using System.Xml;
 using Branorex.Business;
 using Branorex.Business.Content;
 using Branorex.Business.Content.Syncronization;
+using Branorex.Presentation.Controllers;
+using Branorex.Presentation.MainWindow;
 using Stubs.Publishing;
 using Xunit;
 
@@ -17,6 +19,9 @@ namespace Branorex.Tests.Synchronization
 			return node != null ? node.InnerText : null;
 		}
 
+		/// <summary>
+		/// The main window's Publish synchronizes the open site with the publishing server.
+		/// </summary>
 		[Fact]
 		public void ChangesOnBothSidesSinceTheLastSynchronizationAreMerged()
 		{
@@ -32,11 +37,14 @@ namespace Branorex.Tests.Synchronization
 			empty.LoadXml("<site />");
 
 			using (var server = new PublishingServer(PublishingServer.FreePort(), empty))
+			using (MainForm mainForm = Program.CreateMainForm())
 			{
 				server.Start();
 				Settings.PublishingServerUrl = server.Url;
+				new Project(site, null).MakeCurrent();
 
-				Assert.True(new ContentSyncController(site).Synchronize());
+				mainForm.Publish();
+				Assert.Equal("Published", mainForm.Status);
 				Assert.False(string.IsNullOrEmpty(about.Content.Id));
 				Assert.Equal(about.Content.Id, ServerText(server, "/site/pages/page[name='" + about.Name + "']/pages/page/content/parentId"));
 				Assert.Equal("Hello", ServerText(server, "/site/posts/post/content/title"));
@@ -50,7 +58,7 @@ namespace Branorex.Tests.Synchronization
 				XmlNode news = server.Site.SelectSingleNode("/site/pages").AppendChild(server.Site.CreateElement("page"));
 				news.InnerXml = "<name>news</name><caption>News</caption><content><id>77</id><title>News</title><position>3</position><showInHmenu>true</showInHmenu><parentId>0</parentId></content>";
 
-				Assert.True(new ContentSyncController(site).Synchronize());
+				mainForm.Publish();
 
 				Assert.False(home.Content.ShowInVmenu);
 				Assert.Equal("false", ServerText(server, "//page[content/id='" + about.Content.Id + "']/content/showInHmenu"));

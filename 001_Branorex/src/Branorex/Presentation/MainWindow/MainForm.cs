@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using App.Dialogs;
 using Branorex.Browser;
+using Branorex.Business.Content;
+using Branorex.Business.Content.Syncronization;
 using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controls;
@@ -19,6 +21,8 @@ namespace Branorex.Presentation.MainWindow
 
 		private readonly ToolStripStatusLabel statusLabel = new ToolStripStatusLabel { Spring = true, TextAlign = ContentAlignment.MiddleLeft };
 
+		private readonly ToolStripButton publishButton = new ToolStripButton(CoreCommandType.Publish.ToString()) { Enabled = false };
+
 		public MainForm()
 		{
 			this.Text = "Branorex";
@@ -30,6 +34,8 @@ namespace Branorex.Presentation.MainWindow
 			this.RibbonController.CommandRun += (sender, e) => this.RefreshPreview();
 			this.PreviewControl.Browser.SelectionChanged += (sender, e) => this.RibbonController.RefreshStates();
 			this.statusStrip.Items.Add(this.statusLabel);
+			this.publishButton.Click += (sender, e) => this.Publish();
+			this.statusStrip.Items.Add(this.publishButton);
 
 			this.Controls.Add(this.PreviewControl);
 			this.Controls.Add(this.RibbonController.Control);
@@ -86,7 +92,35 @@ namespace Branorex.Presentation.MainWindow
 			if (this.IsDisposed)
 				return;
 			AppControllers controllers = Singleton<AppControllers>.Instance;
+			this.publishButton.Enabled = controllers.Project != null;
 			this.PreviewControl.ShowProject(controllers.Project, controllers.EditorController.ActiveItem);
+		}
+
+		/// <summary>
+		/// The system command Publish: synchronizes the open site with the publishing server,
+		/// asking the user about each conflict.
+		/// </summary>
+		public void Publish()
+		{
+			Project project = Singleton<AppControllers>.Instance.Project;
+			if (project == null)
+				return;
+			var synchronization = new ContentSyncController(project.Site);
+			synchronization.ResolveConflict += (sender, e) =>
+			{
+				DialogResult answer = MessageBox.Show(this, e.DialogText + "\n\nYes: take the server's, No: keep yours.", e.DialogCaption, MessageBoxButtons.YesNoCancel);
+				e.UseServer = answer == DialogResult.Yes;
+				e.Cancel = answer == DialogResult.Cancel;
+			};
+			try
+			{
+				this.SetStatus(synchronization.Synchronize() ? "Published" : "Publishing cancelled");
+			}
+			catch (Exception exception)
+			{
+				this.SetStatus("Publish: " + exception.Message);
+			}
+			this.RefreshPreview();
 		}
 
 		public object Invoke(Delegate method)

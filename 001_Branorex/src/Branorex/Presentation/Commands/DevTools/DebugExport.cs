@@ -1,9 +1,63 @@
+using System.IO;
+using Branorex.Business.Content;
+using Branorex.Business.Document.GeneralView;
+using Branorex.Business.Document.ThumbnailView;
+using Branorex.Business.Storages;
+using Branorex.Business.Templates;
+using Branorex.Export;
+using Branorex.IO.Fso;
+using Branorex.Patterns;
+using Branorex.Presentation.Controllers;
+
 namespace Branorex.Presentation.Commands.DevTools
 {
+	/// <summary>
+	/// Exports the open project for debugging under the selected template, into the debug folder
+	/// beside the project file (in the temporary folder while it is not saved): the template's
+	/// files, the site's content, the pages as the preview composes them, and debug.html, the
+	/// open page's layout as the template's HTML skeleton, styled by the project's design glyphs.
+	/// </summary>
 	public sealed class DebugExport : CommandBase
 	{
 		public DebugExport()
 		{
+		}
+
+		protected override void Execute()
+		{
+			Project project = Singleton<AppControllers>.Instance.Project;
+			TemplateProvider templates = Singleton<TemplateProvider>.Instance;
+			var settings = new ExportSettings(Path.GetFileNameWithoutExtension(project.FileName ?? "Branorex"), templates.SelectedTemplate, ExportMode.Debug);
+			string folder = Path.Combine(Path.GetDirectoryName(project.FileName ?? Path.Combine(Path.GetTempPath(), "Branorex", settings.Name)), ExportSettings.SDKExportDebugFolder);
+			string parts = folder + ".parts";
+			var content = new FolderFso(Path.Combine(parts, ExportSettings.SDKExportContentFolder));
+			SiteStorage.Save(project.Site, content);
+			var page = Singleton<AppControllers>.Instance.EditorController.ActiveItem as Page ?? (project.Site.Pages.Count > 0 ? project.Site.Pages[0] : null);
+			PreviewController.BuildSite(project.Site, page, Path.Combine(parts, "site"));
+			Template template = templates.GetTemplateByName(settings.Template);
+			IFsoLayer templateFiles = template != null ? template.Files : new FolderFso(Path.Combine(parts, ExportSettings.SDKExportTemplateFolder));
+
+			if (Directory.Exists(folder))
+			{
+				Directory.Delete(folder, true);
+			}
+			IFsoLayer result = new ExportController(new FolderFso(folder)).Debug(templateFiles, content, new FolderFso(Path.Combine(parts, "site")));
+			Directory.Delete(parts, true);
+
+			var view = new DocumentView();
+			foreach (var style in project.GlyphDocument.BuildStyles())
+			{
+				view.Styles[style.Key] = style.Value;
+			}
+			if (page != null && page.Content.Layout != null)
+			{
+				LayoutProcessor.BuildLayout(view, page.Content.Layout, null);
+				foreach (var cell in view.FindGlyphsByType("LayoutCell"))
+				{
+					view.Styles["Column_" + cell.Id] = new GlyphViewStyle();
+				}
+			}
+			result.Write(ExportSettings.SDKExportDebugHtml, "<!DOCTYPE html>\n<html>\n<head><title>" + (page != null ? page.Content.Title : settings.Name) + "</title></head>\n<body>\n" + view.Html(new DocumentResult()) + "\n</body>\n</html>\n");
 		}
 	}
 }
