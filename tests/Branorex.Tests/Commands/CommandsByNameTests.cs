@@ -105,6 +105,9 @@ namespace Branorex.Tests.Commands
 			Run("Content.AddPage");
 			Run("Content.AddSubPage");
 			Run("Content.AddPost");
+			Run("Content.AddBlock");
+			Run("Content.AddBlock");
+			Run("Content.DeleteBlock");
 			Run("Design.BlockHeaderBorderStyle", "Block.Content.BorderStyle");
 			string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".artx");
 			Controllers.Project.FileName = file;
@@ -115,6 +118,7 @@ namespace Branorex.Tests.Commands
 			Assert.Equal(new[] { "Page", "Page-2" }, loaded.Site.Pages.Select(page => page.Name).ToArray());
 			Assert.Single(loaded.Site.Pages[1].Children);
 			Assert.Single(loaded.Site.Posts);
+			Assert.Equal("Block", loaded.Site.Sidebars.Single().Blocks.Single().Name);
 			Assert.NotNull(loaded.Design.State.Get<Branorex.Business.Operations.Block.Content.BorderStyle>());
 			File.Delete(file);
 			Directory.Delete(Path.ChangeExtension(file, null), true);
