@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using App.Dialogs;
 using Branorex.Browser;
-using Branorex.Business.Content;
 using Branorex.Business.Content.Syncronization;
 using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
