@@ -7,7 +7,7 @@ using Branorex.Text;
 namespace Branorex.Presentation.Commands.Content
 {
     /// <summary>
-    /// Adds a page or post to the open site, opens it in the editor and tells who listens.
+    /// Adds a page, post or block to the open site, opens it in the editor and tells who listens.
     /// </summary>
     public abstract class AddSiteItemBase : CommandBase, ICreatePage
     {
