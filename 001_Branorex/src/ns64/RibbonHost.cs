@@ -8,6 +8,7 @@ using Branorex;
 using Branorex.Business.Document.ThumbnailView;
 using Branorex.Presentation.Commands;
 using Branorex.Presentation.Commands.Content.Layout;
+using Branorex.Presentation.Commands.Slider.Dialog;
 using Branorex.Presentation.Controllers;
 
 namespace ns64
@@ -169,14 +170,17 @@ namespace ns64
 		}
 
 		/// <summary>
-		/// Runs the command with the value chosen from its list (none for a button).
+		/// Runs the command with the value chosen from its list or typed in its field (none for a
+		/// button).
 		/// </summary>
 		public void Pick(string commandName, string value)
 		{
 			try
 			{
 				CommandBase command = Create(commandName);
-				if (value != null)
+				if (command is DialogCommand)
+					((DialogCommand) command).Value = value;
+				else if (value != null)
 					((ListBase) command).SelectedValue = value;
 				command.Execute();
 				this.SetStatus(command.Enabled ? commandName : commandName + " is not available now");

@@ -1,8 +1,11 @@
 using System.Drawing;
+using System.Linq;
+using Branorex.Business.Content;
 using Branorex.Business.Header;
 using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controls.ContentEditor;
+using Branorex.Presentation.Controls.UniversalDialogControls;
 using Branorex.Presentation.MainWindow;
 using WebKitNet;
 using Xunit;
@@ -60,6 +63,40 @@ namespace Branorex.Tests.UI
 				finally
 				{
 					collage.ActiveSliderController = null;
+				}
+			}
+		}
+
+		[Fact]
+		public void HeaderPanelFieldsReadAndWriteTheSlideBackground()
+		{
+			using (var mainForm = Program.CreateMainForm())
+			{
+				mainForm.Show();
+				var site = new Site();
+				var slide = new Slide();
+				slide.Background.LayersManager.ImageLayer.Enabled = true;
+				site.Content.Header.Slides.Add(slide);
+				new Project(site, null).MakeCurrent();
+				mainForm.PreviewControl.Browser.LoadHtml(Page);
+				try
+				{
+					Assert.Equal("Header", ClickAndGetPanel(mainForm, "h1"));
+					var fields = mainForm.PreviewControl.SearchUniversalPanel.Fields.ToList();
+					Assert.Contains(fields, field => field is UDAngleBox && field.Caption == "GradientAngle");
+					var transparency = (UDTextBox) fields.Single(field => field.Caption == "ImageTransparency");
+					Assert.True(transparency.Enabled);
+					Assert.Equal(slide.Background.LayersManager.ImageLayer.Transparency.ToString(), transparency.Value);
+					Assert.False(fields.Single(field => field.Caption == "Distance").Enabled);
+
+					transparency.TextBox.Text = "35";
+					transparency.SimulateLostFocus();
+					Assert.Equal(35, slide.Background.LayersManager.ImageLayer.Transparency);
+				}
+				finally
+				{
+					Singleton<AppControllers>.Instance.Project = null;
+					Singleton<AppControllers>.Instance.HeaderController.ActiveSlide = null;
 				}
 			}
 		}

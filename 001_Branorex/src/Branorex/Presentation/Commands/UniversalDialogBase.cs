@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Branorex.Patterns;
+using Branorex.Presentation.Commands.Slider.Dialog;
 using Branorex.Presentation.Controllers;
 
 namespace Branorex.Presentation.Commands
@@ -23,24 +27,42 @@ namespace Branorex.Presentation.Commands
 		}
 
 		/// <summary>
-		/// Shows the panel of this command's dialog.
+		/// The dialog commands (made by their type names) in this command's namespace and below it:
+		/// the fields of its panel. The panel that the general command shows has none.
+		/// </summary>
+		public IEnumerable<string> FieldNames
+		{
+			get
+			{
+				string group = this.GetType().Namespace + ".";
+				if (group == NamespacePrefix)
+					return Enumerable.Empty<string>();
+				return typeof(DialogCommand).Assembly.GetTypes().Where(type => !type.IsAbstract && typeof(DialogCommand).IsAssignableFrom(type))
+					.Select(type => type.FullName).Where(name => name.StartsWith(group, StringComparison.Ordinal)).OrderBy(name => name, StringComparer.Ordinal).ToList();
+			}
+		}
+
+		/// <summary>
+		/// Shows the panel of this command's dialog with its fields.
 		/// </summary>
 		protected override void Execute()
 		{
 			var panel = Singleton<AppControllers>.Instance.MainForm.PreviewControl.SearchUniversalPanel;
 			panel.DialogName = this.DialogName;
+			panel.ShowFields(this.FieldNames);
 			panel.Visible = true;
 			this.Update();
 		}
 
 		/// <summary>
-		/// Refreshes the panel: enabled as the command is.
+		/// Refreshes the panel: enabled as the command is, its fields read again.
 		/// </summary>
 		public void Update()
 		{
 			this.RefreshState();
 			var panel = Singleton<AppControllers>.Instance.MainForm.PreviewControl.SearchUniversalPanel;
 			panel.Enabled = this.Enabled;
+			panel.RefreshFields();
 		}
 	}
 }
