@@ -1,7 +1,13 @@
 using System.Collections.Generic;
+using System.Linq;
+using Branorex.Business.Content;
 using Branorex.Export.Helpers;
 using Branorex.Graph;
+using Branorex.Patterns;
+using Branorex.Presentation.Controllers;
+using Branorex.Presentation.MainWindow;
 using GradientStop = Branorex.Export.Helpers.GradientStop;
+using WebKitNet;
 using Xunit;
 
 namespace Branorex.Tests.Web
@@ -50,14 +56,32 @@ namespace Branorex.Tests.Web
 		}
 
 		[Fact]
-		public void BodyScriptsAreWrappedForTheEditorAndUnwrappedBack()
+		public void PreviewShowsBodyScriptsAsPlaceholdersThatUnwrapBack()
 		{
+			var site = new Site();
+			var page = new Page("Home");
+			page.Content.Html.Add("<p>a</p><script src=\"x.js\">if (a < b) {}</script>");
+			site.Pages.Add(page);
+			new Project(site, null).MakeCurrent();
+			try
+			{
+				using (var mainForm = Program.CreateMainForm())
+				{
+					mainForm.RefreshPreview();
+					DomDocument preview = mainForm.PreviewControl.Browser.DomDocument;
+					DomNodeList spans = preview.GetElementsByTagName("span"), scripts = preview.GetElementsByTagName("script");
+					Assert.Single(Enumerable.Range(0, spans.Count), i => ((DomElement) spans[i]).GetAttribute("class") == WrapJavascriptHelper.JsClass);
+					Assert.DoesNotContain(Enumerable.Range(0, scripts.Count), i => ((DomElement) scripts[i]).GetAttribute("src") == "x.js");
+				}
+			}
+			finally
+			{
+				Singleton<AppControllers>.Instance.Project = null;
+			}
+
 			string html = "<head><script>var h;</script></head><body><p>a</p><script src=\"x.js\">if (a < b) {}</script></body>";
-
 			string wrapped = WrapJavascriptHelper.WrapUserScript(html);
-
 			Assert.StartsWith("<head><script>var h;</script></head><body><p>a</p><span class=\"script-container\"", wrapped);
-			Assert.DoesNotContain("x.js", wrapped);
 			Assert.Equal(html, WrapJavascriptHelper.UnwrapScript(wrapped));
 		}
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Branorex.Business.Content;
 using Branorex.Business.Layout;
+using Branorex.Export.Helpers;
 using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controls.ContentEditor;
@@ -37,8 +38,8 @@ namespace Branorex.Presentation.Controls
 		public ArtPreviewPanel SearchUniversalPanel { get; private set; }
 
 		/// <summary>
-		/// Shows the project's site: the page of the item open in the editor, or the front page;
-		/// an empty page while no project is open.
+		/// Shows the project's site: the page of the item open in the editor, or the front page,
+		/// whose scripts in the body show as placeholders; an empty page while no project is open.
 		/// </summary>
 		public void ShowProject(Project project, SiteItem activeItem)
 		{
@@ -48,7 +49,7 @@ namespace Branorex.Presentation.Controls
 				return;
 			}
 			string file = PreviewController.BuildSite(project.Site, activeItem, this.folder);
-			this.Browser.LoadHtml(File.Exists(file) ? File.ReadAllText(file) : string.Empty, new Uri(file).AbsoluteUri);
+			this.Browser.LoadHtml(File.Exists(file) ? WrapJavascriptHelper.WrapUserScript(File.ReadAllText(file)) : string.Empty, new Uri(file).AbsoluteUri);
 		}
 
 		/// <summary>
