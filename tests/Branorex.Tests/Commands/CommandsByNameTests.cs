@@ -102,6 +102,8 @@ namespace Branorex.Tests.Commands
 		public void SaveWritesTheSiteAndDesignToItsFileAndAddCommandsGrowTheSite()
 		{
 			Run("Content.AddPage");
+			Run("Content.SetPostsPage");
+			Run("Content.ShowHidePostHeader");
 			Run("Content.AddPage");
 			Run("Content.AddSubPage");
 			Run("Content.AddPost");
@@ -118,6 +120,8 @@ namespace Branorex.Tests.Commands
 			Assert.Equal(new[] { "Page", "Page-2" }, loaded.Site.Pages.Select(page => page.Name).ToArray());
 			Assert.Single(loaded.Site.Pages[1].Children);
 			Assert.Single(loaded.Site.Posts);
+			Assert.Same(loaded.Site.Pages[0], loaded.Site.GetPostsPage());
+			Assert.False(loaded.Site.Pages[0].Content.ShowTitle);
 			Assert.Equal("Block", loaded.Site.Sidebars.Single().Blocks.Single().Name);
 			Assert.NotNull(loaded.Design.State.Get<Branorex.Business.Operations.Block.Content.BorderStyle>());
 			File.Delete(file);
