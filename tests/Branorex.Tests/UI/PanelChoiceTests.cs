@@ -89,9 +89,13 @@ namespace Branorex.Tests.UI
 					Assert.Equal(slide.Background.LayersManager.ImageLayer.Transparency.ToString(), transparency.Value);
 					Assert.False(fields.Single(field => field.Caption == "Distance").Enabled);
 
+					string shown = transparency.Value;
 					transparency.TextBox.Text = "35";
 					transparency.SimulateLostFocus();
 					Assert.Equal(35, slide.Background.LayersManager.ImageLayer.Transparency);
+					transparency.TextBox.Text = shown;
+					transparency.SimulateLostFocus();
+					Assert.Equal(shown, slide.Background.LayersManager.ImageLayer.Transparency.ToString());
 				}
 				finally
 				{

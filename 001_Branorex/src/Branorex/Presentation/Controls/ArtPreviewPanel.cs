@@ -23,7 +23,7 @@ namespace Branorex.Presentation.Controls
 		private readonly FlowLayoutPanel fields = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
 
 		/// <summary>
-		/// The value each field showed when last read from its command.
+		/// The value each field showed when last read from or written to its command.
 		/// </summary>
 		private readonly Dictionary<UDValuedControl, string> shownValues = new Dictionary<UDValuedControl, string>();
 		private bool collapsed;
@@ -69,8 +69,10 @@ namespace Branorex.Presentation.Controls
 				string commandName = name;
 				EventHandler apply = (sender, e) =>
 				{
-					if (field.Value != this.shownValues[field])
-						Singleton<AppControllers>.Instance.MainForm.RibbonController.Pick(commandName, field.Value);
+					if (field.Value == this.shownValues[field])
+						return;
+					this.shownValues[field] = field.Value;
+					Singleton<AppControllers>.Instance.MainForm.RibbonController.Pick(commandName, field.Value);
 				};
 				if (field is UDAngleBox)
 					field.Preview += apply;
