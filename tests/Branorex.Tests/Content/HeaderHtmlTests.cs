@@ -21,11 +21,13 @@ namespace Branorex.Tests.Content
 		}
 
 		[Fact]
-		public void HeaderTextblocksBecomeMarkupAndCss()
+		public void HeaderTextblocksBecomeMarkupAndCssAndPicturesBackgroundLayers()
 		{
 			var header = new Header { Size = new Size(400, 150) };
 			Textblock textblock;
 			header.Slides.Add(SlideWithTextblock(new Size(400, 150), out textblock));
+			var picture = new ShapeImage { Size = new Size(40, 20) };
+			header.Slides[0].Shapes.Add(picture);
 			var view = new HeaderContentView();
 
 			var controller = new HeaderContentController(view, PageHtmlTests.ShippedTemplates(), header);
@@ -37,6 +39,8 @@ namespace Branorex.Tests.Content
 			Assert.Contains("width: 80px; height: 30px; padding: 5px 10px;", css);
 			Assert.StartsWith("url('images/header", (string)controller.ViewResult.CssVariables["headerimage"]);
 			Assert.Equal("0 0", controller.ViewResult.CssVariables["headerposition"]);
+			Assert.Equal("url('images/object" + picture.Id + ".png'), ", controller.ViewResult.CssVariables["bgimages"]);
+			Assert.Contains(controller.ViewResult.Images, image => image.Key == "object" + picture.Id + ".png" && image.Value == picture);
 		}
 
 		[Fact]
