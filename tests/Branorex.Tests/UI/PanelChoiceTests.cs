@@ -96,6 +96,9 @@ namespace Branorex.Tests.UI
 					transparency.TextBox.Text = shown;
 					transparency.SimulateLostFocus();
 					Assert.Equal(shown, slide.Background.LayersManager.ImageLayer.Transparency.ToString());
+
+					mainForm.RibbonController.Pick("Branorex.Presentation.Commands.Slider.Background.Image", string.Empty);
+					Assert.Equal(string.Empty, transparency.Value);
 				}
 				finally
 				{

@@ -84,7 +84,7 @@ namespace Branorex.Presentation.MainWindow
 		}
 
 		/// <summary>
-		/// Shows the open project in the preview, as it is now.
+		/// Shows the open project in the preview, and the side panel's fields, as they are now.
 		/// </summary>
 		public void RefreshPreview()
 		{
@@ -93,6 +93,7 @@ namespace Branorex.Presentation.MainWindow
 			AppControllers controllers = Singleton<AppControllers>.Instance;
 			this.publishButton.Enabled = controllers.Project != null;
 			this.PreviewControl.ShowProject(controllers.Project, controllers.EditorController.ActiveItem);
+			this.PreviewControl.SearchUniversalPanel.RefreshFields();
 		}
 
 		/// <summary>
