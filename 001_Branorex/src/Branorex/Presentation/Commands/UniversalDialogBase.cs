@@ -30,7 +30,7 @@ namespace Branorex.Presentation.Commands
 		/// The dialog commands (made by their type names) in this command's namespace and below it:
 		/// the fields of its panel. The panel that the general command shows has none.
 		/// </summary>
-		public IEnumerable<string> FieldNames
+		private IEnumerable<string> FieldNames
 		{
 			get
 			{
