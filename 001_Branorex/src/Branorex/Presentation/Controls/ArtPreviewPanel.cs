@@ -46,8 +46,8 @@ namespace Branorex.Presentation.Controls
 
 		/// <summary>
 		/// Shows one field for each of the dialog commands named (a dial for an angle, else a text
-		/// box), under the name of its group; a field the user changes runs its command with the
-		/// new value, as the ribbon runs a command.
+		/// box), under the name of its group; RefreshFields reads their values. A field the user
+		/// changes runs its command with the new value, as the ribbon runs a command.
 		/// </summary>
 		public void ShowFields(IEnumerable<string> commandNames)
 		{
@@ -82,7 +82,6 @@ namespace Branorex.Presentation.Controls
 				this.shownValues.Add(field, null);
 				this.fields.Controls.Add(field);
 			}
-			this.RefreshFields();
 		}
 
 		/// <summary>
