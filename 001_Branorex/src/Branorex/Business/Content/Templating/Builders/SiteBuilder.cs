@@ -265,7 +265,9 @@ namespace Branorex.Business.Content.Templating.Builders
             view.Variables["sidebars"] = this.sidebars.ToString();
             if (this.topPages != null)
             {
-                view.Variables["menu"] = new MenuView(this.topPages, activePage).Build(this.placeholders.Get("menu") ?? "[menuitems]").Content;
+                var menu = new MenuController(new MenuView(this.topPages, activePage), this.placeholders);
+                menu.Build();
+                view.Variables["menu"] = menu.ViewResult.Content;
             }
             var controller = new PageController(view, item, this.placeholders)
             {
