@@ -11,14 +11,16 @@ namespace Branorex.Tests.Web
 			string image = WebSettings.WebArchiveBaseImageURL;
 			string html = "<p class=\"Apple-style-span\" style=\"-webkit-text-size-adjust: auto; margin-top: 0px; margin-right: 0px; margin-bottom: 0px; margin-left: 0px\">"
 				+ "Tom &amp; Jerry&nbsp;<b>big</b> <i>show</i><br><img src=\"" + image + "images/a%20b.png\"></p>"
-				+ "<table class=\"art-preview-show-borders-table\"><tr><td class=\"art-preview-show-borders-cell\">1</td></tr></table>"
+				+ "<table class=\"grid art-preview-show-borders-table wide\"><tr><td class=\"art-preview-show-borders-cell\">1</td></tr></table>"
 				+ "<script type=\"text/javascript\">if (a < b && c) { go(); }</script><p></p>";
 
 			string result = HtmlConverter.NormalizeHtml(html);
 
 			Assert.Equal("\r\n<p style=\"margin:0;\">Tom &amp; Jerry&nbsp;<b>big</b> <i>show</i><br /><img src=\"images/a%20b.png\" /></p>\r\n"
-				+ "<table>\r\n\t<tr>\r\n\t\t<td>1</td>\r\n\t</tr>\r\n</table>\r\n"
+				+ "<table class=\"grid wide\">\r\n\t<tr>\r\n\t\t<td>1</td>\r\n\t</tr>\r\n</table>\r\n"
 				+ "<script type=\"text/javascript\">\r\n/*<![CDATA[*/\r\nif (a < b && c) { go(); }\r\n/*]]>*/\r\n</script>\r\n", result);
+			Assert.Equal(result, HtmlConverter.NormalizeHtml(result));
+			Assert.Equal("<header>h</header>", HtmlConverter.NormalizeHtml("<html><body><header>h</header></body></html>"));
 			Assert.Equal("", HtmlConverter.NormalizeHtml(null));
 		}
 
@@ -28,6 +30,7 @@ namespace Branorex.Tests.Web
 			Assert.Equal("http://host/a%20b/c+d?x=1%202&y=A#f g", HtmlConverter.EncodeUrl("http://host/a b/c+d?x=1 2&amp;y=%41#f g"));
 			Assert.Equal("/a%20b/", HtmlConverter.EncodeUrl("\\a%20b\\"));
 			Assert.Equal("data:a b", HtmlConverter.EncodeUrl("data:a b"));
+			Assert.Equal("page.html#/a?b", HtmlConverter.EncodeUrl("page.html#/a?b"));
 			Assert.Equal("a b+c", HtmlConverter.DecodeUrl("a%20b+c"));
 		}
 

@@ -119,9 +119,9 @@ namespace Branorex.Web.Parsers
         public static string RemovePreviewTableBorderStyle(string html)
         {
             var removeTableXRegEx =
-                new Regex(@"\s*art-preview-show-borders-table\s*", RegexOptions.IgnoreCase);   // <table my class="sos art-preview-show-borders-table"/>
+                new Regex(@"\s*art-preview-show-borders-table\b", RegexOptions.IgnoreCase);   // <table my class="sos art-preview-show-borders-table"/>
             var removeCellXRegEx =
-                new Regex(@"\s*art-preview-show-borders-cell\s*", RegexOptions.IgnoreCase);    // <td my class="sos art-preview-show-borders-cell"/>
+                new Regex(@"\s*art-preview-show-borders-cell\b", RegexOptions.IgnoreCase);    // <td my class="sos art-preview-show-borders-cell"/>
             var removeClassXRegEx =
                 new Regex("\\s*class\\s*=\\s*\"\\s*\"", RegexOptions.IgnoreCase);               // <td class=""/>
 
@@ -202,7 +202,7 @@ namespace Branorex.Web.Parsers
             content = Regex.Replace(content, @"(?s)(?<=<script[^>]*>).*?(?=</script>)", ReplacePlaceHoldersWithComments);
 
             content = new Regex(@"<!--\s*<(style|script)([^>]*?>)\s*-->\s*<!--\s*").Replace(content, "<$1$2\r\n/*<![CDATA[*/\r\n");
-            content = new Regex(@"-->\s*<!--\s*<\/(style|script)>\s*-->").Replace(content, "\r\n/*]]>*/\r\n</$1>");
+            content = new Regex(@"\s*-->\s*<!--\s*<\/(style|script)>\s*-->").Replace(content, "\r\n/*]]>*/\r\n</$1>");
 
             return content;
         }
@@ -227,7 +227,7 @@ namespace Branorex.Web.Parsers
             var result = html;
 
             // remove <!doctype, <html, <head and </head>, </body>
-            var extraXRegEx = new Regex(@"</?(!doctype|html|head|body)[^>]*?>", RegexOptions.IgnoreCase);
+            var extraXRegEx = new Regex(@"</?(!doctype|html|head|body)\b[^>]*?>", RegexOptions.IgnoreCase);
             result = extraXRegEx.Replace(result, "");
 
             var formXRegEx = new Regex(@"(<form[^>]*>)((?:.|\s)*?)(</form>)", RegexOptions.IgnoreCase);

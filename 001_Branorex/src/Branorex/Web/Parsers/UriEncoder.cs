@@ -134,12 +134,12 @@ namespace Branorex.Web.Parsers
             string queryString = "";
             int indexStartQueryString = uri.IndexOf("?");
             int indexStartFragment = uri.IndexOf("#");
-            if (indexStartQueryString != -1)
+            // Only a "#" after the "?" ends the query; a "#" before it means the "?" belongs to
+            // the fragment.
+            if (indexStartQueryString != -1 && (indexStartFragment == -1 || indexStartFragment > indexStartQueryString))
             {
                 indexStartQueryString++;
-                // Only a "#" after the "?" ends the query; a "#" before it means the "?" belongs
-                // to the fragment.
-                if (indexStartFragment != -1 && (indexStartFragment >= indexStartQueryString))
+                if (indexStartFragment != -1)
                 {
                     queryString = uri.Substring(indexStartQueryString, indexStartFragment - indexStartQueryString);
                 }
