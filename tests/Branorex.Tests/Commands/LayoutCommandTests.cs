@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Branorex.Business.Content;
 using Branorex.Business.Layout;
+using Branorex.Business.Operations.CSS;
 using Branorex.Presentation.Commands;
 using Branorex.Presentation.MainWindow;
 using ns64;
@@ -57,12 +58,14 @@ namespace Branorex.Tests.Commands
 				mainForm.PreviewControl.Browser.Select(Enumerable.Range(0, divs.Count).Select(i => (DomElement) divs[i]).Where(div => div.GetAttribute("class") == "layout-cell").ElementAt(1));
 				ribbon.Pick(Prefix + "Content.Layout.Cell.BackgroundColor", "#00ff00");
 				ribbon.Pick(Prefix + "Content.Layout.Cell.BorderWeight", "3");
+				ribbon.Pick(Prefix + "Content.Layout.Cell.BorderStyle", "Dashed");
 				ribbon.Pick(Prefix + "Content.Layout.Row.Spacing", "8");
 
 				var row = (LayoutItem) Site.Pages.Last().Content.Layout[0];
 				var cell = (LayoutItem) row.Layout[1];
 				Assert.Equal("#00ff00", cell.Styles.Background.ColorValue);
 				Assert.Equal(3, cell.Styles.Border.Top.Width);
+				Assert.Equal(BorderLineStyle.Dashed, cell.Styles.Border.Left.Style);
 				Assert.False(((LayoutItem) row.Layout[0]).Styles.Background.Enable);
 				Assert.Equal(8, row.Styles.Spacing.Vertical.Value);
 				Assert.False(cell.Styles.Spacing.Enable);

@@ -17,7 +17,11 @@ namespace Branorex.Presentation.Commands.Content.Layout
 
 		protected override AbstractAction CreateAction(LayoutItem item, string value)
 		{
-			var parameter = new BorderParameter();
+			// The option changes one value of the border; the others stay as the item has them.
+			var line = item.Styles.Border.Top;
+			var parameter = new BorderParameter { Width = line.Width, Style = line.Style };
+			parameter.Color.Color = line.Color;
+			parameter.Color.Value = line.ColorValue;
 			bool enable = this.SetParameter(parameter, value);
 			var parameters = new Dictionary<string, BorderParameter> { { "all", parameter } };
 			return IsRow(item) ? (AbstractAction) new SetRowBorder(parameters, enable) : new SetCellBorder(parameters, enable);
