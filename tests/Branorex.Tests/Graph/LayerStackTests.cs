@@ -40,6 +40,14 @@ namespace Branorex.Tests.Graph
 				Assert.Equal(Color.FromArgb(255, 200, 40, 40), bitmap.GetPixel(1, 1));
 				Assert.Equal(Color.FromArgb(255, 0, 0, 0), bitmap.GetPixel(3, 1));
 				Assert.Equal(Color.FromArgb(255, 200, 40, 40), bitmap.GetPixel(37, 17));
+
+				// A texture mirrored left to right puts its black texels first.
+				layers.TextureLayer.Flip = ObjectFlip.Horizontal;
+				using (var graphics = Graphics.FromImage(bitmap))
+				{
+					background.Draw(graphics);
+				}
+				Assert.Equal(Color.FromArgb(255, 0, 0, 0), bitmap.GetPixel(1, 1));
 			}
 			Assert.False(background.IsTransparentImage());
 		}

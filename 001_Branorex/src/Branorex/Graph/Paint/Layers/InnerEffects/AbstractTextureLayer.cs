@@ -105,7 +105,13 @@ namespace Branorex.Graph.Paint.Layers.InnerEffects
         /// </summary>
         private static Bitmap CreateTile(Bitmap source, ObjectRotate rotate, ObjectFlip flip)
         {
-            var tile = new Bitmap(source);
+            // libgdiplus leaves a bitmap that was drawn into (as new Bitmap(image) is) unflipped;
+            // its clone flips.
+            Bitmap tile;
+            using (var copy = new Bitmap(source))
+            {
+                tile = (Bitmap)copy.Clone();
+            }
             var rotation = rotate == ObjectRotate.CW90 ? RotateFlipType.Rotate90FlipNone
                            : rotate == ObjectRotate.CCW90 ? RotateFlipType.Rotate270FlipNone
                            : RotateFlipType.RotateNoneFlipNone;

@@ -49,7 +49,8 @@ namespace Branorex.Graph.Paint.Layers.OuterEffects
                 Image = null;
                 return;
             }
-            var flipped = new Bitmap(below);
+            // A clone, as libgdiplus does not flip a bitmap that was drawn into.
+            var flipped = (Bitmap)below.Clone();
             flipped.RotateFlip(RotateFlipType.RotateNoneFlipY);
             var cropped = flipped.Clone(new Rectangle(0, 0, flipped.Width, height), flipped.PixelFormat);
             flipped.Dispose();
