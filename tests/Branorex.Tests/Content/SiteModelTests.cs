@@ -74,13 +74,13 @@ namespace Branorex.Tests.Content
 		[Fact]
 		public void PageRenameRewritesLinksInPostsPagesAndBlocks()
 		{
-			Site site = CreateSite();
-			site.Pages["Home"].Content.Html.Add("<a href=\"About/Team\">x</a><a href=\"/About/Team/more\">y</a>");
+			Site site = SaveAndLoad(CreateSite());
+			site.Pages["Home"].Content.Html.Add("<a href=\"About/Team\" title=\"About/Team\">x</a><a href=\"/About/Team/more\">y</a>");
 
 			((Page)site.Pages["About"].Children.Single()).Name = "People";
 
 			Assert.Equal("<p>See <a href=\"/About/People\">the team</a></p>", site.Posts.Single().Content.Html[0]);
-			Assert.Equal("<a href=\"/About/People\">x</a><a href=\"/About/Team/more\">y</a>", site.Pages["Home"].Content.Html[0]);
+			Assert.Equal("<a href=\"/About/People\" title=\"About/Team\">x</a><a href=\"/About/Team/more\">y</a>", site.Pages["Home"].Content.Html[0]);
 			Assert.Equal("<a href=\"/About/People\">team</a>", ((Block)site.Sidebars["sidebar1"].Blocks.Single()).Content.Html);
 		}
 
@@ -93,8 +93,14 @@ namespace Branorex.Tests.Content
 			site.Content.FrontPage = PathNavigator.FromSiteItem(about);
 			Assert.Same(about, site.Pages[0]);
 
-			site.Content.PostsPage = PathNavigator.FromSiteItem(site.Pages["Home"]);
-			Assert.Same(site.Pages["Home"], site.GetPostsPage());
+			Page home = site.Pages["Home"];
+			site.Content.PostsPage = PathNavigator.FromSiteItem(home);
+			Assert.Same(home, site.GetPostsPage());
+
+			// A posts page taken out and put back is the posts page again.
+			site.Pages.Remove(home);
+			site.Pages.Add(home);
+			Assert.Same(home, site.GetPostsPage());
 
 			site.Pages.Remove(about);
 			Assert.Equal(PathNavigator.FromSiteItem(site.Pages["Home"]), site.Content.FrontPage);

@@ -304,7 +304,10 @@ namespace Branorex.Business.Content
                     // whichever page is first at that moment.
                     _pages.RemoveItem -= PagesCollectionChanged;
                     _pages.Insert(frontPage, 0);
+                    // Subscribed again before PagesRemoveItem, which has to run after it.
+                    _pages.RemoveItem -= PagesRemoveItem;
                     _pages.RemoveItem += PagesCollectionChanged;
+                    _pages.RemoveItem += PagesRemoveItem;
                 }
             }
 
@@ -384,6 +387,11 @@ namespace Branorex.Business.Content
             page.Children.AddItem += PagesAddItem;
             page.Children.InsertItem += PagesAddItem;
             page.Children.RemoveItem += PagesRemoveItem;
+            // A page read with its children brings them in already hooked to it.
+            foreach (SiteItem child in page.Children)
+            {
+                PagesAddItem(page.Children, new ItemPositionEventArgs<SiteItem>(child, 0));
+            }
 
             if (page == _currentPostsPage)
             {
@@ -411,6 +419,10 @@ namespace Branorex.Business.Content
             page.Children.AddItem -= PagesAddItem;
             page.Children.InsertItem -= PagesAddItem;
             page.Children.RemoveItem -= PagesRemoveItem;
+            foreach (SiteItem child in page.Children)
+            {
+                PagesRemoveItem(page.Children, new ItemPositionEventArgs<SiteItem>(child, 0));
+            }
         }
 
         /// <summary>
@@ -524,7 +536,7 @@ namespace Branorex.Business.Content
 
             MatchEvaluator m = delegate(Match match)
             {
-                return match.ToString().Replace(match.Groups[1].ToString(), newPath);
+                return match.Value.Remove(match.Groups[1].Index - match.Index, match.Groups[1].Length).Insert(match.Groups[1].Index - match.Index, newPath);
             };
 
             html = regex.Replace(html, m);
