@@ -70,6 +70,14 @@ namespace Branorex.Tests.Synchronization
 				XmlNode rename = Sent(test.Merge()).SelectSingleNode("//action[@operation='rename']");
 				Assert.Equal(test.Home.Content.Id, rename["itemPath"]["id"].InnerText);
 				Assert.Equal("Start", rename["newName"].InnerText);
+
+				// A new page whose name the server already has is added, and stays, under a unique one.
+				XmlNode kids = test.Server.Site.SelectSingleNode("/site/pages").AppendChild(test.Server.Site.CreateElement("page"));
+				kids.InnerXml = "<name>Kids</name><caption>Kids</caption><content><id>71</id><title>Kids</title><position>2</position><parentId>0</parentId><name>Kids</name></content>";
+				Page local = test.Site.Pages.Add(new Page("Kids"));
+				Assert.True(new ContentSyncController(test.Site).Synchronize());
+				Assert.Equal("Kids-2", local.Name);
+				Assert.Equal("Kids-2", test.OnServer(local)["name"].InnerText);
 			}
 		}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
 using Branorex.Business.Content.Attributes.Synchronization;
@@ -144,7 +145,10 @@ namespace Branorex.Business.Content.Syncronization.Synchronizers
 
             if (serverActionType == typeof(Actions.Server.Rename))
             {
-                return new Actions.Server.Rename { Path = syncItemParams.ItemPath, NewName = syncItemParams.SiteItem.Name };
+                // An item new to the server keeps the name its Add gave it (the last part of its
+                // path), which may be a unique one the local item takes from the server.
+                string name = syncItemParams.ItemPath.HasId ? syncItemParams.SiteItem.Name : syncItemParams.ItemPath.Path.TrimEnd('/').Split('/').Last();
+                return new Actions.Server.Rename { Path = syncItemParams.ItemPath, NewName = name };
             }
 
             if (serverActionType == typeof(Actions.Server.Move))
