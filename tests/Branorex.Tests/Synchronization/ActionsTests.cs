@@ -78,6 +78,15 @@ namespace Branorex.Tests.Synchronization
 				Assert.True(new ContentSyncController(test.Site).Synchronize());
 				Assert.Equal("Kids-2", local.Name);
 				Assert.Equal("Kids-2", test.OnServer(local)["name"].InnerText);
+
+				// A new local menu takes the server's menu, with its name and id, once.
+				test.Server.Site.DocumentElement.AppendChild(test.Server.Site.CreateElement("sidebars")).InnerXml =
+					"<sidebar><name>sidebar1</name><blocks><menuWidget><name>mainmenu</name><content><id>55</id><position>0</position></content></menuWidget></blocks></sidebar>";
+				Sidebar sidebar = test.Site.Sidebars.Add(new Sidebar("sidebar1"));
+				sidebar.Blocks.Add(new MenuWidget { Name = "menu" });
+				Assert.True(new ContentSyncController(test.Site).Synchronize());
+				Assert.Equal("mainmenu:55", string.Join(";", sidebar.Blocks.Select(block => block.Name + ":" + block.GetContent().Id)));
+				Assert.Equal("mainmenu", test.Server.Site.SelectSingleNode("//menuWidget/name").InnerText);
 			}
 		}
 

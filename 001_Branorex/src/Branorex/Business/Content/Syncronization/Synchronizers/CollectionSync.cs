@@ -113,7 +113,10 @@ namespace Branorex.Business.Content.Syncronization.Synchronizers
                     Path = this.ownerPath == null ? itemName : this.ownerPath.Path.TrimEnd(Helpers.Separator) + Helpers.Separator + itemName + (node.Name == "page" ? "" : "/")
                 };
                 PathNavigator path = id != null && id.InnerText.Length != 0 ? new PathNavigator(node.Name) { Id = id.InnerText } : byName;
-                if (PathNavigator.Find(path, this.ContentSyncController.Site) != null || PathNavigator.Find(byName, this.ContentSyncController.Site) != null)
+                // A local item that takes the server item's id (a menu adopted by MenuWidgetSync)
+                // is that item already.
+                if (PathNavigator.Find(path, this.ContentSyncController.Site) != null || PathNavigator.Find(byName, this.ContentSyncController.Site) != null
+                    || path.HasId && this.ContentSyncController.ActionsController.LocalActions.OfType<SetId>().Any(action => action.NewId == path.Id))
                 {
                     continue;
                 }

@@ -86,6 +86,13 @@ namespace Branorex.Business.Content.Syncronization.Synchronizers
                 case ConflictResult.Local:
                     {
                         ServerBase serverItem = CreateServer(this.syncItemParams, propertyInfo, attr.ServerActionType, attr.SkipNullValues && !nullable);
+                        // A local rename queued for the item (the unique name the server gives a new
+                        // item, or the name of the server's menu a local one takes) is its name on both sides.
+                        Actions.Local.Rename queued = serverItem is Actions.Server.Rename ? actions.LocalActions.OfType<Actions.Local.Rename>().FirstOrDefault(local => PathNavigator.Find(local.Path, this.ContentSyncController.Site) == this.syncItemParams.SiteItem) : null;
+                        if (queued != null)
+                        {
+                            ((Actions.Server.Rename)serverItem).NewName = queued.NewName;
+                        }
                         if (serverItem != null)
                         {
                             actions.ServerActions.Add(serverItem);
@@ -145,10 +152,7 @@ namespace Branorex.Business.Content.Syncronization.Synchronizers
 
             if (serverActionType == typeof(Actions.Server.Rename))
             {
-                // An item new to the server keeps the name its Add gave it (the last part of its
-                // path), which may be a unique one the local item takes from the server.
-                string name = syncItemParams.ItemPath.HasId ? syncItemParams.SiteItem.Name : syncItemParams.ItemPath.Path.TrimEnd('/').Split('/').Last();
-                return new Actions.Server.Rename { Path = syncItemParams.ItemPath, NewName = name };
+                return new Actions.Server.Rename { Path = syncItemParams.ItemPath, NewName = syncItemParams.SiteItem.Name };
             }
 
             if (serverActionType == typeof(Actions.Server.Move))
