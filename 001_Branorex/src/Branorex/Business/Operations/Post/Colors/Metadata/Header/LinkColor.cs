@@ -1,4 +1,4 @@
 namespace Branorex.Business.Operations.Post.Colors.Metadata.Header
 {
-    public class LinkColor : ColorBase { }
+    public class LinkColor : LinkColorBase { }
 }
