@@ -38,6 +38,8 @@ namespace Branorex.Tests.Document
 		public void IndentationBeforeAPlaceholderBecomesItsOffset()
 		{
 			Assert.Equal(new[] { "T:<div>\n", "P:    |children", "T:\n</div>" }, Events("<div>\n    {children}\n</div>"));
+			// Only the placeholder right after the indentation takes it; what follows on the line does not.
+			Assert.Equal(new[] { "T:a\n", "P:  |a", "T: ", "P:|b", "T: { c }" }, Events("a\n  {a} {b} { c }"));
 		}
 
 		[Fact]

@@ -950,6 +950,7 @@ namespace Branorex.Business.Glyphs
         protected void RestorePlaceholderText()
         {
             stringBuilderResult.Append(stringBuilderSpace.ToString());
+            stringBuilderSpace.Length = 0;
             stringBuilderResult.Append(stringBuilderPlaceholderStart.ToString());
         }
 
@@ -968,6 +969,10 @@ namespace Branorex.Business.Glyphs
         {
             templateItemsCurrent.Add(new TemplateText(stringBuilderResult.ToString()));
             string offsetChars = stringBuilderSpace == null ? "" : stringBuilderSpace.ToString();
+            if (stringBuilderSpace != null)
+            {
+                stringBuilderSpace.Length = 0;
+            }
             templateItemsCurrent.Add(new TemplatePlaceholder(stringBuilderPlaceholderName.ToString(), offsetChars));
 
             stringBuilderResult = new StringBuilder();
