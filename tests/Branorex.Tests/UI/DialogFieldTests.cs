@@ -15,11 +15,18 @@ namespace Branorex.Tests.UI
 				Assert.Equal("", box.Value);
 				box.SimulateGotFocus();
 				Assert.Equal("", box.GetRawText());
+				box.SimulateLostFocus();
+				Assert.Equal("Your name", box.GetRawText());
+				Assert.Equal("", box.Value);
 			}
-			using (var box = new UDTextBox { IsPassword = true })
+			using (var box = new UDTextBox { IsPassword = true, DefaultText = "Password" })
 			{
+				box.Value = "";
+				Assert.Equal("", box.Value);
 				box.Value = "s3cret";
 				Assert.NotEqual("s3cret", box.GetRawText());
+				box.SimulateGotFocus();
+				box.SimulateLostFocus();
 				Assert.Equal("s3cret", box.Value);
 			}
 		}

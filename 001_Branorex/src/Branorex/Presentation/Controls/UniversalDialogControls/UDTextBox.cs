@@ -30,6 +30,8 @@ namespace Branorex.Presentation.Controls.UniversalDialogControls
         private ArtLabel _hintLabel;
         private bool isPassword;
         private bool isDefaultTextValue;
+        // The encoded text a password box was last given, which leaving the box must not encode again.
+        private string encodedText;
         private readonly ToolTip toolTip = new ToolTip();
         private string defaultText = "";
         private int rows = 1;
@@ -273,11 +275,14 @@ namespace Branorex.Presentation.Controls.UniversalDialogControls
         void textBox_LostFocus(object sender, System.EventArgs e)
         {
             base.OnLostFocus(e);
-            if (textBox.Text != null)
+            if (textBox.Text != null && !(isPassword && textBox.Text == encodedText))
             {
                 this.Value = textBox.Text;
             }
-            this.CheckDefaultTextValue();
+            else
+            {
+                this.CheckDefaultTextValue();
+            }
         }
 
         /// <summary>
@@ -315,10 +320,10 @@ namespace Branorex.Presentation.Controls.UniversalDialogControls
         {
             get
             {
-                if (isPassword)
-                    return ValueProtector.UDecode(textBox.Text, Branorex.Business.Settings.FactorPassword);
                 if (this.isDefaultTextValue)
                     return string.Empty;
+                if (isPassword)
+                    return ValueProtector.UDecode(textBox.Text, Branorex.Business.Settings.FactorPassword);
                 return this.textBox.Text;
             }
 
@@ -332,7 +337,7 @@ namespace Branorex.Presentation.Controls.UniversalDialogControls
 
                 // The box text is assigned before base.Value raises ValueChanged, so handlers read
                 // the new text.
-                base.Value = textBox.Text = t;
+                base.Value = textBox.Text = encodedText = t;
                 this.CheckDefaultTextValue();
             }
         }
