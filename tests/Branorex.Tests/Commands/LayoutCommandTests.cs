@@ -70,6 +70,11 @@ namespace Branorex.Tests.Commands
 				Assert.Equal(8, row.Styles.Spacing.Vertical.Value);
 				Assert.False(cell.Styles.Spacing.Enable);
 
+				ribbon.Run(Prefix + "Content.AddPage");
+				Assert.Null(Controllers.EditorController.ActiveLayoutItem);
+				CommandBase color = CommandBase.CreateInstance("Content.Layout.Cell.BackgroundColor");
+				color.RefreshState();
+				Assert.False(color.Enabled);
 				ribbon.Run(Prefix + "Document.Create");
 				Assert.Null(Controllers.EditorController.ActiveLayoutItem);
 			}

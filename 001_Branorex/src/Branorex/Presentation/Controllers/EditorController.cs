@@ -14,7 +14,21 @@ namespace Branorex.Presentation.Controllers
 		/// <summary>
 		/// The page, post or block open in the editor.
 		/// </summary>
-		public SiteItem ActiveItem { get; set; }
+		public SiteItem ActiveItem
+		{
+			get { return this.activeItem; }
+			set
+			{
+				// Another item leaves no row or cell of the one before selected.
+				if (this.activeItem != value)
+				{
+					this.ActiveLayoutItem = null;
+				}
+				this.activeItem = value;
+			}
+		}
+
+		private SiteItem activeItem;
 
 		/// <summary>
 		/// The row or cell of the open item's layout that is selected.
