@@ -33,6 +33,12 @@ namespace Branorex.Tests.Content
 			string folder = Path.Combine(Path.GetTempPath(), "branorex-store-" + System.Guid.NewGuid().ToString("N"));
 			try
 			{
+				// A save over an earlier one leaves none of its markup behind.
+				var stale = new Site();
+				var ads = new Block("Ads");
+				ads.Content.Html = "<p>old</p>";
+				stale.Sidebars.Add(new Sidebar("sidebar1")).Blocks.Add(ads);
+				SiteStorage.Save(stale, new FolderFso(folder));
 				SiteStorage.Save(site, new FolderFso(folder));
 				return SiteStorage.Load(new FolderFso(folder));
 			}
@@ -45,12 +51,15 @@ namespace Branorex.Tests.Content
 		[Fact]
 		public void SiteIsSavedAsXmlAndReadBack()
 		{
-			Site loaded = SaveAndLoad(CreateSite());
+			Site site = CreateSite();
+			site.Sidebars["sidebar1"].Blocks.Add(new Block("Ads"));
+			Site loaded = SaveAndLoad(site);
 
 			Assert.Equal(new[] { "Home", "About" }, loaded.Pages.Select(p => p.Name));
 			Assert.Equal("Team", ((Page)loaded.Pages["About"].Children.Single()).Name);
 			Assert.Equal("<p>See <a href=\"/About/Team\">the team</a></p>", loaded.Posts.Single().Content.Html[0]);
-			Assert.Equal("<a href=\"About/Team\">team</a>", ((Block)loaded.Sidebars["sidebar1"].Blocks.Single()).Content.Html);
+			Assert.Equal("<a href=\"About/Team\">team</a>", ((Block)loaded.Sidebars["sidebar1"].Blocks["Links"]).Content.Html);
+			Assert.Null(((Block)loaded.Sidebars["sidebar1"].Blocks["Ads"]).Content.Html);
 			Assert.Equal("<p>Footer</p>", loaded.Content.Footer.Html[0]);
 			Assert.Equal(PathNavigator.FromSiteItem(loaded.Pages[0]), loaded.Content.FrontPage);
 		}

@@ -32,6 +32,11 @@ namespace Branorex.Business.Storages
                 {
                     fso.Write(file, html);
                 }
+                else if (fso.FileExists(file))
+                {
+                    // An earlier save's markup is not read back into an item that has none.
+                    fso.Delete(file);
+                }
             });
         }
 
