@@ -15,7 +15,7 @@ namespace WebKit
 
 		public string nodeName() { return this.attribute.Name; }
 		public string nodeValue() { return HtmlEntity.DeEntitize(this.attribute.Value); }
-		public void setNodeValue(string value) { this.attribute.Value = value; }
+		public void setNodeValue(string value) { this.attribute.Value = System.Net.WebUtility.HtmlEncode(value); }
 		public ushort nodeType() { return 2; }
 		public IDOMNode parentNode() { return null; }
 		public IDOMNodeList childNodes() { return new HtmlDomNodeList(new IDOMNode[0]); }

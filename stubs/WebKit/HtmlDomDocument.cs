@@ -71,7 +71,7 @@ namespace WebKit
 
 		public IDOMText createTextNode(string data)
 		{
-			return (IDOMText) this.Wrap(this.Html.CreateTextNode(HtmlDocument.HtmlEncode(data)));
+			return (IDOMText) this.Wrap(this.Html.CreateTextNode(System.Net.WebUtility.HtmlEncode(data)));
 		}
 
 		public IDOMDocumentFragment createDocumentFragment()

@@ -24,7 +24,7 @@ namespace WebKit
 
 		public void setAttribute(string name, string value)
 		{
-			this.Node.SetAttributeValue(name, value);
+			this.Node.SetAttributeValue(name, System.Net.WebUtility.HtmlEncode(value));
 		}
 
 		public void removeAttribute(string name)

@@ -40,7 +40,7 @@ namespace WebKit
 		public virtual void setNodeValue(string value)
 		{
 			if (this.Node is HtmlTextNode text)
-				text.Text = HtmlDocument.HtmlEncode(value);
+				text.Text = System.Net.WebUtility.HtmlEncode(value);
 		}
 
 		public virtual ushort nodeType()
@@ -162,7 +162,7 @@ namespace WebKit
 		public virtual void setTextContent(string text)
 		{
 			this.Node.RemoveAllChildren();
-			this.Node.AppendChild(this.Document.Html.CreateTextNode(HtmlDocument.HtmlEncode(text)));
+			this.Node.AppendChild(this.Document.Html.CreateTextNode(System.Net.WebUtility.HtmlEncode(text)));
 		}
 
 		public void addEventListener(string type, IDOMEventListener listener, int useCapture)

@@ -119,7 +119,7 @@ namespace WebKit
 			string value = HtmlEntity.DeEntitize(((HtmlTextNode) text).Text);
 			int from = text == this.startNode ? this.start : 0;
 			int to = text == this.endNode ? this.end : value.Length;
-			return this.document.Html.CreateTextNode(HtmlDocument.HtmlEncode(value.Substring(from, to - from)));
+			return this.document.Html.CreateTextNode(System.Net.WebUtility.HtmlEncode(value.Substring(from, to - from)));
 		}
 
 		private static int Index(HtmlNode node)
