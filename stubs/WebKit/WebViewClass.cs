@@ -56,7 +56,7 @@ namespace WebKit
 				{
 					HtmlNode node = row.Key;
 					string text = node.NodeType == HtmlNodeType.Element ? "<" + node.Name + (node.Id.Length > 0 ? " #" + node.Id : string.Empty) + ">" : HtmlEntity.DeEntitize(node.InnerText).Trim();
-					TextRenderer.DrawText(e.Graphics, text, this.Font, row.Value, node.NodeType == HtmlNodeType.Element ? Color.Gray : this.ForeColor, TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+					TextRenderer.DrawText(e.Graphics, text, this.Font, row.Value, node.NodeType == HtmlNodeType.Element ? Color.Gray : this.ForeColor, TextFormatFlags.Left | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
 				}
 			}
 
