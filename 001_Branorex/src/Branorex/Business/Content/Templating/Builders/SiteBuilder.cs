@@ -28,7 +28,6 @@ namespace Branorex.Business.Content.Templating.Builders
         private readonly CollageResults collages = new CollageResults();
         private readonly List<Page> pages = new List<Page>();
         private readonly List<KeyValuePair<string, object>> images = new List<KeyValuePair<string, object>>();
-        private readonly Dictionary<string, int> usedImages = new Dictionary<string, int>();
         private readonly StringBuilder sidebars = new StringBuilder();
         private SiteItemsCollection<Page> topPages;
         private Defaults defaults = new Defaults();
@@ -110,13 +109,12 @@ namespace Branorex.Business.Content.Templating.Builders
             });
         }
 
+        /// <summary>
+        /// The site's pictures are not copied by the builder, so the pictures its contents use are
+        /// not collected.
+        /// </summary>
         public void BuildImages(SiteItem siteItem, SiteImagesCollection siteImagesCollection)
         {
-            ContentItemAbstract content = siteItem.GetContent();
-            if (content != null)
-            {
-                content.FillUsedImages(this.usedImages);
-            }
         }
 
         public void BuildSlider(Business.Header.Slider slider, Slide slide)
@@ -134,13 +132,12 @@ namespace Branorex.Business.Content.Templating.Builders
             var controller = new LayoutController(view, this.placeholders, this.collages);
             controller.Build();
             this.footer = view.Build(this.placeholders.Get("footer") ?? "[content]").Content;
-            footerContent.FillUsedImages(this.usedImages);
             AddResult(controller.ViewResult);
         }
 
+        /// <summary><see cref="BuildImages"/></summary>
         public void BuildWebContent(WebContent webContent, SiteImagesCollection siteImagesCollection)
         {
-            webContent.FillUsedImages(this.usedImages);
         }
 
         /// <summary>
@@ -165,7 +162,6 @@ namespace Branorex.Business.Content.Templating.Builders
             var article = new PostsPageController(this.placeholders);
             article.Build(CreatePostView(post), this.collages);
             this.postsHtml += article.ViewResult.Content;
-            post.Content.FillUsedImages(this.usedImages);
         }
 
         private static PostView CreatePostView(Post post)
