@@ -49,11 +49,10 @@ namespace Branorex.Graph.Paint.Layers.OuterEffects
                 Image = null;
                 return;
             }
-            // A clone, as libgdiplus does not flip a bitmap that was drawn into.
-            var flipped = (Bitmap)below.Clone();
-            flipped.RotateFlip(RotateFlipType.RotateNoneFlipY);
-            var cropped = flipped.Clone(new Rectangle(0, 0, flipped.Width, height), flipped.PixelFormat);
-            flipped.Dispose();
+            // The bottom rows turned upside down; flipped as a clone, since libgdiplus does not flip
+            // a bitmap that was drawn into.
+            var cropped = below.Clone(new Rectangle(0, below.Height - height, below.Width, height), below.PixelFormat);
+            cropped.RotateFlip(RotateFlipType.RotateNoneFlipY);
             var buffer = new PixelBuffer(cropped);
             for (int y = 0; y < buffer.Height; y++)
             {
