@@ -19,8 +19,7 @@ namespace Branorex.Presentation.Controls
 		protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
 		{
 			base.OnLinkClicked(e);
-			if (!string.IsNullOrEmpty(this.HelpUrl))
-				new Default().Execute(this.HelpUrl);
+			new Default().Execute(this.HelpUrl);
 		}
 	}
 }

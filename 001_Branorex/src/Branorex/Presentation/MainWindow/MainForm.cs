@@ -122,10 +122,5 @@ namespace Branorex.Presentation.MainWindow
 			}
 			this.RefreshPreview();
 		}
-
-		public object Invoke(Delegate method)
-		{
-			return base.Invoke(method);
-		}
 	}
 }
