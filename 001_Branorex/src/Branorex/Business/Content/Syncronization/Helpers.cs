@@ -106,22 +106,17 @@ namespace Branorex.Business.Content.Syncronization
 
 			if (path.HasId)
 			{
-				return string.Format("//{0}[content/id={1}]", path.ItemType ?? "*", ToXPathLiteral(path.Id));
+				return string.Format("//{0}[content/id={1}]", path.ItemType ?? "*", Synchronizers.MenuWidgetSync.ToXPathLiteral(path.Id));
 			}
 
 			string[] parts = (path.Path ?? string.Empty).Split(new[] { Separator }, StringSplitOptions.RemoveEmptyEntries);
 			if (path.ItemType == "page")
 			{
-				return "/site" + string.Concat(parts.Select(name => "/pages/page[name=" + ToXPathLiteral(name) + "]").ToArray());
+				return "/site" + string.Concat(parts.Select(name => "/pages/page[name=" + Synchronizers.MenuWidgetSync.ToXPathLiteral(name) + "]").ToArray());
 			}
 
-			string item = string.Format("//{0}[name={1}]", path.ItemType ?? "*", ToXPathLiteral(parts.Length > 0 ? parts[parts.Length - 1] : string.Empty));
-			return parts.Length > 1 ? "//sidebar[name=" + ToXPathLiteral(parts[0]) + "]" + item : item;
-		}
-
-		private static string ToXPathLiteral(string value)
-		{
-			return value.Contains("'") ? "\"" + value + "\"" : "'" + value + "'";
+			string item = string.Format("//{0}[name={1}]", path.ItemType ?? "*", Synchronizers.MenuWidgetSync.ToXPathLiteral(parts.Length > 0 ? parts[parts.Length - 1] : string.Empty));
+			return parts.Length > 1 ? "//sidebar[name=" + Synchronizers.MenuWidgetSync.ToXPathLiteral(parts[0]) + "]" + item : item;
 		}
 
 		/// <summary>

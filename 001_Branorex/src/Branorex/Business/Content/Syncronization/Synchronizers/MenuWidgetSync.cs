@@ -56,7 +56,7 @@ namespace Branorex.Business.Content.Syncronization.Synchronizers
         /// XPath 1.0 has no escape sequences, so a value holding both quote kinds is built with
         /// concat, e.g. a'b"c becomes concat('a',"'",'b"c').
         /// </summary>
-        private static string ToXPathLiteral(string value)
+        internal static string ToXPathLiteral(string value)
         {
             if (value == null)
             {
