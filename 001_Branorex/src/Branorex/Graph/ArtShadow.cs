@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Xml.Serialization;
 
 namespace Branorex.Graph
@@ -34,19 +33,6 @@ namespace Branorex.Graph
 
         [XmlElement("size")]
         public float Size { get; set; }
-
-        /// <summary>
-        /// The offset of the shadow: <see cref="Distance"/> along <see cref="Angle"/> (degrees, 0 = right, 90 = down).
-        /// </summary>
-        [XmlIgnore]
-        public PointF Offset
-        {
-            get
-            {
-                var radians = Angle * Math.PI / 180.0;
-                return new PointF((float)(Distance * Math.Cos(radians)), (float)(Distance * Math.Sin(radians)));
-            }
-        }
 
         public object Clone()
         {
