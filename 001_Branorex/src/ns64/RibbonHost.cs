@@ -109,14 +109,23 @@ namespace ns64
 			{
 				list.DrawMode = DrawMode.OwnerDrawFixed;
 				list.ItemHeight = ThumbnailSize.Height + 4;
+				// Each preset's thumbnail is drawn once and kept for the repaints of the list.
+				var thumbnails = new Dictionary<ListItem, Bitmap>();
+				list.Disposed += (sender, e) =>
+				{
+					foreach (Bitmap thumbnail in thumbnails.Values)
+						thumbnail.Dispose();
+				};
 				list.DrawItem += (sender, e) =>
 				{
 					e.DrawBackground();
 					if (e.Index < 0)
 						return;
 					ListItem item = (ListItem) list.Items[e.Index];
-					using (Bitmap thumbnail = DrawThumbnail(item.Value, ThumbnailSize))
-						e.Graphics.DrawImage(thumbnail, e.Bounds.X + 2, e.Bounds.Y + 2);
+					Bitmap thumbnail;
+					if (!thumbnails.TryGetValue(item, out thumbnail))
+						thumbnails[item] = thumbnail = DrawThumbnail(item.Value, ThumbnailSize);
+					e.Graphics.DrawImage(thumbnail, e.Bounds.X + 2, e.Bounds.Y + 2);
 					TextRenderer.DrawText(e.Graphics, item.Caption, e.Font, new Point(e.Bounds.X + ThumbnailSize.Width + 6, e.Bounds.Y + 2), e.ForeColor);
 				};
 			}
