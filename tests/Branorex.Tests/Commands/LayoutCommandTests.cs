@@ -1,10 +1,13 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Branorex.Business.Content;
 using Branorex.Business.Layout;
 using Branorex.Business.Operations.CSS;
 using Branorex.Presentation.Commands;
+using Branorex.Presentation.Controllers;
 using Branorex.Presentation.MainWindow;
 using ns64;
 using WebKitNet;
@@ -90,6 +93,30 @@ namespace Branorex.Tests.Commands
 			Run("Content.Layout.Cell.BorderWeight", "0");
 			Assert.False(this.Cell.Styles.Background.Enable);
 			Assert.False(this.Cell.Styles.Border.Enable);
+		}
+
+		/// <summary>
+		/// The page the preview builds carries each row's and cell's CSS inline; a cell left unstyled
+		/// writes none, and the stylesheet holds the layout rule once for two pages with a layout.
+		/// </summary>
+		[Fact]
+		public void RowAndCellStylesReachTheComposedPage()
+		{
+			Run("Content.Layout.Cell.BackgroundColor", "#00ff00");
+			Run("Content.Layout.Cell.BackgroundTransparency", "40");
+			Run("Content.Layout.Cell.BorderWeight", "3");
+			Run("Content.Layout.Cell.BorderStyle", "Dashed");
+			Run("Content.Layout.Cell.Padding", "7");
+			Run("Content.Layout.Row.Margin", "5");
+			Site.Pages.Add(new Page("Other")).Content.Layout = this.rows.Clone(null);
+			string folder = Path.Combine(Path.GetTempPath(), "branorex-layout-css");
+
+			string page = File.ReadAllText(PreviewController.BuildSite(Site, Site.Pages[0], folder));
+
+			Assert.Contains("<div class=\"layout-row\" style=\"margin-top: 5px; margin-right: 5px; margin-bottom: 5px; margin-left: 5px;\"><div class=\"layout-cell\" style=\"width: 50%\">", page);
+			Assert.Contains("<div class=\"layout-cell\" style=\"width: 50%; border-top: 3px dashed; border-right: 3px dashed; border-bottom: 3px dashed; border-left: 3px dashed; background-color: rgba(0, 255, 0, 0.6); padding-top: 7px;", page);
+			Assert.Single(Regex.Matches(File.ReadAllText(Path.Combine(folder, "style.css")), "\\.layout-row"));
+			Directory.Delete(folder, true);
 		}
 
 		[Fact]

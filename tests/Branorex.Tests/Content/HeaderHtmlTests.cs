@@ -1,10 +1,12 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using Branorex.Business.Content;
 using Branorex.Business.Content.Templating.Controllers.Slider;
 using Branorex.Business.Content.Templating.Views;
 using Branorex.Business.Content.Templating.Views.Slider;
 using Branorex.Business.Header;
+using Branorex.Presentation.Controllers;
 using Xunit;
 
 namespace Branorex.Tests.Content
@@ -41,6 +43,33 @@ namespace Branorex.Tests.Content
 			Assert.Equal("0 0", controller.ViewResult.CssVariables["headerposition"]);
 			Assert.Equal("url('images/object" + picture.Id + ".png'), ", controller.ViewResult.CssVariables["bgimages"]);
 			Assert.Contains(controller.ViewResult.Images, image => image.Key == "object" + picture.Id + ".png" && image.Value == picture);
+		}
+
+		/// <summary>
+		/// The preview's stylesheet gives the header box the size of its slide's background and the
+		/// picture drawn of it; a blank slide names no picture.
+		/// </summary>
+		[Fact]
+		public void HeaderBoxTakesTheSizeAndPictureOfItsBackground()
+		{
+			var site = new Site();
+			var slide = new Slide();
+			slide.Background.Size = new Size(300, 80);
+			slide.Background.LayersManager.ImageLayer.Source = new Bitmap(300, 80);
+			slide.Background.LayersManager.ImageLayer.Enabled = true;
+			site.Content.Header.Slides.Add(slide);
+			string folder = Path.Combine(Path.GetTempPath(), "branorex-header-css");
+
+			PreviewController.BuildSite(site, null, folder);
+			Assert.Contains("#header { position: relative; width: 300px; height: 80px; background-image: url('images/header.png');", File.ReadAllText(Path.Combine(folder, "style.css")));
+			Assert.True(File.Exists(Path.Combine(folder, "images", "header.png")));
+
+			site.Content.Header.Slides.RemoveAt(0);
+			site.Content.Header.Slides.Add(new Slide());
+			PreviewController.BuildSite(site, null, folder);
+			Assert.Contains("background-image: none;", File.ReadAllText(Path.Combine(folder, "style.css")));
+			Assert.False(Directory.Exists(Path.Combine(folder, "images")));
+			Directory.Delete(folder, true);
 		}
 
 		[Fact]

@@ -47,13 +47,13 @@ namespace Branorex.Tests.Content
 				Assert.Contains("<title>My &lt;?php site</title>", index);
 				Assert.Contains("About \"us\"", index);
 				Assert.Contains("<p>Welcome</p>", index);
-				Assert.Contains("<a href=\"Home.html\" class=\"hmenuitem active\">Home</a>", index);
+				Assert.Contains("<a href=\"index.html\" class=\"hmenuitem active\">Home</a>", index);
 				Assert.Contains("<div class=\"blockheader\">Links</div>", index);
 				Assert.Contains("(c) us", index);
 				Assert.Contains("<p>First post</p>", File.ReadAllText(Path.Combine(output, "Blog.html")));
 				string postPage = File.ReadAllText(Path.Combine(output, "posts", "Hello.html"));
 				Assert.Contains("<h2 class=\"postheader\">Hello</h2>", postPage);
-				Assert.Contains("<a href=\"Home.html\"", postPage);
+				Assert.Contains("<a href=\"index.html\"", postPage);
 				Assert.True(File.Exists(Path.Combine(output, "style.css")));
 			}
 			finally
@@ -112,7 +112,7 @@ namespace Branorex.Tests.Content
 
 			string html = new VMenuView(site.Pages, child).Build("[menuitems]").Content;
 
-			Assert.Equal("<ul class=\"vmenu\"><li><a href=\"Home.html\" class=\"vmenuitem active\">Home</a><ul class=\"vsubitems\"><li><a href=\"Home/Child.html\" class=\"vsubmenuitem active\">Child</a></li></ul></li></ul>", html);
+			Assert.Equal("<ul class=\"vmenu\"><li><a href=\"index.html\" class=\"vmenuitem active\">Home</a><ul class=\"vsubitems\"><li><a href=\"Home/Child.html\" class=\"vsubmenuitem active\">Child</a></li></ul></li></ul>", html);
 		}
 
 		[Fact]

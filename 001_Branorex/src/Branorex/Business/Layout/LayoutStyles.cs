@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System.Xml.Serialization;
 using Branorex.Business.Layout.Style;
 using Branorex.Patterns;
+using ns37;
 using BorderStyle = Branorex.Business.Layout.Style.Border.Border;
 
 namespace Branorex.Business.Layout
@@ -85,6 +87,22 @@ namespace Branorex.Business.Layout
                     && !this.TopSeparator.Enable && !this.BottomSeparator.Enable
                     && this.VerticalAlign == VAlign.None;
             }
+        }
+
+        /// <summary>
+        /// The CSS declarations of the styles that are set (border, background, radius, margin,
+        /// padding, spacing); empty when none is.
+        /// </summary>
+        public string GetCss(CssDefaults defaults)
+        {
+            var css = new List<string>();
+            foreach (CssProperty property in new CssProperty[] { this.Border, this.Background, this.BorderRadius, this.Margin, this.Padding, this.Spacing })
+            {
+                string declarations = property.GetCss(defaults);
+                if (declarations.Length > 0)
+                    css.Add(declarations);
+            }
+            return string.Join(" ", css.ToArray());
         }
 
         private void Set<T>(ref T field, T value) where T : StyleProperty

@@ -44,9 +44,9 @@ namespace Branorex.Presentation.Controllers
 			{
 				file = "posts/" + activeItem.Name + ".html";
 			}
-			else if (activeItem is Page && activeItem != site.Pages[0])
+			else if (activeItem is Page)
 			{
-				file = MenuView.GetPageUrl((Page) activeItem);
+				file = MenuView.GetPageUrl((Page) activeItem, site.Pages);
 			}
 			return Path.Combine(folder, file);
 		}

@@ -1,6 +1,10 @@
+using System;
+using System.Globalization;
+using System.Text;
 using System.Xml.Serialization;
 using Branorex.Business.Layout.Actions.Parameters;
 using Branorex.Graph;
+using ns37;
 
 namespace Branorex.Business.Layout.Style
 {
@@ -9,7 +13,7 @@ namespace Branorex.Business.Layout.Style
     /// transparency.
     /// </summary>
     [XmlRoot("Background")]
-    public sealed class Background : StyleProperty
+    public sealed class Background : CssProperty
     {
         private ArtColor color;
         private string colorValue;
@@ -53,6 +57,22 @@ namespace Branorex.Business.Layout.Style
         public void SetTransparency(byte? value)
         {
             this.Transparency = value;
+        }
+
+        /// <summary>
+        /// The colour as the background colour, with the transparency (in percent) as its alpha.
+        /// </summary>
+        public override string GetCss(CssDefaults defaults)
+        {
+            var css = new StringBuilder();
+            string color = this.Enable ? GetCssColor(this.ColorValue, this.Color) : null;
+            ArtColor rgb = ArtColor.FromString(color);
+            if (rgb != null && this.Transparency > 0)
+            {
+                color = string.Format(CultureInfo.InvariantCulture, "rgba({0}, {1}, {2}, {3})", rgb.R, rgb.G, rgb.B, (100 - Math.Min((int)this.Transparency, 100)) / 100.0);
+            }
+            AppendCss(css, "background-color", color);
+            return css.ToString();
         }
 
         public override StyleProperty Clone()

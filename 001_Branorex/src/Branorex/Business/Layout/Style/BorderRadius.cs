@@ -1,4 +1,6 @@
+using System.Text;
 using System.Xml.Serialization;
+using ns37;
 
 namespace Branorex.Business.Layout.Style
 {
@@ -7,7 +9,7 @@ namespace Branorex.Business.Layout.Style
     /// or bottomright.
     /// </summary>
     [XmlRoot("BorderRadius")]
-    public sealed class BorderRadius : StyleProperty
+    public sealed class BorderRadius : CssProperty
     {
         public BorderRadius()
         {
@@ -45,6 +47,19 @@ namespace Branorex.Business.Layout.Style
                 this.BottomLeft.Value = value;
             if (all || corner.Contains("bottomright"))
                 this.BottomRight.Value = value;
+        }
+
+        public override string GetCss(CssDefaults defaults)
+        {
+            var css = new StringBuilder();
+            if (this.Enable)
+            {
+                AppendCss(css, "border-top-left-radius", GetCssLength(this.TopLeft));
+                AppendCss(css, "border-top-right-radius", GetCssLength(this.TopRight));
+                AppendCss(css, "border-bottom-right-radius", GetCssLength(this.BottomRight));
+                AppendCss(css, "border-bottom-left-radius", GetCssLength(this.BottomLeft));
+            }
+            return css.ToString();
         }
 
         public override StyleProperty Clone()

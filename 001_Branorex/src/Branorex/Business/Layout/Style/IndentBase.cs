@@ -1,5 +1,7 @@
+using System.Text;
 using System.Xml.Serialization;
 using Branorex.Patterns;
+using ns37;
 
 namespace Branorex.Business.Layout.Style
 {
@@ -7,7 +9,7 @@ namespace Branorex.Business.Layout.Style
     /// Four side values of a margin or a padding. A key names the sides a value goes to:
     /// all, left, right, top, bottom, horizontal (left and right) or vertical (top and bottom).
     /// </summary>
-    public abstract class IndentBase : StyleProperty
+    public abstract class IndentBase : CssProperty
     {
         protected IndentBase()
         {
@@ -53,6 +55,23 @@ namespace Branorex.Business.Layout.Style
                 this.Top.Value = value;
             if (all || edge.Contains("bottom") || edge.Contains("vertical"))
                 this.Bottom.Value = value;
+        }
+
+        /// <summary>
+        /// The sides as the CSS property of the class's name ("margin" or "padding").
+        /// </summary>
+        public override string GetCss(CssDefaults defaults)
+        {
+            var css = new StringBuilder();
+            if (this.Enable)
+            {
+                string name = this.GetType().Name.ToLowerInvariant();
+                AppendCss(css, name + "-top", GetCssLength(this.Top));
+                AppendCss(css, name + "-right", GetCssLength(this.Right));
+                AppendCss(css, name + "-bottom", GetCssLength(this.Bottom));
+                AppendCss(css, name + "-left", GetCssLength(this.Left));
+            }
+            return css.ToString();
         }
 
         protected void CopyTo(IndentBase target)

@@ -1,4 +1,6 @@
+using System.Text;
 using System.Xml.Serialization;
+using ns37;
 
 namespace Branorex.Business.Layout.Style
 {
@@ -6,7 +8,7 @@ namespace Branorex.Business.Layout.Style
     /// Space between the cells of a row (horizontal) and between rows (vertical).
     /// </summary>
     [XmlRoot("Spacing")]
-    public sealed class Spacing : StyleProperty
+    public sealed class Spacing : CssProperty
     {
         public Spacing()
         {
@@ -32,6 +34,20 @@ namespace Branorex.Business.Layout.Style
                 this.Horizontal.Value = value;
             if (edge.Contains("all") || edge.Contains("vertical"))
                 this.Vertical.Value = value;
+        }
+
+        /// <summary>
+        /// The gaps between the cells (columns) and between the rows of the item's layout.
+        /// </summary>
+        public override string GetCss(CssDefaults defaults)
+        {
+            var css = new StringBuilder();
+            if (this.Enable)
+            {
+                AppendCss(css, "column-gap", GetCssLength(this.Horizontal));
+                AppendCss(css, "row-gap", GetCssLength(this.Vertical));
+            }
+            return css.ToString();
         }
 
         public override StyleProperty Clone()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using Branorex.Business.Content.Templating.Controllers;
@@ -122,6 +123,15 @@ namespace Branorex.Business.Content.Templating.Builders
             var controller = new HeaderContentController(new HeaderContentView(), this.placeholders, slider);
             controller.Build();
             this.header = controller.ViewResult.Content;
+            // The header box takes the size of the slide's background, and names its picture
+            // only when the background draws one.
+            controller.ViewResult.CssVariables["headerwidth"] = slide.Background.Size.Width.ToString(CultureInfo.InvariantCulture);
+            controller.ViewResult.CssVariables["headerheight"] = slide.Background.Size.Height.ToString(CultureInfo.InvariantCulture);
+            slide.Background.Render();
+            if (slide.Background.RenderedImage == null)
+            {
+                controller.ViewResult.CssVariables["headerimage"] = "none";
+            }
             AddResult(controller.ViewResult);
             this.images.Add(new KeyValuePair<string, object>(((HeaderContentView)controller.View).ImageName, slide.Background));
         }
@@ -141,11 +151,12 @@ namespace Branorex.Business.Content.Templating.Builders
         }
 
         /// <summary>
-        /// The content's layout takes part in the stylesheet's "contentlayoutstyles".
+        /// The content's layout takes part in the stylesheet's "contentlayoutstyles", once for
+        /// all the contents with a layout; each row's and cell's own styles are in the page.
         /// </summary>
         public void BuildWebContentStyle(WebContent webContent, SiteImagesCollection siteImagesCollection)
         {
-            if (!Layout.Helper.IsNullOrEmpty(webContent.Layout))
+            if (!Layout.Helper.IsNullOrEmpty(webContent.Layout) && !this.css.Variables.ContainsKey("contentlayoutstyles"))
             {
                 this.css.MergeVariables(new Dictionary<string, object> { { "contentlayoutstyles", ".layout-row{display:flex;}.layout-cell{box-sizing:border-box;}\n" } });
             }
@@ -227,7 +238,7 @@ namespace Branorex.Business.Content.Templating.Builders
                 {
                     body += this.postsHtml;
                 }
-                string file = index == 0 && page.Parent == null ? "index.html" : MenuView.GetPageUrl(page);
+                string file = MenuView.GetPageUrl(page, this.topPages);
                 this.output.Write(file, ComposePage(page, body, page));
             }
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Web;
 using Branorex.Business.Content.Templating.Views;
 using Branorex.Business.Layout;
 
@@ -55,7 +56,7 @@ namespace Branorex.Business.Content.Templating.Controllers
         /// <summary>
         /// A content without a grid (or with a single cell) is its cells joined; otherwise each
         /// row becomes a "layout-row" block and each cell a "layout-cell" block with its width
-        /// in percent, holding the next HTML cell.
+        /// in percent, holding the next HTML cell; each carries the CSS of its styles inline.
         /// </summary>
         public static string ComposeLayout(WebContent content)
         {
@@ -74,10 +75,11 @@ namespace Branorex.Business.Content.Templating.Controllers
             Dictionary<LayoutItem, int> widths = layout is ColumnLayout ? Helper.DistributeColumnWidths(layout) : null;
             foreach (LayoutItem item in layout)
             {
+                string css = HttpUtility.HtmlAttributeEncode(item.Styles.GetCss(null));
                 if (widths != null)
-                    result.AppendFormat(CultureInfo.InvariantCulture, "<div class=\"layout-cell\" style=\"width: {0}%\">", widths[item]);
+                    result.AppendFormat(CultureInfo.InvariantCulture, "<div class=\"layout-cell\" style=\"width: {0}%{1}\">", widths[item], css.Length > 0 ? "; " + css : "");
                 else
-                    result.Append("<div class=\"layout-row\">");
+                    result.Append(css.Length > 0 ? "<div class=\"layout-row\" style=\"" + css + "\">" : "<div class=\"layout-row\">");
                 if (item.Layout != null)
                     Compose(item.Layout, html, ref index, result);
                 else

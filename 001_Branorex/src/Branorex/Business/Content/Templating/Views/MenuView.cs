@@ -38,11 +38,12 @@ namespace Branorex.Business.Content.Templating.Views
         }
 
         /// <summary>
-        /// The address of a page in the built site: its path with ".html".
+        /// The address of a page in the built site: "index.html" for the front page (the first of
+        /// the site's top pages), its path with ".html" for the others.
         /// </summary>
-        public static string GetPageUrl(Page page)
+        public static string GetPageUrl(Page page, SiteItemsCollection<Page> topPages)
         {
-            return page.GetPath().TrimStart('/') + ".html";
+            return topPages.Count > 0 && page == topPages[0] ? "index.html" : page.GetPath().TrimStart('/') + ".html";
         }
 
         public override ViewResult Build(string template)
@@ -61,7 +62,7 @@ namespace Branorex.Business.Content.Templating.Views
                 if (!IncludePage(page))
                     continue;
                 bool active = IsActive(page);
-                list.AppendFormat("<li><a href=\"{0}\" class=\"{1}{2}\">{3}</a>", HttpUtility.HtmlAttributeEncode(GetPageUrl(page)), itemClass, active ? " active" : "", HttpUtility.HtmlEncode(page.Caption));
+                list.AppendFormat("<li><a href=\"{0}\" class=\"{1}{2}\">{3}</a>", HttpUtility.HtmlAttributeEncode(GetPageUrl(page, pages)), itemClass, active ? " active" : "", HttpUtility.HtmlEncode(page.Caption));
                 AppendItems(list, page.Children, Css_SubItem, Css_Submenu);
                 list.Append("</li>");
             }

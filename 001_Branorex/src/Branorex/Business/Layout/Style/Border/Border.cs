@@ -1,5 +1,7 @@
+using System.Text;
 using System.Xml.Serialization;
 using Branorex.Business.Layout.Actions.Parameters;
+using ns37;
 
 namespace Branorex.Business.Layout.Style.Border
 {
@@ -8,7 +10,7 @@ namespace Branorex.Business.Layout.Style.Border
     /// all, left, right, top, bottom, horizontal (left and right) or vertical (top and bottom).
     /// </summary>
     [XmlRoot("Border")]
-    public sealed class Border : StyleProperty
+    public sealed class Border : CssProperty
     {
         private BorderLine left;
         private BorderLine right;
@@ -54,6 +56,19 @@ namespace Branorex.Business.Layout.Style.Border
                 this.Top.Set(border);
             if (all || key.Contains("bottom") || key.Contains("vertical"))
                 this.Bottom.Set(border);
+        }
+
+        public override string GetCss(CssDefaults defaults)
+        {
+            var css = new StringBuilder();
+            if (this.Enable)
+            {
+                AppendCss(css, "border-top", this.Top.GetCss(defaults));
+                AppendCss(css, "border-right", this.Right.GetCss(defaults));
+                AppendCss(css, "border-bottom", this.Bottom.GetCss(defaults));
+                AppendCss(css, "border-left", this.Left.GetCss(defaults));
+            }
+            return css.ToString();
         }
 
         public override StyleProperty Clone()

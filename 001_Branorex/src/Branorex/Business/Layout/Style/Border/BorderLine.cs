@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.Xml.Serialization;
 using Branorex.Business.Layout.Actions.Parameters;
 using Branorex.Business.Operations.CSS;
 using Branorex.Graph;
+using ns37;
 
 namespace Branorex.Business.Layout.Style.Border
 {
@@ -10,7 +12,7 @@ namespace Branorex.Business.Layout.Style.Border
     /// each setter raises a change notice only when the value actually differs.
     /// </summary>
     [XmlRoot("BorderLine")]
-    public sealed class BorderLine : StyleProperty
+    public sealed class BorderLine : CssProperty
     {
         private ArtColor _color;
         private string _colorValue;
@@ -74,6 +76,29 @@ namespace Branorex.Business.Layout.Style.Border
             ColorValue = border.Color.Value;
             Style = border.Style;
             Width = border.Width;
+        }
+
+        /// <summary>
+        /// The line as the value of a CSS border: its width, style and colour, each where it is
+        /// set; empty while the line is off.
+        /// </summary>
+        public override string GetCss(CssDefaults defaults)
+        {
+            var parts = new List<string>();
+            if (Enable && Width != null)
+            {
+                parts.Add(Width + "px");
+            }
+            if (Enable && Style != null)
+            {
+                parts.Add(Style.Value.ToString().ToLowerInvariant());
+            }
+            string color = Enable ? GetCssColor(ColorValue, Color) : null;
+            if (color != null)
+            {
+                parts.Add(color);
+            }
+            return string.Join(" ", parts.ToArray());
         }
 
         public override StyleProperty Clone()
