@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using Branorex.Business.Content;
+using Branorex.Business.Layout;
 using Branorex.Business.Templates;
 using Branorex.Patterns;
 using Branorex.Presentation.Commands;
@@ -60,6 +61,31 @@ namespace Branorex.Tests.Commands
 			Run("Debug.Configurations");
 			Form window = Application.OpenForms.OfType<Debug_Configurations>().Single();
 			window.Close();
+		}
+
+		/// <summary>
+		/// debug.html's head carries the CSS of the design glyphs (the header, written as a box) and
+		/// of each styled row and cell, filled from their variables; an unstyled cell writes none.
+		/// </summary>
+		[Fact]
+		public void DebugExportWritesTheGlyphsCssIntoDebugHtml()
+		{
+			var preset = new XmlDocument();
+			preset.LoadXml("<Table><Row><Cell /><Cell /></Row></Table>");
+			Page page = Site.Pages.Add(new Page("Home"));
+			page.Content.Layout = LayoutBase.CreateGrid(preset.DocumentElement);
+			var row = (LayoutItem) page.Content.Layout[0];
+			Controllers.EditorController.ActiveItem = page;
+			Controllers.EditorController.ActiveLayoutItem = (LayoutItem) row.Layout[1];
+			Run("Content.Layout.Cell.BackgroundColor", "#00ff00");
+
+			Run("Debug.DebugHtmlCms");
+
+			string html = File.ReadAllText(Path.Combine(Path.GetTempPath(), "Branorex", "debug", "debug.html"));
+			Assert.Contains("<style>\n.art-header\n{", html);
+			Assert.Contains("[id=\"" + ((LayoutItem) row.Layout[1]).Id + "\"]\n{\n  background-color: #00ff00;\n}", html);
+			Assert.DoesNotContain(((LayoutItem) row.Layout[0]).Id + "\"]", html);
+			Assert.DoesNotContain("{", html.Replace("\n{", ""));
 		}
 	}
 }

@@ -1,13 +1,20 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text;
 using Branorex.Business.Content;
+using Branorex.Business.Document;
 using Branorex.Business.Document.GeneralView;
 using Branorex.Business.Document.ThumbnailView;
+using Branorex.Business.Layout;
 using Branorex.Business.Storages;
 using Branorex.Business.Templates;
 using Branorex.Export;
 using Branorex.IO.Fso;
 using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
+using Glyph = Branorex.Business.Document.Glyph;
 
 namespace Branorex.Presentation.Commands.DevTools
 {
@@ -52,12 +59,57 @@ namespace Branorex.Presentation.Commands.DevTools
 			if (page != null && page.Content.Layout != null)
 			{
 				LayoutProcessor.BuildLayout(view, page.Content.Layout, null);
-				foreach (var cell in view.FindGlyphsByType("LayoutCell"))
+				AddLayoutStyles(view.Styles, page.Content.Layout);
+			}
+			string html = view.Html(new DocumentResult());
+			var css = new StringBuilder();
+			foreach (Glyph glyph in Walker.Ancestors(project.GlyphDocument).Concat(Walker.Ancestors(view)))
+			{
+				GlyphViewStyle style;
+				if (glyph.Id != null && view.Styles.TryGetValue(glyph is LayoutCellView ? "Column_" + glyph.Id : glyph.Id, out style))
 				{
-					view.Styles["Column_" + cell.Id] = new GlyphViewStyle();
+					css.Append(GetCss(glyph, style));
 				}
 			}
-			result.Write(ExportSettings.SDKExportDebugHtml, "<!DOCTYPE html>\n<html>\n<head><title>" + (page != null ? page.Content.Title : settings.Name) + "</title></head>\n<body>\n" + view.Html(new DocumentResult()) + "\n</body>\n</html>\n");
+			string head = "<title>" + (page != null ? page.Content.Title : settings.Name) + "</title>" + (css.Length > 0 ? "\n<style>\n" + css + "</style>\n" : "");
+			result.Write(ExportSettings.SDKExportDebugHtml, "<!DOCTYPE html>\n<html>\n<head>" + head + "</head>\n<body>\n" + html + "\n</body>\n</html>\n");
+		}
+
+		/// <summary>
+		/// Gives each row (by its id) and cell (by "Column_" and its id) of the layout the style its
+		/// template is filled from: its name, and the CSS of its styles, whose block is left out
+		/// while no style is set.
+		/// </summary>
+		private static void AddLayoutStyles(DocumentStyles styles, ILayout layout)
+		{
+			foreach (LayoutItem item in layout)
+			{
+				string css = item.Styles.GetCss(null);
+				var variables = new Dictionary<string, string> { { "name", item.Id }, { "css", css } };
+				styles[(item is Column ? "Column_" : "") + item.Id] = new GlyphViewStyle(variables, css.Length > 0 ? new string[0] : new[] { "css" });
+				if (item.Layout != null)
+				{
+					AddLayoutStyles(styles, item.Layout);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The glyph's style templates filled from its style's variables. A glyph without a template
+		/// of its own type takes its base type's (a header glyph is a box); one with none writes none.
+		/// </summary>
+		private static string GetCss(Glyph glyph, GlyphViewStyle style)
+		{
+			var css = new StringBuilder();
+			for (Type type = glyph.GetType(); css.Length == 0 && type != typeof(Glyph); type = type.BaseType)
+			{
+				string name = type == glyph.GetType() ? glyph.GlyphType : type.Name;
+				foreach (Segment segment in Singleton<TemplateProvider>.Instance.View.GenerateSegments(name, glyph.Id, style.Variables, style.InvisibleBlocks))
+				{
+					css.Append(segment.Content);
+				}
+			}
+			return css.ToString();
 		}
 	}
 }
