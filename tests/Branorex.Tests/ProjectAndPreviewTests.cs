@@ -5,6 +5,7 @@ using Branorex.Business.Header;
 using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
 using ns64;
+using WebKitNet;
 using Xunit;
 
 namespace Branorex.Tests
@@ -62,6 +63,33 @@ namespace Branorex.Tests
 				ribbon.Run(Commands + "Content.AddPage");
 				Assert.Contains("<a href=\"Page-2.html\" class=\"hmenuitem active\">", mainForm.PreviewBrowser.DocumentText);
 				Assert.Contains("<div id=\"header\" class=\"art-header\"><div class=\"object" + headline.Id, mainForm.PreviewBrowser.DocumentText);
+			}
+		}
+
+		/// <summary>
+		/// With three pages, a click on the first page's link in the preview's menu opens that page,
+		/// and the editing commands then work on it.
+		/// </summary>
+		[Fact]
+		public void PagesLinkInThePreviewsMenuOpensThatPage()
+		{
+			Controllers.Project = null;
+			using (var mainForm = Program.CreateMainForm())
+			{
+				RibbonHost ribbon = mainForm.RibbonController;
+				ribbon.Run(Commands + "Document.Create");
+				for (int i = 0; i < 3; i++)
+					ribbon.Run(Commands + "Content.AddPage");
+				DomDocument document = mainForm.PreviewBrowser.DomDocument;
+				DomNodeList links = document.GetElementsByTagName("a");
+				var click = (DomMouseEvent) document.CreateEvent("MouseEvents");
+				click.InitMouseEvent("click", true, true, null, 1, 0, 0, 0, 0, false, false, false, false, DomMouseButton.Left, null);
+				Enumerable.Range(0, links.Count).Select(i => (DomElement) links[i]).Single(link => link.GetAttribute("href") == "Page.html").FirstChild.DispatchEvent(click);
+
+				Assert.Same(Controllers.Project.Site.Pages[0], Controllers.EditorController.ActiveItem);
+				Assert.Contains("<a href=\"Page.html\" class=\"hmenuitem active\">", mainForm.PreviewBrowser.DocumentText);
+				ribbon.Run(Commands + "Content.SetPostsPage");
+				Assert.Same(Controllers.Project.Site.Pages[0], Controllers.Project.Site.GetPostsPage());
 			}
 		}
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Branorex.Browser.EventArguments;
 using WebKitNet;
 
 namespace Branorex.Browser
@@ -12,6 +13,8 @@ namespace Branorex.Browser
 	public class BranorexBrowser : UserControl
 	{
 		private readonly List<DomEventHandlerInfo> handlers = new List<DomEventHandlerInfo>();
+
+		private string baseUrl = string.Empty;
 
 		public BranorexBrowser()
 		{
@@ -44,19 +47,45 @@ namespace Branorex.Browser
 		public event EventHandler DocumentLoaded;
 
 		/// <summary>
+		/// Raised when a click on a link asks to go to its address, resolved against the page's
+		/// base address; setting Cancel keeps the page. The stand-in engine goes nowhere itself.
+		/// </summary>
+		public event BrowserNavigatingEventHanlder Navigating;
+
+		/// <summary>
 		/// Shows the page; the handlers of the previous page's nodes are dropped.
 		/// </summary>
 		public virtual void LoadHtml(string html, string baseUrl = "")
 		{
 			this.RemoveAllDomEventHandlers();
 			this.WebView.MainFrame.LoadHtml(html, baseUrl);
+			this.baseUrl = baseUrl;
 			this.OnDocumentLoaded(EventArgs.Empty);
 		}
 
 		protected virtual void OnDocumentLoaded(EventArgs e)
 		{
+			// Added after the handlers a derived browser adds first, which thus see a link click before it.
+			this.AddDomEventHandler(this.DomDocument, "click", this.OnLinkClick);
 			if (this.DocumentLoaded != null)
 				this.DocumentLoaded(this, e);
+		}
+
+		private void OnLinkClick(DomEvent e)
+		{
+			for (DomNode node = e.Target; node != null; node = node.ParentNode)
+			{
+				var link = node as DomElement;
+				string href = link != null && link.TagName == "A" ? link.GetAttribute("href") : null;
+				if (!string.IsNullOrEmpty(href))
+				{
+					Uri page;
+					var args = new BrowserNavigatingEventArgs(Uri.TryCreate(this.baseUrl, UriKind.Absolute, out page) ? new Uri(page, href).AbsoluteUri : href);
+					if (this.Navigating != null)
+						this.Navigating(this, args);
+					return;
+				}
+			}
 		}
 
 		/// <summary>

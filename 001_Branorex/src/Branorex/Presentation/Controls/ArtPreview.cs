@@ -53,6 +53,19 @@ namespace Branorex.Presentation.Controls
 		}
 
 		/// <summary>
+		/// The page of the open site that the address points to in the shown site; null for any
+		/// other address.
+		/// </summary>
+		public Page FindPage(string url)
+		{
+			Project project = Singleton<AppControllers>.Instance.Project;
+			string root = new Uri(this.folder + Path.DirectorySeparatorChar).AbsoluteUri;
+			if (project == null || !url.StartsWith(root, StringComparison.Ordinal) || !url.EndsWith(".html", StringComparison.Ordinal))
+				return null;
+			return project.Site.Pages.GetItemByPath(Uri.UnescapeDataString(url.Substring(root.Length, url.Length - root.Length - ".html".Length)));
+		}
+
+		/// <summary>
 		/// A click in a layout cell of the page makes that cell of the shown item (the front page
 		/// while nothing is open) the active layout item: the page marks the rows and cells of the
 		/// layout, in its order, with the classes "layout-row" and "layout-cell" (LayoutController).

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using App.Dialogs;
 using Branorex.Browser;
+using Branorex.Browser.EventArguments;
+using Branorex.Business.Content;
 using Branorex.Business.Content.Syncronization;
 using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
@@ -32,6 +34,7 @@ namespace Branorex.Presentation.MainWindow
 			this.RibbonController = new RibbonHost(this.SetStatus);
 			this.RibbonController.CommandRun += (sender, e) => this.RefreshPreview();
 			this.PreviewControl.Browser.SelectionChanged += (sender, e) => this.RibbonController.RefreshStates();
+			this.PreviewControl.Browser.Navigating += (sender, e) => this.OpenPage(e);
 			this.statusStrip.Items.Add(this.statusLabel);
 			this.publishButton.Click += (sender, e) => this.Publish();
 			this.statusStrip.Items.Add(this.publishButton);
@@ -94,6 +97,21 @@ namespace Branorex.Presentation.MainWindow
 			this.publishButton.Enabled = controllers.Project != null;
 			this.PreviewControl.ShowProject(controllers.Project, controllers.EditorController.ActiveItem);
 			this.PreviewControl.SearchUniversalPanel.RefreshFields();
+		}
+
+		/// <summary>
+		/// A click on the link of a page of the open site opens that page in the editor, in place of
+		/// the preview going to the link's address.
+		/// </summary>
+		private void OpenPage(BrowserNavigatingEventArgs e)
+		{
+			Page page = this.PreviewControl.FindPage(e.Url);
+			if (page == null)
+				return;
+			e.Cancel = true;
+			Singleton<AppControllers>.Instance.EditorController.ActiveItem = page;
+			this.RefreshPreview();
+			this.RibbonController.RefreshStates();
 		}
 
 		/// <summary>
