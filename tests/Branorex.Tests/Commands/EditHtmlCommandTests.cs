@@ -9,11 +9,9 @@ namespace Branorex.Tests.Commands
 	[Collection("AppControllers")]
 	public class EditHtmlCommandTests : CommandTestBase
 	{
-		[Fact]
-		public void EditHtmlStoresTheTypedHtmlNormalised()
+		/// <summary>Runs the command from the shown main window; the user types the HTML in the editor dialog it opens and clicks OK.</summary>
+		private static void RunAnsweringEditor(string name, string html)
 		{
-			Assert.False(Run("Content.EditHtml").Enabled);
-			Run("Content.AddPage");
 			var user = new Timer { Interval = 100 };
 			user.Tick += delegate
 			{
@@ -21,18 +19,34 @@ namespace Branorex.Tests.Commands
 				if (dialog == null)
 					return;
 				user.Stop();
-				dialog.Editor.Text = "<P style=\"color: red; color: blue\">a<br>b";
+				dialog.Editor.Text = html;
 				dialog.DialogResult = DialogResult.OK;
 			};
 			using (var mainForm = Program.CreateMainForm())
 			{
 				mainForm.Show();
 				user.Start();
-				Run("Content.EditHtml");
+				Run(name);
 				user.Dispose();
 			}
+		}
+
+		[Fact]
+		public void EditHtmlStoresTheTypedHtmlNormalised()
+		{
+			Assert.False(Run("Content.EditHtml").Enabled);
+			Run("Content.AddPage");
+			RunAnsweringEditor("Content.EditHtml", "<P style=\"color: red; color: blue\">a<br>b");
 
 			Assert.Equal("\r\n<p style=\" color: blue;\">a<br />b</p>\r\n", ((WebContent) Controllers.EditorController.ActiveItem.GetContent()).Html[0]);
+		}
+
+		[Fact]
+		public void EditFooterStoresTheTypedHtmlInTheSitesFooter()
+		{
+			RunAnsweringEditor("Content.EditFooter", "<p>Footer text</p>");
+
+			Assert.Equal("\r\n<p>Footer text</p>\r\n", Site.Content.Footer.Html[0]);
 		}
 	}
 }

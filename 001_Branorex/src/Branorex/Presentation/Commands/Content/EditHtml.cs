@@ -28,7 +28,15 @@ namespace Branorex.Presentation.Commands.Content
 			WebContent content = editor.ActiveContent;
 			LayoutItem cell = editor.ActiveLayoutItem;
 			int index = content.Layout != null && cell != null ? Helper.GetLeafItems(content.Layout).IndexOf(cell) : 0;
-			index = index < 0 ? 0 : index;
+			Edit(content, index < 0 ? 0 : index);
+		}
+
+		/// <summary>
+		/// Edits the content's HTML of that cell in the HTML editor dialog; on OK the cell holds the
+		/// text as the dialog normalised it.
+		/// </summary>
+		internal static void Edit(WebContent content, int index)
+		{
 			using (var dialog = new HtmlEditorDialog(index < content.Html.Count ? content.Html[index] : string.Empty))
 			{
 				if (dialog.ShowDialog(Singleton<AppControllers>.Instance.MainForm.ModalControl) != DialogResult.OK)
