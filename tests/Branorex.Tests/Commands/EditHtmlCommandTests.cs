@@ -48,5 +48,24 @@ namespace Branorex.Tests.Commands
 
 			Assert.Equal("\r\n<p>Footer text</p>\r\n", Site.Content.Footer.Html[0]);
 		}
+
+		/// <summary>
+		/// The caption typed for the open page becomes its caption and name, and a link to it in
+		/// another page follows; an empty or no answer changes nothing.
+		/// </summary>
+		[Fact]
+		public void ForceNodeRenameGivesTheOpenPageTheTypedCaptionAndRewritesLinksToIt()
+		{
+			Page first = Site.Pages.Add(new Page("Page"));
+			Site.Pages.Add(new Page("Page")).Content.Html.Add("<a href=\"/Page\">first</a>");
+			Controllers.EditorController.ActiveItem = first;
+
+			Run("Content.ForceNodeRename", "About us");
+			Run("Content.ForceNodeRename", " ");
+			Run("Content.ForceNodeRename");
+
+			Assert.Equal("About us", first.Caption);
+			Assert.Equal("<a href=\"/AboutUs\">first</a>", Site.Pages[1].Content.Html[0]);
+		}
 	}
 }
