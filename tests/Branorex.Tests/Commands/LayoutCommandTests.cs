@@ -80,6 +80,25 @@ namespace Branorex.Tests.Commands
 			}
 		}
 
+		/// <summary>
+		/// Of two rows, RemoveRow takes the one holding the selected cell, with its cells' HTML.
+		/// </summary>
+		[Fact]
+		public void RemoveRowTakesTheSelectedCellsRowWithItsCellsHtml()
+		{
+			var second = new Row { Layout = new ColumnLayout() };
+			second.Layout.Add(new Column());
+			this.rows.Add(second);
+			WebContent content = Site.Pages[0].Content;
+			content.Html.AddRange(new[] { "a", "b", "c" });
+
+			Run("Content.Layout.RemoveRow");
+
+			Assert.Same(second, Assert.Single(this.rows));
+			Assert.Equal(new[] { "c" }, content.Html);
+			Assert.Null(Controllers.EditorController.ActiveLayoutItem);
+		}
+
 		[Fact]
 		public void ValuesThatAreNoSizeSwitchTheStyleOff()
 		{

@@ -46,7 +46,7 @@ namespace Branorex.Presentation.Commands.Content.Layout
 		/// <summary>
 		/// The row that holds the given cell; a row stays itself.
 		/// </summary>
-		protected static LayoutItem ToRowItem(LayoutItem item)
+		internal static LayoutItem ToRowItem(LayoutItem item)
 		{
 			if (item == null || item.Layout != null)
 			{
