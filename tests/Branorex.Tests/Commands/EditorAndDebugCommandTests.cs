@@ -61,5 +61,25 @@ namespace Branorex.Tests.Commands
 			Form window = Application.OpenForms.OfType<Debug_Configurations>().Single();
 			window.Close();
 		}
+
+		/// <summary>
+		/// The HTML CMS test exports the open project under the Html template into the folder "test"
+		/// beside the project file: the template's files, the site's data and its pages together.
+		/// </summary>
+		[Fact]
+		public void TestHtmlCmsExportsTemplateContentAndPagesIntoOneFolderBesideTheProject()
+		{
+			Site.Pages.Add(new Page("Home"));
+			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Controllers.Project.FileName = Path.Combine(folder, "site.artx");
+
+			Run("Debug.TestHtmlCms");
+
+			string test = Path.Combine(folder, "test");
+			Assert.True(File.Exists(Path.Combine(test, "glyphs", "LayoutCell.html")));
+			Assert.Contains("<name>Home</name>", File.ReadAllText(Path.Combine(test, "site.xml")));
+			Assert.Contains("Home", File.ReadAllText(Path.Combine(test, "index.html")));
+			Directory.Delete(folder, true);
+		}
 	}
 }

@@ -28,21 +28,8 @@ namespace Branorex.Presentation.Commands.DevTools
 			Project project = Singleton<AppControllers>.Instance.Project;
 			TemplateProvider templates = Singleton<TemplateProvider>.Instance;
 			var settings = new ExportSettings(Path.GetFileNameWithoutExtension(project.FileName ?? "Branorex"), templates.SelectedTemplate, ExportMode.Debug);
-			string folder = Path.Combine(Path.GetDirectoryName(project.FileName ?? Path.Combine(Path.GetTempPath(), "Branorex", settings.Name)), ExportSettings.SDKExportDebugFolder);
-			string parts = folder + ".parts";
-			var content = new FolderFso(Path.Combine(parts, ExportSettings.SDKExportContentFolder));
-			SiteStorage.Save(project.Site, content);
 			var page = Singleton<AppControllers>.Instance.EditorController.ActiveItem as Page ?? (project.Site.Pages.Count > 0 ? project.Site.Pages[0] : null);
-			PreviewController.BuildSite(project.Site, page, Path.Combine(parts, "site"));
-			Template template = templates.GetTemplateByName(settings.Template);
-			IFsoLayer templateFiles = template != null ? template.Files : new FolderFso(Path.Combine(parts, ExportSettings.SDKExportTemplateFolder));
-
-			if (Directory.Exists(folder))
-			{
-				Directory.Delete(folder, true);
-			}
-			IFsoLayer result = new ExportController(new FolderFso(folder)).Debug(templateFiles, content, new FolderFso(Path.Combine(parts, "site")));
-			Directory.Delete(parts, true);
+			IFsoLayer result = Export(settings, page);
 
 			var view = new DocumentView();
 			foreach (var style in project.GlyphDocument.BuildStyles())
@@ -58,6 +45,34 @@ namespace Branorex.Presentation.Commands.DevTools
 				}
 			}
 			result.Write(ExportSettings.SDKExportDebugHtml, "<!DOCTYPE html>\n<html>\n<head><title>" + (page != null ? page.Content.Title : settings.Name) + "</title></head>\n<body>\n" + view.Html(new DocumentResult()) + "\n</body>\n</html>\n");
+		}
+
+		/// <summary>
+		/// Exports the open project under the settings' template into the folder of the settings'
+		/// mode beside the project file, the pages composed with the given item open: in Debug mode
+		/// the template and the content keep folders of their own (IExportController.Debug); in the
+		/// other modes they are joined with the pages in one folder (IExportController.Export).
+		/// </summary>
+		internal static IFsoLayer Export(ExportSettings settings, SiteItem activeItem)
+		{
+			Project project = Singleton<AppControllers>.Instance.Project;
+			string folder = Path.Combine(Path.GetDirectoryName(project.FileName ?? Path.Combine(Path.GetTempPath(), "Branorex", settings.Name)), settings.Mode == ExportMode.Debug ? ExportSettings.SDKExportDebugFolder : settings.Mode.ToString().ToLowerInvariant());
+			string parts = folder + ".parts";
+			var content = new FolderFso(Path.Combine(parts, ExportSettings.SDKExportContentFolder));
+			SiteStorage.Save(project.Site, content);
+			PreviewController.BuildSite(project.Site, activeItem, Path.Combine(parts, "site"));
+			Template template = Singleton<TemplateProvider>.Instance.GetTemplateByName(settings.Template);
+			IFsoLayer templateFiles = template != null ? template.Files : new FolderFso(Path.Combine(parts, ExportSettings.SDKExportTemplateFolder));
+
+			if (Directory.Exists(folder))
+			{
+				Directory.Delete(folder, true);
+			}
+			IExportController export = new ExportController(new FolderFso(folder));
+			IFsoLayer site = new FolderFso(Path.Combine(parts, "site"));
+			IFsoLayer result = settings.Mode == ExportMode.Debug ? export.Debug(templateFiles, content, site) : export.Export(templateFiles, content, site, null, null);
+			Directory.Delete(parts, true);
+			return result;
 		}
 	}
 }
