@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Branorex.Business.Content;
+using Branorex.Business.Content.Templating.Views;
 using Branorex.Business.Layout;
 using Branorex.Export.Helpers;
 using Branorex.Patterns;
@@ -50,6 +51,23 @@ namespace Branorex.Presentation.Controls
 			}
 			string file = PreviewController.BuildSite(project.Site, activeItem, this.folder);
 			this.Browser.LoadHtml(File.Exists(file) ? WrapJavascriptHelper.WrapUserScript(File.ReadAllText(file)) : string.Empty, new Uri(file).AbsoluteUri);
+		}
+
+		/// <summary>
+		/// The page of the open site that the address points to in the shown site; null for any
+		/// other address.
+		/// </summary>
+		public Page FindPage(string url)
+		{
+			Project project = Singleton<AppControllers>.Instance.Project;
+			string root = new Uri(this.folder + Path.DirectorySeparatorChar).AbsoluteUri;
+			if (project == null || !url.StartsWith(root, StringComparison.Ordinal) || !url.EndsWith(".html", StringComparison.Ordinal))
+				return null;
+			string path = Uri.UnescapeDataString(url.Substring(root.Length));
+			// The front page's file is index.html; the others' is their path.
+			if (project.Site.Pages.Count > 0 && path == MenuView.GetPageUrl(project.Site.Pages[0], project.Site.Pages))
+				return project.Site.Pages[0];
+			return project.Site.Pages.GetItemByPath(path.Substring(0, path.Length - ".html".Length));
 		}
 
 		/// <summary>
