@@ -17,7 +17,7 @@ namespace Branorex.Tests.UI
 		/// Runs the command; act is called once with the first open dialog of type T, and every
 		/// other window that opens meanwhile (a message box) is noted by its title and closed.
 		/// </summary>
-		private static List<string> RunCommand<T>(string command, System.Action<T> act) where T : Form
+		internal static List<string> RunCommand<T>(string command, System.Action<T> act) where T : Form
 		{
 			var shown = new List<string>();
 			var user = new System.Windows.Forms.Timer { Interval = 100 };

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Branorex.Business.Header;
 using Branorex.Patterns;
@@ -23,6 +22,35 @@ namespace Branorex.Tests.UI
 			using (var bitmap = new Bitmap(width, height))
 				bitmap.Save(file, ImageFormat.Png);
 			return file;
+		}
+
+		/// <summary>Opens a project as Document.Create does.</summary>
+		private static void NewProject()
+		{
+			Singleton<AppControllers>.Instance.Project = null;
+			CommandBase.CreateInstance("Document.Create").Execute();
+		}
+
+		private static void Click(Form dialog, string button)
+		{
+			((Button) dialog.Controls.Find(button, true)[0]).PerformClick();
+		}
+
+		/// <summary>
+		/// In a new project, Header.SlideShow.AddSlide puts a picture of that size on the header: the
+		/// user works the dialog before OK. Gives the header's first slide.
+		/// </summary>
+		private static Slide AddHeaderSlide(int width, int height, System.Action<AddHeaderSlideDialog> user)
+		{
+			string file = Picture(width, height);
+			NewProject();
+			ActivationTests.RunCommand<AddHeaderSlideDialog>("Header.SlideShow.AddSlide", dialog =>
+			{
+				dialog.LoadPicture(file);
+				user(dialog);
+				Click(dialog, "okButton");
+			});
+			return SlideImageHelper.GetSlide(Singleton<AppControllers>.Instance.HeaderController.SliderObject);
 		}
 
 		[Theory]
@@ -73,38 +101,18 @@ namespace Branorex.Tests.UI
 		[Fact]
 		public void HeaderAddSlideCommandPutsThePictureOnTheHeadersSlide()
 		{
-			string file = Picture(900, 250);
-			var user = new Timer { Interval = 100 };
-			user.Tick += delegate
-			{
-				AddHeaderSlideDialog dialog = Application.OpenForms.OfType<AddHeaderSlideDialog>().FirstOrDefault();
-				if (dialog == null)
-					return;
-				user.Stop();
-				try
-				{
-					if (dialog.LoadPicture(file))
-						((Button) dialog.Controls.Find("okButton", true)[0]).PerformClick();
-				}
-				finally
-				{
-					dialog.Close();
-				}
-			};
-			using (var mainForm = Program.CreateMainForm())
-			{
-				mainForm.Show();
-				Singleton<AppControllers>.Instance.Project = null;
-				CommandBase.CreateInstance("Document.Create").Execute();
-				user.Start();
-				CommandBase.CreateInstance("Header.SlideShow.AddSlide").Execute();
-				user.Dispose();
-			}
-			Slide slide = SlideImageHelper.GetSlide(Singleton<AppControllers>.Instance.HeaderController.SliderObject);
+			Slide slide = AddHeaderSlide(900, 250, dialog => { });
 			Assert.Equal(900, slide.Background.LayersManager.ImageLayer.Source.Width);
 			Assert.Same(slide, Singleton<AppControllers>.Instance.HeaderController.ActiveSlide);
 			slide.Background.Render();
 			Assert.Equal(new Size(900, 250), slide.Background.RenderedImage.Size);
+		}
+
+		[Fact]
+		public void FitImageOnANewProjectSizesTheHeaderFromTheSheetDefaults()
+		{
+			AddHeaderSlide(900, 200, dialog => Click(dialog, "fitImageButton"));
+			Assert.Equal(new Size(900, 200), Singleton<AppControllers>.Instance.HeaderController.SliderObject.Size);
 		}
 	}
 }
