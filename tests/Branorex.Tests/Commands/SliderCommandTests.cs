@@ -83,6 +83,19 @@ namespace Branorex.Tests.Commands
 		}
 
 		[Fact]
+		public void BackgroundColourTurnsTheColourLayerOnAndNoColourTurnsItOff()
+		{
+			Run("Slider.Background.Color", "#3366cc");
+			Assert.True(this.background.ColorLayer.Enabled);
+			Assert.Equal(System.Drawing.Color.FromArgb(0x33, 0x66, 0xcc).ToArgb(), this.background.ColorLayer.Color.ToArgb());
+			Assert.Equal("0", Field("ColorLayerCommands.Transparency").Value);
+
+			Run("Slider.Background.Color", "");
+			Assert.False(this.background.ColorLayer.Enabled);
+			Assert.Null(((ListBase) CommandBase.CreateInstance("Slider.Background.Color")).Value);
+		}
+
+		[Fact]
 		public void LayerPickersSwitchTheirLayerAndShapePickersNeedAVisibleTextBlock()
 		{
 			Run("Slider.Background.Gradient", "Linear");

@@ -4,7 +4,8 @@ using Branorex.Graph.Paint.Managers;
 namespace Branorex.Presentation.Commands.Slider.Background
 {
     /// <summary>
-    /// Colour of the slide background's colour layer, as an HSL string.
+    /// Colour of the slide background's colour layer, as an HSL string: a colour turns the layer
+    /// on, none turns it off, and a layer that is off has no colour to show.
     /// </summary>
     public class Color : AbstractColor
     {
@@ -26,16 +27,21 @@ namespace Branorex.Presentation.Commands.Slider.Background
         protected override string GetOptionValue()
         {
             var manager = GetLayersManager();
-            return manager != null && manager.ColorLayer.Color != null ? manager.ColorLayer.Color.ToHslString() : null;
+            return manager != null && manager.ColorLayer.Enabled && manager.ColorLayer.Color != null ? manager.ColorLayer.Color.ToHslString() : null;
         }
 
         protected override void SetOptionValue(string value)
         {
             var manager = GetLayersManager();
-            if (manager != null)
+            if (manager == null)
+            {
+                return;
+            }
+            if (!string.IsNullOrEmpty(value))
             {
                 manager.ColorLayer.Color = value.ParseHslColor();
             }
+            manager.ColorLayer.Enabled = !string.IsNullOrEmpty(value);
         }
 
         protected override void RefreshEnabled()
