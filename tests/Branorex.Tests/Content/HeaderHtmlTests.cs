@@ -44,6 +44,25 @@ namespace Branorex.Tests.Content
 		}
 
 		[Fact]
+		public void HeaderPictureFormatFollowsTheBackgroundAsItIsNow()
+		{
+			var header = new Header();
+			header.Slides.Add(new Slide());
+			header.Slides[0].Background.Size = new SizeF(40, 20);
+			System.Func<object> headerImage = () =>
+			{
+				var controller = new HeaderContentController(new HeaderContentView(), PageHtmlTests.ShippedTemplates(), header);
+				controller.Build();
+				return controller.ViewResult.CssVariables["headerimage"];
+			};
+
+			header.Slides[0].Background.LayersManager.ColorLayer.Enabled = true;
+			Assert.Equal("url('images/header.jpg')", headerImage());
+			header.Slides[0].Background.LayersManager.ColorLayer.Enabled = false;
+			Assert.Equal("url('images/header.png')", headerImage());
+		}
+
+		[Fact]
 		public void CollageIsASliderInsideItsFloatingContainer()
 		{
 			var collage = new CollageItem("gallery");

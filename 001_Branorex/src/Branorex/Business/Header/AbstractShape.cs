@@ -113,15 +113,12 @@ namespace Branorex.Business.Header
         }
 
         /// <summary>
-        /// True when the rendered picture has a pixel that is not fully opaque, so it must be saved in a
-        /// format with transparency.
+        /// True when the picture, rendered as the object is now, has a pixel that is not fully opaque, so
+        /// it must be saved in a format with transparency.
         /// </summary>
         public bool IsTransparentImage()
         {
-            if (_renderer == null || _renderer.RenderedImage == null)
-            {
-                Render();
-            }
+            Render();
             var image = RenderedImage;
             if (image == null)
             {
