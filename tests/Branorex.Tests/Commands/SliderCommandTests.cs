@@ -1,4 +1,5 @@
 using System;
+using Branorex.Business.Content.Templating.Views;
 using Branorex.Business.Header;
 using Branorex.Graph.ImageManipulation;
 using Branorex.Graph.Paint.Layers.InnerEffects;
@@ -7,6 +8,7 @@ using Branorex.Presentation.Commands;
 using Branorex.Presentation.Commands.Slider.Dialog;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controllers.HeaderCtrl;
+using Branorex.Tests.Content;
 using Xunit;
 
 namespace Branorex.Tests.Commands
@@ -93,6 +95,28 @@ namespace Branorex.Tests.Commands
 			Run("Slider.Background.Color", "");
 			Assert.False(this.background.ColorLayer.Enabled);
 			Assert.Null(((ListBase) CommandBase.CreateInstance("Slider.Background.Color")).Value);
+		}
+
+		[Fact]
+		public void ObjectAlignAndShapePositionMoveThePictureInTheHeaderCss()
+		{
+			var header = new Header();
+			header.Slides.Add(Controllers.CollageController.ActiveSlide);
+			header.Slides[0].Background.Size = new System.Drawing.SizeF(400, 150);
+			var picture = new ShapeImage { Size = new System.Drawing.SizeF(40, 20) };
+			header.Slides[0].Shapes.Add(picture);
+			Controllers.SliderEditorController.SelectedShape = picture;
+			Func<object> positions = () =>
+			{
+				var controller = new Business.Content.Templating.Controllers.Slider.HeaderContentController(new HeaderContentView(), PageHtmlTests.ShippedTemplates(), header);
+				controller.Build();
+				return controller.ViewResult.CssVariables["bgpositions"];
+			};
+
+			Run("Slider.Object.Align", "Right");
+			Assert.Equal("359px -1px, ", positions());
+			Run("Slider.Shape.Position", "Bottom Left");
+			Assert.Equal("-1px 129px, ", positions());
 		}
 
 		[Fact]
