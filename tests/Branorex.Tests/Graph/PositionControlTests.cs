@@ -10,7 +10,7 @@ namespace Branorex.Tests.Graph
 {
 	public class PositionControlTests
 	{
-		private static void Raise(Control control, string method, MouseButtons button, int x, int y)
+		internal static void Raise(Control control, string method, MouseButtons button, int x, int y)
 		{
 			typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null)
 				.Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });

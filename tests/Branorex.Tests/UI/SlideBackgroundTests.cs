@@ -10,6 +10,7 @@ using Branorex.Presentation.Controllers.CollageCtrl;
 using Branorex.Presentation.Controls.ContentEditor;
 using Branorex.Presentation.Dialogs.SlideBg;
 using Branorex.Presentation.MainWindow;
+using Branorex.Tests.Graph;
 using Xunit;
 
 namespace Branorex.Tests.UI
@@ -20,7 +21,11 @@ namespace Branorex.Tests.UI
 		{
 			string file = Path.Combine(Path.GetTempPath(), "slide-" + width + "x" + height + ".png");
 			using (var bitmap = new Bitmap(width, height))
+			{
+				using (Graphics graphics = Graphics.FromImage(bitmap))
+					graphics.Clear(Color.Red);
 				bitmap.Save(file, ImageFormat.Png);
+			}
 			return file;
 		}
 
@@ -113,6 +118,21 @@ namespace Branorex.Tests.UI
 		{
 			AddHeaderSlide(900, 200, dialog => Click(dialog, "fitImageButton"));
 			Assert.Equal(new Size(900, 200), Singleton<AppControllers>.Instance.HeaderController.SliderObject.Size);
+		}
+
+		[Fact]
+		public void PictureDraggedInThePositionControlIsDrawnWhereItWasDropped()
+		{
+			Background background = AddHeaderSlide(900, 250, dialog =>
+			{
+				Control surface = dialog.Controls.Find("positionControl", true)[0];
+				PositionControlTests.Raise(surface, "OnMouseDown", MouseButtons.Left, 10, 10);
+				PositionControlTests.Raise(surface, "OnMouseMove", MouseButtons.Left, 50, 10);
+				PositionControlTests.Raise(surface, "OnMouseUp", MouseButtons.Left, 50, 10);
+			}).Background;
+			background.Render();
+			Assert.NotEqual(Color.Red.ToArgb(), background.RenderedImage.GetPixel(30, 125).ToArgb());
+			Assert.Equal(Color.Red.ToArgb(), background.RenderedImage.GetPixel(45, 125).ToArgb());
 		}
 	}
 }

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using Branorex.Business.Header;
 using Branorex.Business.Positioning;
+using Branorex.Graph;
 using Branorex.Patterns;
 using Branorex.Presentation.Commands.Slider.Dialog.OpenFileDialogs;
 using Branorex.Presentation.Controllers;
@@ -57,9 +58,9 @@ namespace Branorex.Presentation.Dialogs.SlideBg
         }
 
         /// <summary>
-        /// Makes the picture the slide's background image, at the scale chosen in the position
-        /// manager, on a background of the manager's size. False when there is no slide or the
-        /// file is not a picture.
+        /// Makes the picture the slide's background image, at the scale and the place chosen in
+        /// the position manager, on a background of the manager's size. False when there is no
+        /// slide or the file is not a picture.
         /// </summary>
         public static bool ProcessBg(Slide slide, string file, string id, HeaderObjectPositionManager manager)
         {
@@ -77,6 +78,8 @@ namespace Branorex.Presentation.Dialogs.SlideBg
             slide.Background.LayersManager.ImageLayer.Source = picture;
             slide.Background.LayersManager.ImageLayer.Enabled = true;
             slide.Background.LayersManager.ImageLayer.Scale = (float) manager.ObjectScale;
+            slide.Background.LayersManager.ImageLayer.Position = new PositionType();
+            slide.Background.LayersManager.ImageLayer.Offset = manager.ObjectPosition;
             return true;
         }
 

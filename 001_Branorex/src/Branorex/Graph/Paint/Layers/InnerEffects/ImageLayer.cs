@@ -5,14 +5,15 @@ using Branorex.Graph.Paint.ImageEffects;
 namespace Branorex.Graph.Paint.Layers.InnerEffects
 {
     /// <summary>
-    /// Paints a picture over the whole shape (scaled to cover it, placed by position), then applies
-    /// its colour effect and blur.
+    /// Paints a picture over the whole shape (scaled to cover it, placed by position and moved by
+    /// its offset), then applies its colour effect and blur.
     /// </summary>
     [XmlRoot("ImageLayer")]
     public sealed class ImageLayer : AbstractInnerImageLayer
     {
         private Blur _blur;
         private ColorEffect _colorEffect;
+        private PointF _offset;
 
         public ImageLayer()
         {
@@ -50,12 +51,28 @@ namespace Branorex.Graph.Paint.Layers.InnerEffects
             }
         }
 
+        /// <summary>
+        /// How far the picture is moved from where its position places it, in pixels.
+        /// </summary>
+        [XmlElement("Offset")]
+        public PointF Offset
+        {
+            get { return _offset; }
+            set
+            {
+                var oldValue = _offset;
+                _offset = value;
+                OnPropertyChanged("Offset", oldValue, _offset);
+            }
+        }
+
         public override object Clone()
         {
             var layer = new ImageLayer();
             CopyTo(layer);
             layer.Blur = (Blur)Blur.Clone();
             layer.ColorEffect = (ColorEffect)ColorEffect.Clone();
+            layer.Offset = Offset;
             return layer;
         }
 
@@ -64,7 +81,7 @@ namespace Branorex.Graph.Paint.Layers.InnerEffects
             float cover = System.Math.Max((float)canvas.Width / Source.Width, (float)canvas.Height / Source.Height) * Scale;
             var size = new SizeF(Source.Width * cover, Source.Height * cover);
             var at = Place(size, canvas);
-            graphics.DrawImage(Source, at.X, at.Y, size.Width, size.Height);
+            graphics.DrawImage(Source, at.X + Offset.X, at.Y + Offset.Y, size.Width, size.Height);
         }
 
         protected override void AfterPaint(Bitmap image)
