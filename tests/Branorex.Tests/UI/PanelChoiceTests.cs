@@ -109,6 +109,21 @@ namespace Branorex.Tests.UI
 		}
 
 		[Fact]
+		public void SliderPanelCommandsRunFromTheRibbonOpenTheirOwnPanels()
+		{
+			using (var mainForm = Program.CreateMainForm())
+			{
+				mainForm.Show();
+				foreach (string[] pair in new[] { new[] { "Slider.Dialog.ObjectUdCommand", "Object" }, new[] { "Slider.Dialog.TextBlockUdCommand", "Textblock" },
+					new[] { "Slider.Dialog.CollageUdCommand", "Collage" }, new[] { "Header.SlideShow.SliderDialog", "Slider" } })
+				{
+					mainForm.RibbonController.Run("Branorex.Presentation.Commands." + pair[0]);
+					Assert.Equal(pair[1], mainForm.PreviewControl.SearchUniversalPanel.DialogName);
+				}
+			}
+		}
+
+		[Fact]
 		public void ClassifierLooksAtTheNodeAndItsAncestors()
 		{
 			using (var mainForm = Program.CreateMainForm())

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml;
 using Branorex.Patterns;
 using Branorex.Presentation.Commands.Slider.Dialog;
 using Branorex.Presentation.Controllers;
@@ -17,12 +18,21 @@ namespace Branorex.Presentation.Commands
 			get { return false; }
 		}
 
+		/// <summary>
+		/// The panel's name: the "Dialog" attribute that the panel chosen in the preview gives,
+		/// else (as when the command runs from the ribbon) the dialog that
+		/// Data/Content/PanelCommands.xml ties to this command.
+		/// </summary>
 		public string DialogName
 		{
 			get
 			{
 				string name;
-				return this.Attributes.TryGetValue("Dialog", out name) ? name : null;
+				if (this.Attributes.TryGetValue("Dialog", out name))
+					return name;
+				XmlDocument panels = AppControllers.Library.LoadXml(LoadOptions.CombinePath(new[] { "Data", "Content", "PanelCommands.xml" })) ?? new XmlDocument();
+				XmlNode tag = panels.SelectSingleNode("/Commands/*[@Command='" + this.GetType().FullName.Substring(NamespacePrefix.Length) + "']");
+				return tag != null ? tag.Name : null;
 			}
 		}
 

@@ -1,6 +1,9 @@
 namespace Branorex.Presentation.Commands.Header.SlideShow
 {
-	public sealed class SliderDialog : CommandBase
+	/// <summary>
+	/// Shows the slider's side panel.
+	/// </summary>
+	public sealed class SliderDialog : UniversalDialogBase
 	{
 		public SliderDialog()
 		{
