@@ -134,5 +134,26 @@ namespace Branorex.Tests.UI
 			Assert.NotEqual(Color.Red.ToArgb(), background.RenderedImage.GetPixel(30, 125).ToArgb());
 			Assert.Equal(Color.Red.ToArgb(), background.RenderedImage.GetPixel(45, 125).ToArgb());
 		}
+
+		[Fact]
+		public void SlideMenusWorkOnTheActiveSliderAndTheSelectedShape()
+		{
+			NewProject();
+			Singleton<AppControllers>.Instance.CollageController.ActiveSliderController = new StaticSliderHost();
+			int opened = 0;
+			ActivationTests.RunCommand<AddCollageSlideDialog>("Slider.ShowNewSlideDialogMenu", dialog => opened++);
+			ActivationTests.RunCommand<AddCollageSlideDialog>("Slider.SlideShow.AddSlide", dialog => opened++);
+			Assert.Equal(2, opened);
+			CommandBase objectMenu = CommandBase.CreateInstance("Slider.Object.CanShowObjectShapeMenu");
+			CommandBase textMenu = CommandBase.CreateInstance("Slider.Font.CanShowTextShapeMenu");
+			foreach (Shape shape in new Shape[] { new ShapeImage(), new Textblock() })
+			{
+				Singleton<AppControllers>.Instance.SliderEditorController.SelectedShape = shape;
+				objectMenu.RefreshState();
+				textMenu.RefreshState();
+				Assert.Equal(shape is ShapeImage, objectMenu.Enabled);
+				Assert.Equal(shape is ShapeText, textMenu.Enabled);
+			}
+		}
 	}
 }

@@ -7,7 +7,7 @@ namespace Branorex.Presentation.Commands.Slider
 	/// <summary>
 	/// Opens the add slide dialog of the active slider: the header's or the collage's.
 	/// </summary>
-	public sealed class ShowNewSlideDialog : CommandBase
+	public class ShowNewSlideDialog : CommandBase
 	{
 		public ShowNewSlideDialog()
 		{

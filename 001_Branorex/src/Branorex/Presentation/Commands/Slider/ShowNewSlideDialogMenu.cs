@@ -1,6 +1,9 @@
 namespace Branorex.Presentation.Commands.Slider
 {
-	public sealed class ShowNewSlideDialogMenu : CommandBase
+	/// <summary>
+	/// The menu form of ShowNewSlideDialog: opens the add slide dialog of the active slider.
+	/// </summary>
+	public sealed class ShowNewSlideDialogMenu : ShowNewSlideDialog
 	{
 		public ShowNewSlideDialogMenu()
 		{
