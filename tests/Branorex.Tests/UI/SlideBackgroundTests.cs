@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Branorex.Business.Header;
 using Branorex.Patterns;
@@ -11,6 +10,7 @@ using Branorex.Presentation.Controllers.CollageCtrl;
 using Branorex.Presentation.Controls.ContentEditor;
 using Branorex.Presentation.Dialogs.SlideBg;
 using Branorex.Presentation.MainWindow;
+using Branorex.Tests.Graph;
 using Xunit;
 
 namespace Branorex.Tests.UI
@@ -21,8 +21,41 @@ namespace Branorex.Tests.UI
 		{
 			string file = Path.Combine(Path.GetTempPath(), "slide-" + width + "x" + height + ".png");
 			using (var bitmap = new Bitmap(width, height))
+			{
+				using (Graphics graphics = Graphics.FromImage(bitmap))
+					graphics.Clear(Color.Red);
 				bitmap.Save(file, ImageFormat.Png);
+			}
 			return file;
+		}
+
+		/// <summary>Opens a project as Document.Create does.</summary>
+		private static void NewProject()
+		{
+			Singleton<AppControllers>.Instance.Project = null;
+			CommandBase.CreateInstance("Document.Create").Execute();
+		}
+
+		private static void Click(Form dialog, string button)
+		{
+			((Button) dialog.Controls.Find(button, true)[0]).PerformClick();
+		}
+
+		/// <summary>
+		/// In a new project, Header.SlideShow.AddSlide puts a picture of that size on the header: the
+		/// user works the dialog before OK. Gives the header's first slide.
+		/// </summary>
+		private static Slide AddHeaderSlide(int width, int height, System.Action<AddHeaderSlideDialog> user)
+		{
+			string file = Picture(width, height);
+			NewProject();
+			ActivationTests.RunCommand<AddHeaderSlideDialog>("Header.SlideShow.AddSlide", dialog =>
+			{
+				dialog.LoadPicture(file);
+				user(dialog);
+				Click(dialog, "okButton");
+			});
+			return SlideImageHelper.GetSlide(Singleton<AppControllers>.Instance.HeaderController.SliderObject);
 		}
 
 		[Theory]
@@ -73,38 +106,54 @@ namespace Branorex.Tests.UI
 		[Fact]
 		public void HeaderAddSlideCommandPutsThePictureOnTheHeadersSlide()
 		{
-			string file = Picture(900, 250);
-			var user = new Timer { Interval = 100 };
-			user.Tick += delegate
-			{
-				AddHeaderSlideDialog dialog = Application.OpenForms.OfType<AddHeaderSlideDialog>().FirstOrDefault();
-				if (dialog == null)
-					return;
-				user.Stop();
-				try
-				{
-					if (dialog.LoadPicture(file))
-						((Button) dialog.Controls.Find("okButton", true)[0]).PerformClick();
-				}
-				finally
-				{
-					dialog.Close();
-				}
-			};
-			using (var mainForm = Program.CreateMainForm())
-			{
-				mainForm.Show();
-				Singleton<AppControllers>.Instance.Project = null;
-				CommandBase.CreateInstance("Document.Create").Execute();
-				user.Start();
-				CommandBase.CreateInstance("Header.SlideShow.AddSlide").Execute();
-				user.Dispose();
-			}
-			Slide slide = SlideImageHelper.GetSlide(Singleton<AppControllers>.Instance.HeaderController.SliderObject);
+			Slide slide = AddHeaderSlide(900, 250, dialog => { });
 			Assert.Equal(900, slide.Background.LayersManager.ImageLayer.Source.Width);
 			Assert.Same(slide, Singleton<AppControllers>.Instance.HeaderController.ActiveSlide);
 			slide.Background.Render();
 			Assert.Equal(new Size(900, 250), slide.Background.RenderedImage.Size);
+		}
+
+		[Fact]
+		public void FitImageOnANewProjectSizesTheHeaderFromTheSheetDefaults()
+		{
+			AddHeaderSlide(900, 200, dialog => Click(dialog, "fitImageButton"));
+			Assert.Equal(new Size(900, 200), Singleton<AppControllers>.Instance.HeaderController.SliderObject.Size);
+		}
+
+		[Fact]
+		public void PictureDraggedInThePositionControlIsDrawnWhereItWasDropped()
+		{
+			Background background = AddHeaderSlide(900, 250, dialog =>
+			{
+				Control surface = dialog.Controls.Find("positionControl", true)[0];
+				PositionControlTests.Raise(surface, "OnMouseDown", MouseButtons.Left, 10, 10);
+				PositionControlTests.Raise(surface, "OnMouseMove", MouseButtons.Left, 50, 10);
+				PositionControlTests.Raise(surface, "OnMouseUp", MouseButtons.Left, 50, 10);
+			}).Background;
+			background.Render();
+			Assert.NotEqual(Color.Red.ToArgb(), background.RenderedImage.GetPixel(30, 125).ToArgb());
+			Assert.Equal(Color.Red.ToArgb(), background.RenderedImage.GetPixel(45, 125).ToArgb());
+		}
+
+		[Fact]
+		public void SlideMenusWorkOnTheActiveSliderAndTheSelectedShape()
+		{
+			NewProject();
+			Singleton<AppControllers>.Instance.CollageController.ActiveSliderController = new StaticSliderHost();
+			int opened = 0;
+			ActivationTests.RunCommand<AddCollageSlideDialog>("Slider.ShowNewSlideDialogMenu", dialog => opened++);
+			ActivationTests.RunCommand<AddCollageSlideDialog>("Slider.SlideShow.AddSlide", dialog => opened++);
+			Assert.Equal(2, opened);
+			CommandBase objectMenu = CommandBase.CreateInstance("Slider.Object.CanShowObjectShapeMenu");
+			CommandBase textMenu = CommandBase.CreateInstance("Slider.Font.CanShowTextShapeMenu");
+			foreach (Shape shape in new Shape[] { new ShapeImage(), new Textblock() })
+			{
+				Singleton<AppControllers>.Instance.SliderEditorController.SelectedShape = shape;
+				objectMenu.RefreshState();
+				textMenu.RefreshState();
+				Assert.Equal(shape is ShapeImage, objectMenu.Enabled);
+				Assert.Equal(shape is ShapeText, textMenu.Enabled);
+			}
 		}
 	}
 }
