@@ -33,6 +33,7 @@ namespace Branorex.Business.Content.Templating.Builders
         private SiteItemsCollection<Page> topPages;
         private Defaults defaults = new Defaults();
         private string header = string.Empty;
+        private string headerImage;
         private string footer = string.Empty;
         private string postsHtml;
         private Page postsPage;
@@ -123,17 +124,12 @@ namespace Branorex.Business.Content.Templating.Builders
             var controller = new HeaderContentController(new HeaderContentView(), this.placeholders, slider);
             controller.Build();
             this.header = controller.ViewResult.Content;
-            // The header box takes the size of the slide's background, and names its picture
-            // only when the background draws one.
+            // The header box takes the size of the slide's background.
             controller.ViewResult.CssVariables["headerwidth"] = slide.Background.Size.Width.ToString(CultureInfo.InvariantCulture);
             controller.ViewResult.CssVariables["headerheight"] = slide.Background.Size.Height.ToString(CultureInfo.InvariantCulture);
-            slide.Background.Render();
-            if (slide.Background.RenderedImage == null)
-            {
-                controller.ViewResult.CssVariables["headerimage"] = "none";
-            }
             AddResult(controller.ViewResult);
-            this.images.Add(new KeyValuePair<string, object>(((HeaderContentView)controller.View).ImageName, slide.Background));
+            this.headerImage = ((HeaderContentView)controller.View).ImageName;
+            this.images.Add(new KeyValuePair<string, object>(this.headerImage, slide.Background));
         }
 
         public void BuildFooter(FooterContent footerContent, SiteImagesCollection imagesCollection)
@@ -222,7 +218,7 @@ namespace Branorex.Business.Content.Templating.Builders
         }
 
         /// <summary>
-        /// Writes every page and the stylesheet, then draws the images.
+        /// Writes every page, draws the images, then writes the stylesheet.
         /// </summary>
         public void FinishBuild()
         {
@@ -242,8 +238,6 @@ namespace Branorex.Business.Content.Templating.Builders
                 this.output.Write(file, ComposePage(page, body, page));
             }
 
-            this.output.Write("style.css", this.css.Build(this.placeholders.Get("style") ?? string.Empty).Content);
-
             foreach (var image in this.images)
             {
                 var shape = image.Value as AbstractShape;
@@ -260,7 +254,14 @@ namespace Branorex.Business.Content.Templating.Builders
                         this.output.Write("images/" + image.Key, stream.ToArray());
                     }
                 }
+                else if (image.Key == this.headerImage)
+                {
+                    // A header background that draws nothing names no picture.
+                    this.css.Variables["headerimage"] = "none";
+                }
             }
+
+            this.output.Write("style.css", this.css.Build(this.placeholders.Get("style") ?? string.Empty).Content);
         }
 
         private string ComposePage(SiteItem item, string content, Page activePage)
