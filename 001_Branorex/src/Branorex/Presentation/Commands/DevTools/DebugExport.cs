@@ -87,16 +87,13 @@ namespace Branorex.Presentation.Commands.DevTools
 		/// </summary>
 		private static string GetCss(Glyph glyph, GlyphViewStyle style)
 		{
-			var css = new StringBuilder();
-			for (Type type = glyph.GetType(); css.Length == 0 && type != typeof(Glyph); type = type.BaseType)
+			Segment[] segments = new Segment[0];
+			for (Type type = glyph.GetType(); segments.Length == 0 && type != typeof(Glyph); type = type.BaseType)
 			{
 				string name = type == glyph.GetType() ? glyph.GlyphType : type.Name;
-				foreach (Segment segment in Singleton<TemplateProvider>.Instance.View.GenerateSegments(name, glyph.Id, style.Variables, style.InvisibleBlocks))
-				{
-					css.Append(segment.Content);
-				}
+				segments = Singleton<TemplateProvider>.Instance.View.GenerateSegments(name, glyph.Id, style.Variables, style.InvisibleBlocks);
 			}
-			return css.ToString();
+			return string.Concat(segments.Select(segment => segment.Content));
 		}
 
 		/// <summary>
