@@ -4,6 +4,7 @@ using System.Linq;
 using Branorex.Business.Header;
 using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
+using Branorex.Presentation.MainWindow;
 using ns64;
 using WebKitNet;
 using Xunit;
@@ -80,17 +81,45 @@ namespace Branorex.Tests
 				ribbon.Run(Commands + "Document.Create");
 				for (int i = 0; i < 3; i++)
 					ribbon.Run(Commands + "Content.AddPage");
-				DomDocument document = mainForm.PreviewBrowser.DomDocument;
-				DomNodeList links = document.GetElementsByTagName("a");
-				var click = (DomMouseEvent) document.CreateEvent("MouseEvents");
-				click.InitMouseEvent("click", true, true, null, 1, 0, 0, 0, 0, false, false, false, false, DomMouseButton.Left, null);
-				Enumerable.Range(0, links.Count).Select(i => (DomElement) links[i]).Single(link => link.GetAttribute("href") == "index.html").FirstChild.DispatchEvent(click);
+				ClickLink(mainForm, "index.html");
 
 				Assert.Same(Controllers.Project.Site.Pages[0], Controllers.EditorController.ActiveItem);
 				Assert.Contains("<a href=\"index.html\" class=\"hmenuitem active\">", mainForm.PreviewBrowser.DocumentText);
 				ribbon.Run(Commands + "Content.SetPostsPage");
 				Assert.Same(Controllers.Project.Site.Pages[0], Controllers.Project.Site.GetPostsPage());
 			}
+		}
+
+		/// <summary>
+		/// A sub-page's and a post's file lie in a folder of their own; their stylesheet and menu
+		/// links lead out of it, so a click on the front page's link opens the front page.
+		/// </summary>
+		[Fact]
+		public void SubPagesAndPostsLinksLeadOutOfTheirFolder()
+		{
+			Controllers.Project = null;
+			using (var mainForm = Program.CreateMainForm())
+			{
+				RibbonHost ribbon = mainForm.RibbonController;
+				ribbon.Run(Commands + "Document.Create");
+				ribbon.Run(Commands + "Content.AddPage");
+				foreach (string command in new[] { "Content.AddSubPage", "Content.AddPost" })
+				{
+					ribbon.Run(Commands + command);
+					Assert.Contains("href=\"../style.css\"", mainForm.PreviewBrowser.DocumentText);
+					ClickLink(mainForm, "../index.html");
+					Assert.Same(Controllers.Project.Site.Pages[0], Controllers.EditorController.ActiveItem);
+				}
+			}
+		}
+
+		private static void ClickLink(MainForm mainForm, string href)
+		{
+			DomDocument document = mainForm.PreviewBrowser.DomDocument;
+			DomNodeList links = document.GetElementsByTagName("a");
+			var click = (DomMouseEvent) document.CreateEvent("MouseEvents");
+			click.InitMouseEvent("click", true, true, null, 1, 0, 0, 0, 0, false, false, false, false, DomMouseButton.Left, null);
+			Enumerable.Range(0, links.Count).Select(i => (DomElement) links[i]).First(link => link.GetAttribute("href") == href).FirstChild.DispatchEvent(click);
 		}
 	}
 }

@@ -53,7 +53,7 @@ namespace Branorex.Tests.Content
 				Assert.Contains("<p>First post</p>", File.ReadAllText(Path.Combine(output, "Blog.html")));
 				string postPage = File.ReadAllText(Path.Combine(output, "posts", "Hello.html"));
 				Assert.Contains("<h2 class=\"postheader\">Hello</h2>", postPage);
-				Assert.Contains("<a href=\"index.html\"", postPage);
+				Assert.Contains("<a href=\"../index.html\"", postPage);
 				Assert.True(File.Exists(Path.Combine(output, "style.css")));
 			}
 			finally

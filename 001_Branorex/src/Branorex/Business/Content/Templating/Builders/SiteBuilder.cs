@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using Branorex.Business.Content.Templating.Controllers;
 using Branorex.Business.Content.Templating.Controllers.Slider;
 using Branorex.Business.Content.Templating.Views;
@@ -164,7 +166,8 @@ namespace Branorex.Business.Content.Templating.Builders
             var controller = new PostController(view, this.placeholders, this.collages);
             controller.Build();
             AddResult(controller.ViewResult);
-            this.output.Write("posts/" + post.Name + ".html", ComposePage(post, controller.ViewResult.Content, null));
+            string file = "posts/" + post.Name + ".html";
+            this.output.Write(file, ComposePage(file, post, controller.ViewResult.Content, null));
 
             var article = new PostsPageController(this.placeholders);
             article.Build(CreatePostView(post), this.collages);
@@ -235,7 +238,7 @@ namespace Branorex.Business.Content.Templating.Builders
                     body += this.postsHtml;
                 }
                 string file = MenuView.GetPageUrl(page, this.topPages);
-                this.output.Write(file, ComposePage(page, body, page));
+                this.output.Write(file, ComposePage(file, page, body, page));
             }
 
             foreach (var image in this.images)
@@ -264,7 +267,7 @@ namespace Branorex.Business.Content.Templating.Builders
             this.output.Write("style.css", this.css.Build(this.placeholders.Get("style") ?? string.Empty).Content);
         }
 
-        private string ComposePage(SiteItem item, string content, Page activePage)
+        private string ComposePage(string file, SiteItem item, string content, Page activePage)
         {
             var view = new PageView();
             view.Variables["content"] = content;
@@ -283,7 +286,18 @@ namespace Branorex.Business.Content.Templating.Builders
                 PageTemplate = this.placeholders.Get("pagetemplate")
             };
             controller.Build();
-            return controller.ViewResult.Content;
+            return FromFolder(file, controller.ViewResult.Content);
+        }
+
+        /// <summary>
+        /// The page's addresses (href, src, url()) name files from the site's root; a file in a
+        /// folder (a post, a sub-page) reaches them through "../" for each folder it is in.
+        /// Addresses with a scheme, from the root ("/") or within the page ("#") stay.
+        /// </summary>
+        private static string FromFolder(string file, string html)
+        {
+            string up = string.Concat(Enumerable.Repeat("../", file.Count(c => c == '/')));
+            return up.Length == 0 ? html : Regex.Replace(html, @"(\b(?:href|src)\s*=\s*[""']|\burl\(\s*['""]?)(?![a-z][a-z0-9+.-]*:|[/#'"")])", "$1" + up, RegexOptions.IgnoreCase);
         }
 
         private void AddResult(ViewResult result)
