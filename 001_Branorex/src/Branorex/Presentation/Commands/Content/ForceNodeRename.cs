@@ -34,7 +34,14 @@ namespace Branorex.Presentation.Commands.Content
 		{
 			if (!string.IsNullOrWhiteSpace(value))
 			{
+				string name = ActiveItem.Name;
 				ActiveItem.Caption = value;
+				// A name that did not follow the caption (one made unique) follows it here.
+				string generated = ActiveItem.GenerateNameFromCaption(ActiveItem.Caption);
+				if (ActiveItem.Name == name && !string.IsNullOrEmpty(generated))
+				{
+					ActiveItem.Name = generated;
+				}
 			}
 		}
 
