@@ -67,5 +67,32 @@ namespace Branorex.Tests.Commands
 			Assert.Equal("About us", first.Caption);
 			Assert.Equal("<a href=\"/AboutUs\">first</a>", Site.Pages[1].Content.Html[0]);
 		}
+
+		/// <summary>A page whose name was made unique ("Page-2") takes the name of the caption typed for it.</summary>
+		[Fact]
+		public void ForceNodeRenameGivesAPageWithAUniqueNameTheTypedCaptionsName()
+		{
+			Run("Content.AddPage");
+			Site.Pages[0].Content.Html.Add("<a href=\"/Page-2\">second</a>");
+			Run("Content.AddPage");
+
+			Run("Content.ForceNodeRename", "Welcome");
+
+			Assert.Equal("Welcome", Site.Pages[1].Name);
+			Assert.Equal("<a href=\"/Welcome\">second</a>", Site.Pages[0].Content.Html[0]);
+		}
+
+		/// <summary>A page renamed to another page's name gets a unique one; only the links to it follow.</summary>
+		[Fact]
+		public void ForceNodeRenameToATakenNameLeavesTheOtherPagesLinks()
+		{
+			Site.Pages.Add(new Page("About us"));
+			Controllers.EditorController.ActiveItem = Site.Pages.Add(new Page("Contact"));
+			Site.Pages.Add(new Page("Links")).Content.Html.Add("<a href=\"/AboutUs\">a</a><a href=\"/Contact\">c</a>");
+
+			Run("Content.ForceNodeRename", "About us");
+
+			Assert.Equal("<a href=\"/AboutUs\">a</a><a href=\"/AboutUs-2\">c</a>", Site.Pages["Links"].Content.Html[0]);
+		}
 	}
 }

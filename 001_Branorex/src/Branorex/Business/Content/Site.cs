@@ -434,6 +434,12 @@ namespace Branorex.Business.Content
         {
             string oldPathName = e.OldValue.ToString();
             Page page = (Page)sender;
+            // A name made unique is changed again inside the rename; the name it leaves is the
+            // other page's, whose links stay.
+            if ((page.Parent != null ? page.Parent.Children : (ISiteItemsCollection)Pages).Contains(oldPathName))
+            {
+                return;
+            }
             // The old path joins the parent path with the old name. For a top-level page "team",
             // string.Join gives "/team"; under "/about" it gives "/about/team".
             string parent = page.Parent != null ? page.Parent.GetPath() : string.Empty;
