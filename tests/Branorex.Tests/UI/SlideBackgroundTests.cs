@@ -121,6 +121,26 @@ namespace Branorex.Tests.UI
 		}
 
 		[Fact]
+		public void FitHeaderOnTheShownHeaderScalesThePictureToTheHeadersSize()
+		{
+			AddHeaderSlide(900, 200, dialog => Click(dialog, "fitImageButton"));
+			using (MainForm mainForm = Program.CreateMainForm())
+				mainForm.RefreshPreview();
+			string file = Picture(1200, 400);
+			ActivationTests.RunCommand<AddHeaderSlideDialog>("Header.SlideShow.AddSlide", dialog =>
+			{
+				dialog.LoadPicture(file);
+				Click(dialog, "fitSliderButton");
+				Click(dialog, "okButton");
+			});
+			Background background = SlideImageHelper.GetSlide(Singleton<AppControllers>.Instance.HeaderController.SliderObject).Background;
+			// A new project's preview shows no header: so the tests after this one find it.
+			Singleton<AppControllers>.Instance.HeaderController.Visible = false;
+			Assert.Equal(new Size(900, 200), background.Size);
+			Assert.Equal(0.75f, background.LayersManager.ImageLayer.Scale);
+		}
+
+		[Fact]
 		public void PictureDraggedInThePositionControlIsDrawnWhereItWasDropped()
 		{
 			Background background = AddHeaderSlide(900, 250, dialog =>

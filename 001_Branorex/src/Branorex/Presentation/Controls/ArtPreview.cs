@@ -44,6 +44,8 @@ namespace Branorex.Presentation.Controls
 		/// </summary>
 		public void ShowProject(Project project, SiteItem activeItem)
 		{
+			// The site's pages show the header once it has a slide (SiteBuilder.Build) and a size.
+			Singleton<AppControllers>.Instance.HeaderController.Visible = project != null && project.Site.Content.Header.Slides.Count > 0 && !project.Site.Content.Header.Size.IsEmpty;
 			if (project == null)
 			{
 				this.Browser.LoadHtml(string.Empty);
