@@ -120,6 +120,15 @@ namespace Branorex.Tests.Commands
 		}
 
 		[Fact]
+		public void BackgroundColourThatIsNoColourIsRefusedAndChangesNothing()
+		{
+			Run("Slider.Background.Color", "#3366cc");
+			Assert.Throws<FormatException>(() => Run("Slider.Background.Color", "notacolour"));
+			Assert.True(this.background.ColorLayer.Enabled);
+			Assert.Equal(System.Drawing.Color.FromArgb(0x33, 0x66, 0xcc).ToArgb(), this.background.ColorLayer.Color.ToArgb());
+		}
+
+		[Fact]
 		public void LayerPickersSwitchTheirLayerAndShapePickersNeedAVisibleTextBlock()
 		{
 			Run("Slider.Background.Gradient", "Linear");

@@ -1,3 +1,4 @@
+using System;
 using Branorex.Graph.ImageManipulation;
 using Branorex.Graph.Paint.Managers;
 
@@ -5,7 +6,8 @@ namespace Branorex.Presentation.Commands.Slider.Background
 {
     /// <summary>
     /// Colour of the slide background's colour layer, as an HSL string: a colour turns the layer
-    /// on, none turns it off, and a layer that is off has no colour to show.
+    /// on, none turns it off, a value that is no colour is refused, and a layer that is off has no
+    /// colour to show.
     /// </summary>
     public class Color : AbstractColor
     {
@@ -39,7 +41,7 @@ namespace Branorex.Presentation.Commands.Slider.Background
             }
             if (!string.IsNullOrEmpty(value))
             {
-                manager.ColorLayer.Color = value.ParseHslColor();
+                manager.ColorLayer.Color = value.ParseHslColor() ?? throw new FormatException("Not a colour: " + value);
             }
             manager.ColorLayer.Enabled = !string.IsNullOrEmpty(value);
         }
