@@ -124,6 +124,20 @@ namespace Branorex.Tests.UI
 		}
 
 		[Fact]
+		public void HeaderClickedAfterAPanelFromTheRibbonShowsTheHeaderPanel()
+		{
+			using (var mainForm = Program.CreateMainForm())
+			{
+				mainForm.Show();
+				mainForm.RibbonController.Run("Branorex.Presentation.Commands.Document.Create");
+				mainForm.RibbonController.Run("Branorex.Presentation.Commands.Content.AddPage");
+				Assert.Equal("Header", ClickAndGetPanel(mainForm, "div"));
+				mainForm.RibbonController.Run("Branorex.Presentation.Commands.Header.SlideShow.SliderDialog");
+				Assert.Equal("Header", ClickAndGetPanel(mainForm, "div"));
+			}
+		}
+
+		[Fact]
 		public void ClassifierLooksAtTheNodeAndItsAncestors()
 		{
 			using (var mainForm = Program.CreateMainForm())

@@ -53,7 +53,8 @@ namespace Branorex.Presentation.Commands
 		}
 
 		/// <summary>
-		/// Shows the panel of this command's dialog with its fields.
+		/// Shows the panel of this command's dialog with its fields; the preview's panel choice
+		/// forgets the panel it recorded.
 		/// </summary>
 		protected override void Execute()
 		{
@@ -61,6 +62,7 @@ namespace Branorex.Presentation.Commands
 			panel.DialogName = this.DialogName;
 			panel.ShowFields(this.FieldNames);
 			panel.Visible = true;
+			Singleton<AppControllers>.Instance.MainForm.PreviewControl.Browser.PanelsHelper.ForgetDialog();
 			this.Update();
 		}
 

@@ -75,6 +75,16 @@ namespace Branorex.Presentation.Helpers
 			this.lastMouseDownSetted = false;
 		}
 
+		/// <summary>
+		/// Forgets the dialog and the slider recorded at the last refresh: a panel opened by its
+		/// command (from the ribbon) replaces the one they tell of.
+		/// </summary>
+		public void ForgetDialog()
+		{
+			this.dialogName = DialogNames.Undefined;
+			this.activeSlider = null;
+		}
+
 		private void UpdatePanelCore(SelectionEventArgs eventArgs)
 		{
 			var panel = Singleton<AppControllers>.Instance.MainForm.PreviewControl.SearchUniversalPanel;
@@ -105,7 +115,7 @@ namespace Branorex.Presentation.Helpers
 				DialogNames dialogToShow = DefineDialogToShow(eventArgs);
 
 				// Switch only when the dialog differs from the one recorded at the previous
-				// refresh.
+				// refresh (none after ForgetDialog).
 				if (dialogToShow != DialogNames.Undefined && dialogToShow != this.dialogName)
 				{					
 						showSearchPanel = false;
