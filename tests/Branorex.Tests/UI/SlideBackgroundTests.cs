@@ -137,7 +137,8 @@ namespace Branorex.Tests.UI
 			// A new project's preview shows no header: so the tests after this one find it.
 			Singleton<AppControllers>.Instance.HeaderController.Visible = false;
 			Assert.Equal(new Size(900, 200), background.Size);
-			Assert.Equal(0.75f, background.LayersManager.ImageLayer.Scale);
+			background.Render();
+			Assert.Equal(Color.Red.ToArgb(), background.RenderedImage.GetPixel(890, 190).ToArgb());
 		}
 
 		[Fact]

@@ -77,7 +77,8 @@ namespace Branorex.Presentation.Dialogs.SlideBg
             slide.Background.Size = manager.Size;
             slide.Background.LayersManager.ImageLayer.Source = picture;
             slide.Background.LayersManager.ImageLayer.Enabled = true;
-            slide.Background.LayersManager.ImageLayer.Scale = (float) manager.ObjectScale;
+            // The layer scales the picture to cover the background before its own scale.
+            slide.Background.LayersManager.ImageLayer.Scale = (float) (manager.ObjectScale / Math.Max(manager.Width / picture.Width, manager.Height / picture.Height));
             slide.Background.LayersManager.ImageLayer.Position = new PositionType();
             slide.Background.LayersManager.ImageLayer.Offset = manager.ObjectPosition;
             return true;
