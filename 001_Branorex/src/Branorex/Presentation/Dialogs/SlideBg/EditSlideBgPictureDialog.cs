@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Branorex.Business.Positioning;
+using Branorex.Graph.Paint.Layers.InnerEffects;
 using Branorex.Presentation.Commands.Slider.Dialog.OpenFileDialogs;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controls;
@@ -144,7 +145,7 @@ namespace Branorex.Presentation.Dialogs.SlideBg
         private void FitSlider()
         {
             this.CustomSliderSize = null;
-            this.headerBackgroundPositionManager.ObjectScale = Math.Max((double) this.sliderSize.Width / this.picture.Width, (double) this.sliderSize.Height / this.picture.Height);
+            this.headerBackgroundPositionManager.ObjectScale = ImageLayer.CoverScale(this.sliderSize, this.picture.Size);
             this.positionControl.Invalidate();
             this.UpdatePreview();
         }

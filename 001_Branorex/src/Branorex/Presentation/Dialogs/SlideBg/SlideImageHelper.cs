@@ -5,6 +5,7 @@ using System.IO;
 using Branorex.Business.Header;
 using Branorex.Business.Positioning;
 using Branorex.Graph;
+using Branorex.Graph.Paint.Layers.InnerEffects;
 using Branorex.Patterns;
 using Branorex.Presentation.Commands.Slider.Dialog.OpenFileDialogs;
 using Branorex.Presentation.Controllers;
@@ -78,7 +79,7 @@ namespace Branorex.Presentation.Dialogs.SlideBg
             slide.Background.LayersManager.ImageLayer.Source = picture;
             slide.Background.LayersManager.ImageLayer.Enabled = true;
             // The layer scales the picture to cover the background before its own scale.
-            slide.Background.LayersManager.ImageLayer.Scale = (float) (manager.ObjectScale / Math.Max(manager.Width / picture.Width, manager.Height / picture.Height));
+            slide.Background.LayersManager.ImageLayer.Scale = (float) (manager.ObjectScale / ImageLayer.CoverScale(manager.Size, picture.Size));
             slide.Background.LayersManager.ImageLayer.Position = new PositionType();
             slide.Background.LayersManager.ImageLayer.Offset = manager.ObjectPosition;
             return true;

@@ -76,9 +76,17 @@ namespace Branorex.Graph.Paint.Layers.InnerEffects
             return layer;
         }
 
+        /// <summary>
+        /// The scale at which a picture just covers the canvas, before the layer's own Scale.
+        /// </summary>
+        public static float CoverScale(SizeF canvas, SizeF picture)
+        {
+            return System.Math.Max(canvas.Width / picture.Width, canvas.Height / picture.Height);
+        }
+
         protected override void Paint(Graphics graphics, Size canvas)
         {
-            float cover = System.Math.Max((float)canvas.Width / Source.Width, (float)canvas.Height / Source.Height) * Scale;
+            float cover = CoverScale(canvas, Source.Size) * Scale;
             var size = new SizeF(Source.Width * cover, Source.Height * cover);
             var at = Place(size, canvas);
             graphics.DrawImage(Source, at.X + Offset.X, at.Y + Offset.Y, size.Width, size.Height);
