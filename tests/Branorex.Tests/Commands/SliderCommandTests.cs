@@ -126,6 +126,8 @@ namespace Branorex.Tests.Commands
 			Assert.Throws<FormatException>(() => Run("Slider.Background.Color", "notacolour"));
 			Assert.True(this.background.ColorLayer.Enabled);
 			Assert.Equal(System.Drawing.Color.FromArgb(0x33, 0x66, 0xcc).ToArgb(), this.background.ColorLayer.Color.ToArgb());
+			Assert.Throws<FormatException>(() => Run("Slider.Background.Recolor", "notacolour"));
+			Assert.False(this.background.ImageLayer.ColorEffect.Enabled);
 		}
 
 		[Fact]

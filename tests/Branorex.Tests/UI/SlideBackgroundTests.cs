@@ -109,6 +109,8 @@ namespace Branorex.Tests.UI
 			Slide slide = AddHeaderSlide(900, 250, dialog => { });
 			Assert.Equal(900, slide.Background.LayersManager.ImageLayer.Source.Width);
 			Assert.Same(slide, Singleton<AppControllers>.Instance.HeaderController.ActiveSlide);
+			// A header with no size yet takes the size the dialog worked on.
+			Assert.Equal(new Size(900, 250), Singleton<AppControllers>.Instance.HeaderController.SliderObject.Size);
 			slide.Background.Render();
 			Assert.Equal(new Size(900, 250), slide.Background.RenderedImage.Size);
 		}

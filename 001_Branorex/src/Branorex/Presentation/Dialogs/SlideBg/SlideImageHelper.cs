@@ -102,14 +102,19 @@ namespace Branorex.Presentation.Dialogs.SlideBg
         }
 
         /// <summary>
-        /// Gives the slider the size chosen in the dialog, when one was, and makes the slide
-        /// with the picture the active one.
+        /// Gives the slider the size chosen in the dialog, when one was, else, when it has no
+        /// size yet, the size the dialog worked on; and makes the slide with the picture the
+        /// active one.
         /// </summary>
         public static void SaveChanges(Slider slider, string id, Size? size)
         {
             if (slider == null)
             {
                 return;
+            }
+            if (size == null && slider.Size.IsEmpty)
+            {
+                size = Size.Round(GetSlide(slider).Background.Size);
             }
             if (size != null)
             {

@@ -5,7 +5,7 @@ namespace Branorex.Presentation.Commands.Slider.Background
 {
     /// <summary>
     /// Recolours the slide background's picture: the colour of its colour effect, as an HSL
-    /// string; no colour switches the effect off.
+    /// string; no colour switches the effect off, and a value that is no colour is refused.
     /// </summary>
     public sealed class Recolor : Color
     {
@@ -34,7 +34,7 @@ namespace Branorex.Presentation.Commands.Slider.Background
             var effect = manager.ImageLayer.ColorEffect;
             manager.ImageLayer.ColorEffect = new ColorEffect
             {
-                Color = string.IsNullOrEmpty(value) ? effect.Color : value.ParseHslColor(),
+                Color = string.IsNullOrEmpty(value) ? effect.Color : value.ParseHslColor() ?? throw new System.FormatException("Not a colour: " + value),
                 Saturation = effect.Saturation,
                 ColorWeight = effect.ColorWeight,
                 Enabled = !string.IsNullOrEmpty(value)
