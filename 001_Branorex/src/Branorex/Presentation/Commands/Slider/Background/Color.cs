@@ -41,9 +41,17 @@ namespace Branorex.Presentation.Commands.Slider.Background
             }
             if (!string.IsNullOrEmpty(value))
             {
-                manager.ColorLayer.Color = value.ParseHslColor() ?? throw new FormatException("Not a colour: " + value);
+                manager.ColorLayer.Color = ParseColor(value);
             }
             manager.ColorLayer.Enabled = !string.IsNullOrEmpty(value);
+        }
+
+        /// <summary>
+        /// The colour the HSL string names; a value that is no colour is refused.
+        /// </summary>
+        protected static Graph.ArtColor ParseColor(string value)
+        {
+            return value.ParseHslColor() ?? throw new FormatException("Not a colour: " + value);
         }
 
         protected override void RefreshEnabled()

@@ -34,7 +34,7 @@ namespace Branorex.Presentation.Commands.Slider.Background
             var effect = manager.ImageLayer.ColorEffect;
             manager.ImageLayer.ColorEffect = new ColorEffect
             {
-                Color = string.IsNullOrEmpty(value) ? effect.Color : value.ParseHslColor() ?? throw new System.FormatException("Not a colour: " + value),
+                Color = string.IsNullOrEmpty(value) ? effect.Color : ParseColor(value),
                 Saturation = effect.Saturation,
                 ColorWeight = effect.ColorWeight,
                 Enabled = !string.IsNullOrEmpty(value)
