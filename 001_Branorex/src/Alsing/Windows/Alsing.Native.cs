@@ -23,8 +23,8 @@ namespace Alsing.Windows
         {
         /*dest = source*/   
         SrcCopy         =0x00CC0020,
-        Blackness	    =0x00000000,   
-        Whiteness	    =0x00000000, 
+        Blackness	    =0x00000042,   
+        Whiteness	    =0x00FF0062, 
         }
 	public enum TextBoxMessages: int
 		{
