@@ -84,6 +84,8 @@ namespace Branorex.Browser
 		{
 			// Nodes are compared with IsSameNode rather than by reference, because two wrappers
 			// may stand for one DOM node.
+			if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
+				return object.ReferenceEquals(a, b);
 			return a.Node.IsSameNode(b.Node) && (a.Type == b.Type) && (a.Handler == b.Handler);
 		}
 
