@@ -42,7 +42,7 @@ namespace Branorex.Tests.Operations
 		{
 			DataEntry data = Entry("NavigationVerticalSubItemColoring", "NavigationVerticalSubItemActiveBorderColorTransparency",
 				"NavigationVerticalSubItemPassiveBackgroundColorTransparency");
-			data["NavigationVerticalSubItemColoring"].Value["Active"] = "true";
+			data["NavigationVerticalSubItemColoring"].Value["Active"] = "false";
 			data["NavigationVerticalSubItemColoring"].Value["Passive"] = "Auto";
 
 			new VNavSubResetColoringAttributes().Reset(data);

@@ -20,11 +20,11 @@ namespace Branorex.Business.Building.Colorings
 		}
 
 		/// <summary>
-		/// Any string other than exactly "true", including null or "True", parses as None.
+		/// Any string other than exactly "false", including null or "False", parses as None.
 		/// </summary>
 		protected override ColoringType ParseColoringFlag(string s)
 		{
-			return s == "true"
+			return s == "false"
 				? ColoringType.Color
 				: ColoringType.None;
 		}
