@@ -78,6 +78,12 @@ namespace Branorex.Tests.Content
 
 			Assert.Equal(new[] { "News", "News-2", "News-3" }, site.Pages.Select(p => p.Name));
 			Assert.Equal("Menu-2", site.Sidebars["right"].Blocks.Single().Name);
+
+			// A suffix past the name's length cap is cut off again, so the name is shortened instead.
+			string longName = new string('n', 250);
+			site.Pages.Add(new Page(longName));
+			site.Pages["News-3"].Name = longName;
+			Assert.Equal(new[] { "News", "News-2", new string('n', 249), longName }, site.Pages.Select(p => p.Name));
 		}
 
 		[Fact]

@@ -82,29 +82,57 @@ namespace Branorex.Business.Content
 			return item;
 		}
 
+		private bool _ensuringName;
+
 		private void NameChangingCode(object sender, EventArgs e)
 		{
-			this.EnsureUniqueName((T) sender);
+			if (!_ensuringName)
+			{
+				this.EnsureUniqueName((T) sender);
+			}
 		}
 
 		/// <summary>
 		/// Appends "-2", "-3", and so on until the name is taken by no other item. The loop
 		/// condition is true when two items share the name, or when the candidate differs from the
-		/// item's current name and some item already has it. Setting Name raises NameChanged again,
-		/// and this method then runs with the name already unique.
+		/// item's current name and some item already has it. Setting Name raises NameChanged, which
+		/// is ignored while this method runs; if the stored name is still shared, the base name is
+		/// shortened by one character and the search repeats.
 		/// </summary>
 		protected virtual void EnsureUniqueName(T new_siteItem)
 		{
-			int i = 1;
-			string name = new_siteItem.Name;
+			string baseName = new_siteItem.Name;
+			string name = baseName;
 
-			while (this.GetItemsByName(name).Count > 1
-				|| (this.GetItemsByName(name).Count > 0 && new_siteItem.Name != name))
+			bool wasEnsuring = _ensuringName;
+			_ensuringName = true;
+			try
 			{
-				name = string.Format("{0}-{1}", new_siteItem.Name, ++i);
-			}
+				while (true)
+				{
+					int i = 1;
+					while (this.GetItemsByName(name).Count > 1
+						|| (this.GetItemsByName(name).Count > 0 && new_siteItem.Name != name))
+					{
+						name = string.Format("{0}-{1}", baseName, ++i);
+					}
 
-			new_siteItem.Name = name;
+					new_siteItem.Name = name;
+
+					// The Name setter may shorten a long name and drop the suffix.
+					if (this.GetItemsByName(new_siteItem.Name).Count <= 1 || string.IsNullOrEmpty(baseName))
+					{
+						break;
+					}
+
+					baseName = baseName.Substring(0, baseName.Length - 1);
+					name = baseName;
+				}
+			}
+			finally
+			{
+				_ensuringName = wasEnsuring;
+			}
 		}
 
 		protected virtual bool CanAddItem(T item)
