@@ -9,7 +9,7 @@ namespace Branorex.Business.Content.Syncronization.Actions.Server
 	{
 		#region Properties
 
-		[XmlElement("value", typeof(XmlElement))]
+		[XmlElement("value")]
 		public string Value { get; set; }
 
 		#endregion
