@@ -23,7 +23,7 @@ namespace Branorex.Business.Document.GeneralView
 			// Generic "Box" parts come first so the type-specific parts below can merge into them
 			// by extension.
 			Segments.AddRange(Singleton<Templates.TemplateProvider>.Instance.View.GetParts("Box", Id, DocumentView.Styles.GetStyle(Id, GlyphType), documentResult));
-			foreach (Segment documentPart in LoadTemplateSegments(documentResult))
+			foreach (Segment documentPart in "Box" == GlyphType ? new Segment[0] : LoadTemplateSegments(documentResult))
 			{
 				Segment segment = FindSegment(documentPart.Extension);
 
