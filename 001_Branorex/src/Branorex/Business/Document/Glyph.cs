@@ -43,7 +43,7 @@ namespace Branorex.Business.Document
             GlyphType = type ?? "#unknown";
 
             // With a document that has no stylesheet, Style and ComputedStyle stay null, and
-            // Dispose, CloneGlyph and Xml will then fail on them.
+            // CloneGlyph and Xml will then fail on them.
             if ((document != null) && (document.Stylesheet == null))
             {
                 return;
@@ -67,10 +67,16 @@ namespace Branorex.Business.Document
         {
             if (disposing)
             {
-                ComputedStyle.Dispose();
+                if (ComputedStyle != null)
+                {
+                    ComputedStyle.Dispose();
+                }
                 ComputedStyle = null;
 
-                Style.Dispose();
+                if (Style != null)
+                {
+                    Style.Dispose();
+                }
                 Style = null;
             }
         }   
