@@ -164,7 +164,12 @@ namespace Branorex.Business.Document.Style
 				IsAbsolute = true;
 
 				int n;
-				if (int.TryParse(text.Substring(1), NumberStyles.HexNumber, NumberFormatInfo.CurrentInfo, out n))
+				string hex = text.Substring(1);
+				if (hex.Length == 3)
+				{
+					hex = new string(new[] { hex[0], hex[0], hex[1], hex[1], hex[2], hex[2] });
+				}
+				if (int.TryParse(hex, NumberStyles.HexNumber, NumberFormatInfo.CurrentInfo, out n))
 				{
 					// Forces full opacity, so "#ff0000" becomes opaque red even though the parsed
 					// number has no alpha byte.
@@ -242,9 +247,9 @@ namespace Branorex.Business.Document.Style
 			switch (ValueType)
 			{
 				case StyleValueType.Color:
-					// ToArgb includes the alpha byte, so an opaque colour prints eight hex digits;
-					// PadLeft only pads short values.
-					var color = _value == null ? 0 : ((Color)_value).ToArgb();
+					// ToArgb includes the alpha byte, which is masked off so the colour prints as six
+					// hex digits; PadLeft only pads short values.
+					var color = _value == null ? 0 : ((Color)_value).ToArgb() & 0xFFFFFF;
 					return "#" + color.ToString("x", CultureInfo.InvariantCulture).PadLeft(6, '0');//NOTTRANSLATE
 
 				case StyleValueType.Percentage:
