@@ -11,10 +11,10 @@ namespace Branorex.Business.Document
 		#region Fields
 
 		/// <summary>
-		/// Needs a letter or underscore followed by any character, so a single letter alone does
-		/// not match.
+		/// Needs a letter or underscore anywhere in the text, so a single letter alone
+		/// matches.
 		/// </summary>
-		private static readonly Regex Latin = new Regex(@"[A-Za-z_].");
+		private static readonly Regex Latin = new Regex(@"[A-Za-z_]");
         /// <summary>
         /// Anchored at both ends, so every character must be a Latin letter, whitespace, comma,
         /// period, apostrophe or hyphen; empty text fails.
