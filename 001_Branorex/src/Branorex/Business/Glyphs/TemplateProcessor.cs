@@ -308,13 +308,12 @@ namespace Branorex.Business.Glyphs
                             stringBuilderBlockStart = new StringBuilder();
                             stringBuilderBlockStart.Append(c);
 
-                            // A one-character block start leaves beginIndex unchanged and does not
-                            // consume the character. BlockBegin then compares the same character
-                            // against blockStart[beginIndex], so it relies on beginIndex being set
-                            // correctly.
+                            // A one-character block start is already complete, so the character is
+                            // consumed and the parser goes on to read the tag.
                             if (blockStart.Length == 1)
                             {
-                                State = (int)ParserState.BlockBegin;
+                                State = (int)ParserState.BlockFirstSpace;
+                                Move();
                             }
                             else
                             {
@@ -550,8 +549,15 @@ namespace Branorex.Business.Glyphs
                         else if (c == blockEnd[0])
                         {
                             State = (int)ParserState.BlockEnd;
-                            endIndex = 1;
-                            AcceptBlockFirstSpaceChar();
+                            if (blockEnd.Length == 1)
+                            {
+                                endIndex = 0;
+                            }
+                            else
+                            {
+                                endIndex = 1;
+                                AcceptBlockFirstSpaceChar();
+                            }
                         }
                         else
                         {
@@ -570,8 +576,15 @@ namespace Branorex.Business.Glyphs
                     }
                     else if (MatchChar(ParserState.BlockThirdSpace, blockEnd[0], ParserState.BlockEnd))
                     {
-                        endIndex = 1;
-                        AcceptBlockFirstSpaceChar();
+                        if (blockEnd.Length == 1)
+                        {
+                            endIndex = 0;
+                        }
+                        else
+                        {
+                            endIndex = 1;
+                            AcceptBlockFirstSpaceChar();
+                        }
                     }
                     else
                     {
@@ -594,13 +607,20 @@ namespace Branorex.Business.Glyphs
                     }
                     else if (MatchChar(ParserState.BlockName2, blockEnd[0], ParserState.BlockEnd))
                     {
-                        endIndex = 1;
-                        AcceptBlockFirstSpaceChar();
+                        if (blockEnd.Length == 1)
+                        {
+                            endIndex = 0;
+                        }
+                        else
+                        {
+                            endIndex = 1;
+                            AcceptBlockFirstSpaceChar();
+                        }
                     }
                     else if (!ReaderEndOfStream)
                     {
                         State = (int)ParserState.Text;
-                        AcceptBlockFirstSpaceChar();
+                        RestoreBlockText();
                     }
                     else if (ReaderEndOfStream)
                     {
@@ -621,8 +641,15 @@ namespace Branorex.Business.Glyphs
                     }
                     else if (MatchChar(ParserState.BlockFourthSpace, blockEnd[0], ParserState.BlockEnd))
                     {
-                        endIndex = 1;
-                        AcceptBlockFirstSpaceChar();
+                        if (blockEnd.Length == 1)
+                        {
+                            endIndex = 0;
+                        }
+                        else
+                        {
+                            endIndex = 1;
+                            AcceptBlockFirstSpaceChar();
+                        }
                     }
                     else
                     {
