@@ -23,16 +23,22 @@ namespace Branorex.Business.Header
 		}
 
 		/// <summary>
-		/// Deep copy through the setters. obj must have FillColor, BorderColor and Gradient set,
-		/// since each is cloned without a null check.
+		/// Deep copy through the setters. obj must have BorderColor set, since it is cloned without
+		/// a null check; a null FillColor or Gradient is left null.
 		/// </summary>
 		protected NavigatorBase(NavigatorBase obj)
 		{
-			this.FillColor = (ArtColor)obj.FillColor.Clone();
+			if (obj.FillColor != null)
+			{
+				this.FillColor = (ArtColor)obj.FillColor.Clone();
+			}
 			this.BorderColor = (ArtColor)obj.BorderColor.Clone();
 			this.BorderStyle = obj.BorderStyle;
 			this.BorderWidth = obj.BorderWidth;
-			this.Gradient = (SliderGradient)obj.Gradient.Clone();
+			if (obj.Gradient != null)
+			{
+				this.Gradient = (SliderGradient)obj.Gradient.Clone();
+			}
 		}
 
 		#region Properties
