@@ -84,7 +84,7 @@ namespace Branorex.Business.Header
             var result = new Outline();
             base.CopyTo(result, isCopyId);
 
-            result.Form = (AbstractForm) Form.Clone();
+            result.Form = Form != null ? (AbstractForm) Form.Clone() : null;
             // Assigning through the property subscribes the cloned manager as a subobject.
             result.LayersManager = (OutlineLayersManager) LayersManager.Clone();
             result.TopBorderVisible = TopBorderVisible;
