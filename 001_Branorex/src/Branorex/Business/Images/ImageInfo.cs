@@ -15,7 +15,7 @@ namespace Branorex.Business.Images {
         public ImageInfo(ImageInfo imageInfo)
             : base(imageInfo) {
             Description = imageInfo.Description;
-            // Categories is not copied, so a copy starts with an empty category string.
+            Categories = imageInfo.Categories;
             Source = imageInfo.Source;
             Keywords = imageInfo.Keywords;
         }
