@@ -449,7 +449,7 @@ namespace Branorex.Business.Positioning
             // vertical position, and the horizontal position before any CSS offset, or the setters
             // throw or clamp differently.
             var result = new HeaderObjectPositionManager(
-                _objectBlockArea.Size,
+                Size,
                 BaseObjectSize,
                 _textBlockArea,
                 _objectImage)
