@@ -78,7 +78,7 @@ namespace Branorex.Business.Templates
             // the counter on its left.
             for (var i = options - 1; i >= 0; i--)
             {
-                if (_current[i] == _options[i].Length)
+                if (_current[i] >= _options[i].Length)
                 {
                     // A carry out of the first key means every combination has been produced.
                     if (i == 0)
