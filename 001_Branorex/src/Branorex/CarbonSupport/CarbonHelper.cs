@@ -424,8 +424,8 @@ namespace Branorex.CarbonSupport
 
 		public struct ControlTabEntry
 		{
-			public static IntPtr  icon;
-			public static IntPtr  name;
+			public IntPtr  icon;
+			public IntPtr  name;
 			public   bool   enabled;
 
 			public ControlTabEntry (string title)
@@ -440,7 +440,7 @@ namespace Branorex.CarbonSupport
 		{
 			public short version;
 			public short iconID;
-			public static IntPtr name;
+			public IntPtr name;
 
 			public ControlTabInfoRecV1 (string title)
 			{
@@ -548,7 +548,7 @@ namespace Branorex.CarbonSupport
 		public struct ControlInfo
 		{
 			public Control control;
-			public static IntPtr eventHandler;
+			public IntPtr eventHandler;
 
 			public ControlInfo (Control _ctrl, IntPtr _handler)
 			{
@@ -567,8 +567,8 @@ namespace Branorex.CarbonSupport
 
 		public struct WindowInfo
 		{
-			public static IntPtr window;
-			public static IntPtr eventHandler;
+			public IntPtr window;
+			public IntPtr eventHandler;
 
 			public WindowInfo (IntPtr _window, IntPtr _handler)
 			{
