@@ -71,7 +71,7 @@ namespace Branorex.Export.Helpers
 			// Only spans whose inner text has no '<' are restored, so an edited placeholder
 			// holding markup stays as it is. data-src must be non-empty valid Base64, otherwise
 			// FromBase64String throws and the whole call fails.
-			html = Regex.Replace(html, @"(?s)<span\s+[^>]*data-src=""([^""]+)""[^>]*>[^<]+</span>",
+			html = Regex.Replace(html, @"(?s)<span\s+(?=[^>]*class=""script-container"")[^>]*data-src=""([^""]+)""[^>]*>[^<]+</span>",
 				m => System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(m.Groups[1].Value)));
 
 			return html;
