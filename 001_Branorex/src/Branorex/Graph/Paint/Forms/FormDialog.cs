@@ -394,8 +394,9 @@ namespace Branorex.Graph.Paint.Forms
             float nearSmallerRadius, farSmallerRadius;
 
             var pointerAbsolutePosition = DialogPointerPosition;
-            // Converts percent to units of Size: (40,150) on a 200x100 form gives (80,150).
-            var relativePointerPosition = new PointF(pointerAbsolutePosition.X / 100 * this.Size.Width, DialogPointerPosition.Y / 100 * this.Size.Height);
+            // Converts percent to units of Size from the bounds origin: (40,150) on a 200x100 form
+            // gives (80,150) past that origin.
+            var relativePointerPosition = new PointF(bounds.X + pointerAbsolutePosition.X / 100 * this.Size.Width, bounds.Y + DialogPointerPosition.Y / 100 * this.Size.Height);
 
             // When the base reaches into a corner, that corner's arc is squashed so it ends
             // exactly at the base. For example, near 10 with cornerRadius 30 gives a 20-wide arc
