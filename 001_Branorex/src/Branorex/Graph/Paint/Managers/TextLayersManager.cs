@@ -336,13 +336,13 @@ namespace Branorex.Graph.Paint.Managers
             int count = bitmaps.Count;
 
             // Lines overlap by the padding that effects add beyond the line height. For example,
-            // with 3 bitmaps of height 30 and ch 20: 90 - 2*10 + 1 = 71. This step needs at least
-            // one bitmap; with none, bitmaps[0] throws.
-            float heigth = count*bitmaps[0].Height - (count - 1)*(bitmaps[0].Height - ch) + 1;
-            int width = (int)(maxWidth + 0.5f);
-            int height = (int) (heigth + 0.5f);
+            // with 3 bitmaps of height 30 and ch 20: 90 - 2*10 + 1 = 71. With no bitmaps the
+            // height is zero.
+            float heigth = count == 0 ? 0 : count*bitmaps[0].Height - (count - 1)*(bitmaps[0].Height - ch) + 1;
+            int width = Math.Max(1, (int)(maxWidth + 0.5f));
+            int height = Math.Max(1, (int) (heigth + 0.5f));
 
-            // A width or height that rounds to zero makes this Bitmap constructor throw.
+            // Width and height are kept at least 1, since zero makes this Bitmap constructor throw.
             var image = new Bitmap(width, height); 
             int y = 0;
 
