@@ -76,7 +76,7 @@ namespace Branorex.Presentation.Controls.ContentEditor.WebKit
         
         public void undo()
         {
-            if (!canUndo())
+            if (!canUndo() || this.undoStack.IsEmpty())
             {
                 return;
             }
@@ -89,7 +89,7 @@ namespace Branorex.Presentation.Controls.ContentEditor.WebKit
         
         public void redo()
         {
-            if (!this.canRedo())
+            if (!this.canRedo() || this.redoStack.IsEmpty())
             {
                 return;
             }
