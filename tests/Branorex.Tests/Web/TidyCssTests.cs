@@ -18,6 +18,7 @@ namespace Branorex.Tests.Web
 			string result = new TidyCss().ProcessCss(css, false);
 
 			Assert.Equal(".a{\r\n   margin:0;\r\n   color:blue;\r\n   top:10px;\r\n}\r\n\r\n.b{\r\n   margin:0;\r\n}\r\n\r\n", result);
+			Assert.Equal("margin-top:1.0em;", Inline("margin-top:1.0em"));
 		}
 
 		[Fact]

@@ -26,7 +26,7 @@ namespace Branorex.Web.Parsers.TidyCss
 		{
 			// Drops units after a zero, so "0px" becomes "0". The word boundary leaves "10px"
 			// alone.
-			Value = Regex.Replace(Value, @"\b0(px|pt|%|em)", "0");
+			Value = Regex.Replace(Value, @"(?<!\.)\b0(px|pt|%(?!\s*[,{])|em)", "0");
 		}
 
 		public override Block Clone()
