@@ -6,7 +6,7 @@ using WebKit;
 namespace WebKitNet
 {
 	/// <summary>
-	/// Base node wrapper. While IsCacheEnabled is on, navigation results are kept on this instance
+	/// Base node wrapper. While UsesCache is on, navigation results are kept on this instance
 	/// after the first read and cleared only by ResetCache.
 	/// </summary>
 	public class DomNode : DomObject
@@ -86,7 +86,7 @@ namespace WebKitNet
 				WinHelper.CheckThreadSafety();
 				// With caching on, a stored value is reused only when non-empty. A null or empty
 				// name is fetched again on every read.
-				if (!IsCacheEnabled || (IsCacheEnabled && String.IsNullOrEmpty(_name)))
+				if (!UsesCache || (UsesCache && String.IsNullOrEmpty(_name)))
 					_name = NativeObject.nodeName();
 				return _name;
 			}
@@ -101,7 +101,7 @@ namespace WebKitNet
 				// Null doubles as "not read yet". With caching on, a node with no next sibling
 				// asks the engine again on every access, and the same holds for the other
 				// node-valued properties.
-				if (!IsCacheEnabled || (IsCacheEnabled && _nextSibling == null))
+				if (!UsesCache || (UsesCache && _nextSibling == null))
 					_nextSibling = Create(NativeObject.nextSibling());
 				return _nextSibling;
 			}
@@ -113,7 +113,7 @@ namespace WebKitNet
 			get
 			{
 				WinHelper.CheckThreadSafety();
-				if (!IsCacheEnabled || (IsCacheEnabled && _previousSibling == null))
+				if (!UsesCache || (UsesCache && _previousSibling == null))
 					_previousSibling = Create(NativeObject.previousSibling());
 				return _previousSibling;
 			}
@@ -127,7 +127,7 @@ namespace WebKitNet
 				WinHelper.CheckThreadSafety();
 				// A nullable bool is used so that a cached false is told apart from "not read
 				// yet".
-				if (!IsCacheEnabled || (IsCacheEnabled && !_hasChildNodes.HasValue))
+				if (!UsesCache || (UsesCache && !_hasChildNodes.HasValue))
 					_hasChildNodes = Convert.ToBoolean(NativeObject.hasChildNodes());
 				return _hasChildNodes.Value;
 			}
@@ -139,7 +139,7 @@ namespace WebKitNet
 			get
 			{
 				WinHelper.CheckThreadSafety();
-				if (!IsCacheEnabled || (IsCacheEnabled && !_hasAttributes.HasValue))
+				if (!UsesCache || (UsesCache && !_hasAttributes.HasValue))
 					_hasAttributes = Convert.ToBoolean(NativeObject.hasAttributes());
 				return _hasAttributes.Value;
 			}
@@ -151,7 +151,7 @@ namespace WebKitNet
 			get
 			{
 				WinHelper.CheckThreadSafety();
-				if (!IsCacheEnabled || (IsCacheEnabled && _firstChild == null))
+				if (!UsesCache || (UsesCache && _firstChild == null))
 					_firstChild = Create(NativeObject.firstChild());
 				return _firstChild;
 			}
@@ -163,7 +163,7 @@ namespace WebKitNet
 			get
 			{
 				WinHelper.CheckThreadSafety();
-				if (!IsCacheEnabled || (IsCacheEnabled && _lastChild == null))
+				if (!UsesCache || (UsesCache && _lastChild == null))
 					_lastChild = Create(NativeObject.lastChild());
 				return _lastChild;
 			}
@@ -175,7 +175,7 @@ namespace WebKitNet
 			get 
 			{
 				WinHelper.CheckThreadSafety();
-				if (!IsCacheEnabled || (IsCacheEnabled && _parentNode == null))
+				if (!UsesCache || (UsesCache && _parentNode == null))
 				{
 					// When the engine reports no parent, the owner document's HostNode supplies
 					// one. If both give null, the lookup repeats on the next access.
@@ -196,7 +196,7 @@ namespace WebKitNet
 			get
 			{
 				WinHelper.CheckThreadSafety();
-				if (!IsCacheEnabled || (IsCacheEnabled && _domDocument == null))
+				if (!UsesCache || (UsesCache && _domDocument == null))
 					_domDocument = DomDocument.Create(NativeObject.ownerDocument());
 				return _domDocument;
 			}
@@ -208,7 +208,7 @@ namespace WebKitNet
 			get
 			{
 				WinHelper.CheckThreadSafety();
-				if (!IsCacheEnabled || (IsCacheEnabled && _childNodes == null))
+				if (!UsesCache || (UsesCache && _childNodes == null))
 					_childNodes = DomNodeList.Create(NativeObject.childNodes());
 				return _childNodes;
 			}
@@ -234,7 +234,7 @@ namespace WebKitNet
 			get
 			{
 				WinHelper.CheckThreadSafety();
-				if (!IsCacheEnabled || (IsCacheEnabled && _attributes == null))
+				if (!UsesCache || (UsesCache && _attributes == null))
 					_attributes = DomNamedNodeMap.Create(NativeObject.attributes());
 				return _attributes;
 			}

@@ -9,11 +9,13 @@ namespace WebKitNet
 		protected DomObject(IDOMObject obj)
 			: base(obj)
 		{
-			// Subscribes only if caching is on at construction. Wrappers made while it is off are
-			// never reset. The static event keeps each subscriber alive until caching is switched
-			// off.
+			// Only a wrapper made while caching is on keeps values, until caching is switched off.
+			// The static event keeps each subscriber alive until then.
 			if (IsCacheEnabled)
+			{
 				ResetCacheEvent += ResetCache;
+				UsesCache = true;
+			}
 		}
 
 		#endregion
@@ -37,7 +39,16 @@ namespace WebKitNet
 		internal delegate void ResetCacheEventHandler();
 		internal static event ResetCacheEventHandler ResetCacheEvent;
 		
-		protected virtual void ResetCache() { }
+		/// <summary>
+		/// True while this wrapper's stored values may be served as cached: a wrapper made while
+		/// caching was off, or one already reset, always reads the engine again.
+		/// </summary>
+		protected bool UsesCache { get; private set; }
+
+		protected virtual void ResetCache()
+		{
+			UsesCache = false;
+		}
 
 		private static bool _isCacheEnabled = false;
 		public static bool IsCacheEnabled

@@ -46,7 +46,7 @@ namespace WebKitNet
 			get
 			{
 				WinHelper.CheckThreadSafety();
-				if (!IsCacheEnabled || (IsCacheEnabled && _startContainer == null))
+				if (!UsesCache || (UsesCache && _startContainer == null))
 					_startContainer = DomNode.Create(NativeObject.startContainer());
 				return _startContainer;
 			}
@@ -58,7 +58,7 @@ namespace WebKitNet
 			get
 			{
 				WinHelper.CheckThreadSafety();
-				if (!IsCacheEnabled || (IsCacheEnabled && _endContainer == null))
+				if (!UsesCache || (UsesCache && _endContainer == null))
 					_endContainer = DomNode.Create(NativeObject.endContainer());
 				return _endContainer;
 			}
