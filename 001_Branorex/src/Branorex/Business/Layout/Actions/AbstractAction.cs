@@ -11,11 +11,6 @@ namespace Branorex.Business.Layout.Actions
             get { return this.IsEnabled; }
         }
 
-        protected bool bool_0
-        {
-            get { return this.IsEnabled; }
-        }
-
         protected AbstractAction(bool enable)
         {
             this.IsEnabled = enable;
@@ -91,16 +86,6 @@ namespace Branorex.Business.Layout.Actions
                     AbstractAction.ForEachBranch(layoutItem.Layout, callback);
                 }
             }
-        }
-
-        protected static void smethod_0(ILayout layout, Action<LayoutItem> callback)
-        {
-            ForEachLeaf(layout, callback);
-        }
-
-        protected static void smethod_1(ILayout layout, Action<LayoutItem> callback)
-        {
-            ForEachBranch(layout, callback);
         }
 
         protected static void Run(ILayout layout, Action<LayoutItem> callback)

@@ -10,11 +10,11 @@ namespace Branorex.Business.Layout.Actions
 	/// </summary>
 	public abstract class SetIndentAction : AbstractAction
 	{
-		private readonly Dictionary<string, int?> dictionary_0;
+		private readonly Dictionary<string, int?> parameters;
 
 		protected SetIndentAction(Dictionary<string, int?> parameters, bool enable) : base(enable)
 		{
-			this.dictionary_0 = parameters;
+			this.parameters = parameters;
 		}
 
 		/// <summary>
@@ -22,20 +22,20 @@ namespace Branorex.Business.Layout.Actions
 		/// </summary>
 		protected void SetValue(IndentBase indent)
 		{
-			if (!this.bool_0)
+			if (!this.Enable)
 			{
 				indent.Enable = false;
 			}
 			else
 			{
 				indent.Enable = true;
-				foreach (KeyValuePair<string, int?> keyValuePair in this.dictionary_0)
+				foreach (KeyValuePair<string, int?> keyValuePair in this.parameters)
 				{
 					// Keys are passed through exactly as given. Only the Enable checks below
 					// ignore case.
 					indent.Set(keyValuePair.Value, keyValuePair.Key);
 				}
-				List<string> list = new List<string>(this.dictionary_0.Keys);
+				List<string> list = new List<string>(this.parameters.Keys);
 				// Matching is by substring on the joined key list. For example, keys "Top" and
 				// "Left" give "top,left", which enables only the top and left sides.
 				string text = string.Join(",", list.ToArray()).ToLowerInvariant();

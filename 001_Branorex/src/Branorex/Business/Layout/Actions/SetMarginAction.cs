@@ -15,7 +15,7 @@ namespace Branorex.Business.Layout.Actions
 		/// </summary>
 		protected override void Run(ILayout layout, LayoutItem item)
 		{
-			AbstractAction.smethod_1(layout, new Action<LayoutItem>(this.Set));
+			AbstractAction.ForEachBranch(layout, new Action<LayoutItem>(this.Set));
 			// A null item is allowed; only the layout-wide pass then runs.
 			if (item != null && item.Layout != null)
 			{

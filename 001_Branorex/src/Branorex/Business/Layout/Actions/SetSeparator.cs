@@ -6,19 +6,19 @@ namespace Branorex.Business.Layout.Actions
 {
 	public sealed class SetSeparator : AbstractAction
 	{
-		private readonly Dictionary<string, SeparatorParameter> dictionary_0;
+		private readonly Dictionary<string, SeparatorParameter> parameters;
 
 		public Dictionary<string, SeparatorParameter> Parameters
 		{
 			get
 			{
-				return this.dictionary_0;
+				return this.parameters;
 			}
 		}
 
 		public SetSeparator(Dictionary<string, SeparatorParameter> parameters, bool enable) : base(enable)
 		{
-			this.dictionary_0 = parameters;
+			this.parameters = parameters;
 		}
 
 		/// <summary>
@@ -29,7 +29,7 @@ namespace Branorex.Business.Layout.Actions
 			if (item != null)
 			{
 				LayoutStyles styles = item.Styles;
-				if (!this.bool_0)
+				if (!this.Enable)
 				{
 					styles.BottomSeparator.Enable = false;
 					styles.TopSeparator.Enable = false;

@@ -6,11 +6,11 @@ namespace Branorex.Business.Layout.Actions
 {
 	public sealed class SetSpacing : AbstractAction
 	{
-		private readonly Dictionary<string, int?> dictionary_0;
+		private readonly Dictionary<string, int?> parameters;
 
 		public SetSpacing(Dictionary<string, int?> parameters, bool enable) : base(enable)
 		{
-			this.dictionary_0 = parameters;
+			this.parameters = parameters;
 		}
 
 		/// <summary>
@@ -18,7 +18,7 @@ namespace Branorex.Business.Layout.Actions
 		/// </summary>
 		protected override void Run(ILayout layout, LayoutItem item)
 		{
-			AbstractAction.smethod_1(layout, new Action<LayoutItem>(this.Set));
+			AbstractAction.ForEachBranch(layout, new Action<LayoutItem>(this.Set));
 			if (item != null && item.Layout != null)
 			{
 				this.Set(item);
@@ -28,18 +28,18 @@ namespace Branorex.Business.Layout.Actions
 		private void Set(LayoutItem item)
 		{
 			Spacing spacing = item.Styles.Spacing;
-			if (!this.bool_0)
+			if (!this.Enable)
 			{
 				spacing.Enable = false;
 			}
 			else
 			{
 				spacing.Enable = true;
-				foreach (KeyValuePair<string, int?> keyValuePair in this.dictionary_0)
+				foreach (KeyValuePair<string, int?> keyValuePair in this.parameters)
 				{
 					spacing.Set(keyValuePair.Value, keyValuePair.Key);
 				}
-				List<string> list = new List<string>(this.dictionary_0.Keys);
+				List<string> list = new List<string>(this.parameters.Keys);
 				// Substring matching on the joined, lower-cased keys. Unlike indents, there are no
 				// per-side keys, so "left" or "top" enables nothing.
 				string text = string.Join(",", list.ToArray()).ToLowerInvariant();
