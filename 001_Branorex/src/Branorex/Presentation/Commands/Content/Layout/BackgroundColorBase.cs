@@ -8,7 +8,7 @@ namespace Branorex.Presentation.Commands.Content.Layout
 	{
 		protected virtual LayoutItem BuildLayoutItemWithColor()
 		{
-			return this.method_54();
+			return this.GetActiveLayoutItem();
 		}
 
 		protected override LayoutItem BuildLayoutItem()

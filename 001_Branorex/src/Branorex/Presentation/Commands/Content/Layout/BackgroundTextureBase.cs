@@ -10,7 +10,7 @@ namespace Branorex.Presentation.Commands.Content.Layout
 	{
 		protected virtual LayoutItem BuildLayoutItemWithTexture()
 		{
-			return this.method_54();
+			return this.GetActiveLayoutItem();
 		}
 
 		protected override LayoutItem BuildLayoutItem()

@@ -7,7 +7,7 @@ namespace Branorex.Presentation.Commands.Content.Layout
 	{
 		protected virtual LayoutItem BuildLayoutItemWithTransparency()
 		{
-			return this.method_54();
+			return this.GetActiveLayoutItem();
 		}
 
 		protected override LayoutItem BuildLayoutItem()

@@ -29,7 +29,7 @@ namespace Branorex.Presentation.Commands.Content.Layout
 
 		protected override LayoutItem BuildLayoutItem()
 		{
-			return this.method_54();
+			return this.GetActiveLayoutItem();
 		}
 	}
 }

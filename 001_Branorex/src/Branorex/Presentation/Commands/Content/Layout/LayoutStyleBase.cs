@@ -38,7 +38,7 @@ namespace Branorex.Presentation.Commands.Content.Layout
 			this.Enabled = this.BuildLayoutItem() != null;
 		}
 
-		protected LayoutItem method_54()
+		protected LayoutItem GetActiveLayoutItem()
 		{
 			return Helper.GetActiveLayout();
 		}

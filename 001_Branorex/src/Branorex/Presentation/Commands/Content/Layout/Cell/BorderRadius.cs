@@ -17,7 +17,7 @@ namespace Branorex.Presentation.Commands.Content.Layout.Cell
 		{
 			// Base check runs first, so this can only further disable, never re-enable.
 			base.DisableWhenRadiusStyled();
-			LayoutItem item = this.method_54();
+			LayoutItem item = this.GetActiveLayoutItem();
 			// Null item leaves enabled state to the base; styled radius forces disabled.
 			if (item != null && item.Styles.BorderRadius.Enable)
 			{
