@@ -42,7 +42,7 @@ namespace Branorex.Tests.Document
 
 			Assert.Equal(1, block.ComputedStyle.GetInt(GlyphStyleProperty.MarginTop));
 			Assert.Equal(5, block.ComputedStyle.GetInt(GlyphStyleProperty.MarginLeft));
-			Assert.Equal(4, block.ComputedStyle.method_19(GlyphStyleProperty.MarginRight));
+			Assert.Equal(4, block.ComputedStyle.GetInt(GlyphStyleProperty.MarginRight));
 			Assert.Equal(0, block.ComputedStyle.GetInt(GlyphStyleProperty.PaddingLeft));
 			Assert.Equal(Color.FromArgb(255, 0, 255, 0), text.ComputedStyle.GetPropertyValue(GlyphStyleProperty.Color).GetColorValue());
 			Assert.Equal(0, text.ComputedStyle.GetInt(GlyphStyleProperty.MarginLeft));

@@ -80,11 +80,6 @@ namespace Branorex.Business.Document.Style
 			return value.ValueType == StyleValueType.Unknown && int.TryParse(value.ToString(), out result) ? result : 0;
 		}
 
-		public int method_19(GlyphStyleProperty property)
-		{
-			return GetInt(property);
-		}
-
 		public override GlyphStyle Copy(Glyph newOwner)
 		{
 			var copy = new GlyphComputedStyle(newOwner);

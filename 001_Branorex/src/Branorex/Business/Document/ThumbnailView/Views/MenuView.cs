@@ -26,7 +26,7 @@ namespace Branorex.Business.Document.ThumbnailView.Views
             int left = IsFluid ? 0 : (inHeader ? (((HeaderView)(ParentGlyph)).RealLeft + 1) : RealLeft);
             // When docked to the bottom, the menu sits one pixel above the header's lower edge.
             // Otherwise it sits at the header top plus MarginTop, because the +1 and -1 cancel.
-            int top = inHeader ? (DockToBottom ? (((HeaderView)(ParentGlyph)).RealTop + ((HeaderView)(ParentGlyph)).RealHeight - RealHeight - 1) : (((HeaderView)(ParentGlyph)).RealTop + 1 + ComputedStyle.method_19(GlyphStyleProperty.MarginTop) - 1)) : RealTop;
+            int top = inHeader ? (DockToBottom ? (((HeaderView)(ParentGlyph)).RealTop + ((HeaderView)(ParentGlyph)).RealHeight - RealHeight - 1) : (((HeaderView)(ParentGlyph)).RealTop + 1 + ComputedStyle.GetInt(GlyphStyleProperty.MarginTop) - 1)) : RealTop;
             // A Bitmap cannot be created with a zero or negative size, so an empty menu is
             // skipped.
             if (width > 0 && height > 0)
@@ -45,7 +45,7 @@ namespace Branorex.Business.Document.ThumbnailView.Views
             Bitmap bitmap = new Bitmap(width, height);
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
-                int borderWidth = ComputedStyle.method_19(GlyphStyleProperty.BorderTopWidth);
+                int borderWidth = ComputedStyle.GetInt(GlyphStyleProperty.BorderTopWidth);
                 if (Opacity > 0)
                 {
                     // Inside a fluid header the background gradient is left out, but the items are
