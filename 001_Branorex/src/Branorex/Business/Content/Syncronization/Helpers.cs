@@ -85,7 +85,7 @@ namespace Branorex.Business.Content.Syncronization
 		/// <summary>
 		/// Strips a "-N" suffix: "Home-3" gives "Home", "Home" stays "Home".
 		/// </summary>
-		public static string smethod_22(string name)
+		public static string StripNumberSuffix(string name)
 		{
 			Match match = Regex.Match(name ?? string.Empty, "^(.+)-[0-9]+$");
 			return match.Success ? match.Groups[1].Value : name;

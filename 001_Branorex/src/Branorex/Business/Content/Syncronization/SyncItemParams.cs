@@ -8,16 +8,16 @@ namespace Branorex.Business.Content.Syncronization
     /// </summary>
     public sealed class SyncItemParams
     {
-        private PathNavigator pathNavigator_0;
-        private object object_0;
-        private object object_1;
-        private object object_2;
-        private SiteItem siteItem_0;
+        private PathNavigator itemPath;
+        private object localInfo;
+        private object oldServerInfo;
+        private object serverInfo;
+        private SiteItem siteItem;
 
         public PathNavigator ItemPath
         {
-            get { return this.pathNavigator_0; }
-            set { this.pathNavigator_0 = value; }
+            get { return this.itemPath; }
+            set { this.itemPath = value; }
         }
         /// <summary>
         /// The info properties are typed as object, so callers must cast to whatever type they
@@ -25,23 +25,23 @@ namespace Branorex.Business.Content.Syncronization
         /// </summary>
         public object LocalInfo
         {
-            get { return this.object_0; }
-            set { this.object_0 = value; }
+            get { return this.localInfo; }
+            set { this.localInfo = value; }
         }
         public object OldServerInfo
         {
-            get { return this.object_1; }
-            set { this.object_1 = value; }
+            get { return this.oldServerInfo; }
+            set { this.oldServerInfo = value; }
         }
         public object ServerInfo
         {
-            get { return this.object_2; }
-            set { this.object_2 = value; }
+            get { return this.serverInfo; }
+            set { this.serverInfo = value; }
         }
         public SiteItem SiteItem
         {
-            get { return this.siteItem_0; }
-            set { this.siteItem_0 = value; }
+            get { return this.siteItem; }
+            set { this.siteItem = value; }
         }
     }
 }

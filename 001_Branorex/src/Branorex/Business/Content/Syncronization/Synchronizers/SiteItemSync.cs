@@ -41,16 +41,16 @@ namespace Branorex.Business.Content.Syncronization.Synchronizers
 
         protected string GetUniqueName(PathNavigator path, string name, bool appendNumber = false, List<string> extraNames = null)
         {
-            List<string> list1 = GetUsedNames(path);
+            List<string> usedNames = GetUsedNames(path);
             // Extra names, such as pending additions from GetAddedNames, count as used too. A null
             // list is skipped.
             if (extraNames != null)
             {
-                foreach (string text1 in extraNames)
+                foreach (string extraName in extraNames)
                 {
-                    if (!(list1.Contains(text1)))
+                    if (!(usedNames.Contains(extraName)))
                     {
-                        list1.Add(text1);
+                        usedNames.Add(extraName);
                     }
                 }
             }
@@ -61,22 +61,22 @@ namespace Branorex.Business.Content.Syncronization.Synchronizers
                 name = this.SiteItem.Name;
             }
             {
-                string strA = name;
-                if (!(list1.Contains(strA)))
+                string candidate = name;
+                if (!(usedNames.Contains(candidate)))
                 {
-                    return strA;
+                    return candidate;
                 }
-                int num = 2;
-                string text2 = Helpers.smethod_22(strA);
+                int suffix = 2;
+                string baseName = Helpers.StripNumberSuffix(candidate);
                 // Without appendNumber the bare base is tried first, and numbering starts only if
                 // it is taken. With appendNumber the first candidate is already "-2". If the base
                 // is "Home" and "Home-2" is also used, both modes end at "Home-3".
-                strA = (appendNumber) ? (text2 + "-" + (num++).ToString(CultureInfo.InvariantCulture)) : text2;
-                while (list1.Contains(strA))
+                candidate = (appendNumber) ? (baseName + "-" + (suffix++).ToString(CultureInfo.InvariantCulture)) : baseName;
+                while (usedNames.Contains(candidate))
                 {
-                    strA = text2 + "-" + (num++).ToString(CultureInfo.InvariantCulture);
+                    candidate = baseName + "-" + (suffix++).ToString(CultureInfo.InvariantCulture);
                 }
-                return strA;
+                return candidate;
             }
         }
 
