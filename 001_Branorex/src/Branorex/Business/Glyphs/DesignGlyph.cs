@@ -92,7 +92,7 @@ namespace Branorex.Business.Glyphs
 		/// <summary>
 		/// Stores an image under the name, replacing the one held before.
 		/// </summary>
-		protected void method_0(string name, Bitmap image)
+		protected void SetImage(string name, Bitmap image)
 		{
 			Storage.SetImage(name, image);
 		}

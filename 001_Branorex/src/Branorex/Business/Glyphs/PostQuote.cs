@@ -64,7 +64,7 @@ namespace Branorex.Business.Glyphs
                 }
 
                 // The padded bitmap is stored under the same name as the original image.
-                method_0(BackgroundImageName, result);
+                SetImage(BackgroundImageName, result);
             }
         }
 
