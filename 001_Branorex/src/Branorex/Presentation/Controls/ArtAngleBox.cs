@@ -7,7 +7,7 @@ namespace Branorex.Presentation.Controls
 {
 	/// <summary>
 	/// A dial for an angle in degrees, with the value and its unit text beside it. When dragging
-	/// is allowed (method_3), the mouse turns the dial; the dial's zero points the given way.
+	/// is allowed (SetDragAndInitialAngle), the mouse turns the dial; the dial's zero points the given way.
 	/// </summary>
 	public class ArtAngleBox : Control
 	{
@@ -56,7 +56,7 @@ namespace Branorex.Presentation.Controls
 		/// allowDrag 1 lets the mouse turn the dial, any other value locks it; initialAngle is the
 		/// direction, in degrees counter-clockwise from the right, that the angle counts from.
 		/// </summary>
-		public void method_3(int allowDrag, int initialAngle)
+		public void SetDragAndInitialAngle(int allowDrag, int initialAngle)
 		{
 			this.allowDrag = allowDrag == 1;
 			this.zeroAngle = initialAngle;

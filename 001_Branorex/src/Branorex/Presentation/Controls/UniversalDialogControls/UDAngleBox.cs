@@ -51,7 +51,7 @@ namespace Branorex.Presentation.Controls.UniversalDialogControls
                 initialangle = 0;
             }
 
-            angleBox.method_3(allowdrag, initialangle);
+            angleBox.SetDragAndInitialAngle(allowdrag, initialangle);
         }
 
         public override bool Enabled
