@@ -90,7 +90,7 @@ namespace Branorex.Tests.Graph
 		{
 			var shape = new ShapeImage { OwnerSize = new Size(400, 200) };
 			shape.Size = new SizeF(5000, 50);
-			Assert.Equal(Branorex.Business.Settings.int_6, (int)shape.Size.Width);
+			Assert.Equal(Branorex.Business.Settings.MaxShapeSize, (int)shape.Size.Width);
 
 			shape.Size = new SizeF(100, 50);
 			shape.Docks = new[] { DockTypes.Left };

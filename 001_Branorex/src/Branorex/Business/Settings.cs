@@ -21,7 +21,7 @@ namespace Branorex.Business
         public static string HeaderImageFormat = ".jpg";
 
         /// <summary>Largest side of a header shape, in pixels.</summary>
-        public static int int_6 = 2000;
+        public static int MaxShapeSize = 2000;
 
         public static int GalleryPreviewDelay = 500;
         public static bool AssertFailOnException;
@@ -32,7 +32,7 @@ namespace Branorex.Business
         /// <summary>Picks the compact layout of the activation dialogs.</summary>
         public static bool bool_6;
 
-        public static readonly Random random_0 = new Random();
+        public static readonly Random Random = new Random();
 
         public static string FactorPassword = "Branorex";
 

@@ -42,7 +42,7 @@ namespace Branorex.Business.Document
             if (collection != null)
             {
                 // Returns null when no word has the requested length.
-                return collection[Settings.random_0.Next(collection.Count)];
+                return collection[Settings.Random.Next(collection.Count)];
             }
             return null;
         }
@@ -51,7 +51,7 @@ namespace Branorex.Business.Document
         {
             // Throws when the text had no words, because Next(0) returns 0 and index 0 is out of
             // range.
-            return this.words[Settings.random_0.Next(this.words.Count)];
+            return this.words[Settings.Random.Next(this.words.Count)];
         }
 
 
@@ -61,23 +61,23 @@ namespace Branorex.Business.Document
             // Commas are dropped and periods split sentences. For "The fox. Ran." the words are
             // "the", "fox" and "ran".
             text = text.Replace(",", "").ToLowerInvariant();
-            string[] strArray = text.Split(new char[] { '.' });
-            foreach (string str in strArray)
+            string[] sentenceTexts = text.Split(new char[] { '.' });
+            foreach (string sentenceText in sentenceTexts)
             {
-                if (!string.IsNullOrEmpty(str))
+                if (!string.IsNullOrEmpty(sentenceText))
                 {
-                    List<string> words = new List<string>(str.Split(new char[] { ' ' }));
+                    List<string> words = new List<string>(sentenceText.Split(new char[] { ' ' }));
                     // A sentence with no space yields one item; this skips it only when that item
                     // is empty.
                     if ((words.Count != 1) || !string.IsNullOrEmpty(words[0]))
                     {
-                        foreach (string str2 in words)
+                        foreach (string wordText in words)
                         {
                             // Runs of spaces give empty items, which are skipped so no zero-length
                             // word is added.
-                            if (!string.IsNullOrEmpty(str2))
+                            if (!string.IsNullOrEmpty(wordText))
                             {
-                                dictionary.AddWord(str2.Trim());
+                                dictionary.AddWord(wordText.Trim());
                             }
                         }
                     }

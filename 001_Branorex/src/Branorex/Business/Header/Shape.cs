@@ -135,16 +135,16 @@ namespace Branorex.Business.Header
 
                 _size = value;
 
-                // Each side is clamped to Settings.int_6 before the comparison, so an oversize
+                // Each side is clamped to Settings.MaxShapeSize before the comparison, so an oversize
                 // value that clamps to the current size is a no-op.
-                if (_size.Width > Settings.int_6)
+                if (_size.Width > Settings.MaxShapeSize)
                 {
-                    _size.Width = Settings.int_6;
+                    _size.Width = Settings.MaxShapeSize;
                 }
 
-                if (_size.Height > Settings.int_6)
+                if (_size.Height > Settings.MaxShapeSize)
                 {
-                    _size.Height = Settings.int_6;
+                    _size.Height = Settings.MaxShapeSize;
                 }
 
                 if (oldValue == _size)
