@@ -7,6 +7,6 @@ namespace App.Scheduling
 		/// <summary>
 		/// Picks a slot in the given image cache for the supplied integer.
 		/// </summary>
-		int ComputeSlot(ImageCache class571_0, int int_0);
+		int ComputeSlot(ImageCache cache, int value);
 	}
 }

@@ -7,6 +7,6 @@ namespace App.Skinning
 		/// <summary>
 		/// Loads an image by string key within the given load context.
 		/// </summary>
-		Image Load(ImageLoadContext class896_0, string string_0);
+		Image Load(ImageLoadContext context, string key);
 	}
 }

@@ -11,6 +11,6 @@ namespace App.Skinning
 
 		bool IsAvailable();
 
-		void SetSourcePath(string string_0);
+		void SetSourcePath(string path);
 	}
 }

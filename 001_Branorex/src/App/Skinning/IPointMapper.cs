@@ -7,6 +7,6 @@ namespace App.Skinning
 	/// </summary>
 	internal interface IPointMapper
 	{
-		HitResult MapPointToItem(Point point_0);
+		HitResult MapPointToItem(Point point);
 	}
 }

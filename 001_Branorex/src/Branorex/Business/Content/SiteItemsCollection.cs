@@ -344,18 +344,18 @@ namespace Branorex.Business.Content
 
 			ISiteItemsCollection items = this;
 			SiteItem item = null;
-			string[] items2 = path.Split(PathSeparator);
+			string[] names = path.Split(PathSeparator);
 
-			foreach (string item3 in items2)
+			foreach (string name in names)
 			{
-				if (!string.IsNullOrEmpty(item3))
+				if (!string.IsNullOrEmpty(name))
 				{
-					if (!items.Contains(item3))
+					if (!items.Contains(name))
 					{
 						return null;
 					}
 
-					item = items.FindByName(item3);
+					item = items.FindByName(name);
 					items = item is TreeItem ? ((TreeItem) item).Children : null;
 				}
 

@@ -75,7 +75,7 @@ namespace Branorex.Business.Operations.TestRunner.Harmony
       dictionary2.Add(LightBase, Convert.ToInt32(pre.Hsl.L*100f));
       _prevItem = dictionary2;
 
-      int num = 1;
+      int slotIndex = 1;
 
       // Slot 0 is always the start colour; unused slots stay "none".
       var result = new[] {startColor, "none", "none", "none"};
@@ -83,21 +83,21 @@ namespace Branorex.Business.Operations.TestRunner.Harmony
       // array.
       foreach (Variable variable in Variables.Values)
       {
-        int num2 = SetAttribute(HueBase, variable.Attributes[HueBase]);
-        int num3 = Convert.ToInt32(variable.Attributes[HueVal]);
+        int baseValue = SetAttribute(HueBase, variable.Attributes[HueBase]);
+        int offset = Convert.ToInt32(variable.Attributes[HueVal]);
         // Storing the sum makes it the "prev" value for the next variable, e.g. base hue 200 plus
         // 30 gives 230.
-        int num4 = _prevItem[HueBase] = num2 + num3;
-        num2 = SetAttribute(SatBase, variable.Attributes[SatBase]);
-        num3 = Convert.ToInt32(variable.Attributes[SatVal]);
-        int num5 = _prevItem[SatBase] = num2 + num3;
-        num2 = SetAttribute(LightBase, variable.Attributes[LightBase]);
-        num3 = Convert.ToInt32(variable.Attributes[LightVal]);
-        int num6 = _prevItem[LightBase] = num2 + num3;
+        int newHue = _prevItem[HueBase] = baseValue + offset;
+        baseValue = SetAttribute(SatBase, variable.Attributes[SatBase]);
+        offset = Convert.ToInt32(variable.Attributes[SatVal]);
+        int newSaturation = _prevItem[SatBase] = baseValue + offset;
+        baseValue = SetAttribute(LightBase, variable.Attributes[LightBase]);
+        offset = Convert.ToInt32(variable.Attributes[LightVal]);
+        int newLightness = _prevItem[LightBase] = baseValue + offset;
 
         // Percents go back to fractions, so 50 becomes 0.5.
-        result[num] = ArtColor.FromHsl(num4, (float) num5/100f, (float) num6/100f).ToWeb();
-        num++;
+        result[slotIndex] = ArtColor.FromHsl(newHue, (float) newSaturation/100f, (float) newLightness/100f).ToWeb();
+        slotIndex++;
       }
 
       return result;
