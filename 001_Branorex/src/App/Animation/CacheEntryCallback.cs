@@ -1,6 +1,6 @@
 using ns92;
 
-namespace App.Animation2
+namespace App.Animation
 {
 	/// <summary>
 	/// Called with a cache and an untyped info object per entry.

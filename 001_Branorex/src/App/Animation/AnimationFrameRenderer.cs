@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace App.Animation2
+namespace App.Animation
 {
 	/// <summary>
 	/// Produces the bitmap for the current frame of an animation.

@@ -1,4 +1,4 @@
-namespace App.Animation2
+namespace App.Animation
 {
 	public enum AnimationState
 	{

@@ -1,4 +1,4 @@
-namespace App.Animation2
+namespace App.Animation
 {
 	/// <summary>
 	/// Notified once per animation frame with that frame's info.

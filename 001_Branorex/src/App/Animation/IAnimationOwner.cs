@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace App.Animation2
+namespace App.Animation
 {
 	/// <summary>
 	/// Supplies the control animated on and whether animation may run.

@@ -1,4 +1,4 @@
-namespace App.Animation2
+namespace App.Animation
 {
 	/// <summary>
 	/// Three animation modes, read through IAnimator.AnimationType.

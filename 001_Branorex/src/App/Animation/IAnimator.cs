@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace App.Animation2
+namespace App.Animation
 {
 	internal interface IAnimator
 	{
