@@ -1,4 +1,4 @@
-namespace App.Ribbon.Settings2;
+namespace App.Ribbon.Settings;
 
 /// <summary>
 /// Implicit values 0 to 3; a default field holds Value0.

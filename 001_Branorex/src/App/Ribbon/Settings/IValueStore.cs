@@ -1,4 +1,4 @@
-namespace App.Ribbon.Settings2;
+namespace App.Ribbon.Settings;
 
 internal interface IValueStore
 {
