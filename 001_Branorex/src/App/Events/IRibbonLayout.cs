@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Branorex.Ribbon;
-using App.Ribbon.Text2;
+using App.Ribbon.Text;
 
 namespace App.Events;
 

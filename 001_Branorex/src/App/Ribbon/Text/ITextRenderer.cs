@@ -1,7 +1,7 @@
 using System.Drawing;
 using App.Ribbon.Hosting;
 
-namespace App.Ribbon.Text2;
+namespace App.Ribbon.Text;
 
 public interface ITextRenderer
 {

@@ -1,4 +1,4 @@
-namespace App.Ribbon.Text2
+namespace App.Ribbon.Text
 {
 	public class Class491
 	{
