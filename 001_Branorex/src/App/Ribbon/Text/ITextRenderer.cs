@@ -8,10 +8,10 @@ public interface ITextRenderer
 	/// <summary>
 	/// Takes an int width and returns a fractional SizeF.
 	/// </summary>
-	SizeF MeasureString(Graphics graphics, string text, Class491 font, int width);
+	SizeF MeasureString(Graphics graphics, string text, FontInfo font, int width);
 
 	/// <summary>
 	/// Formatting comes from the caller's StringFormat.
 	/// </summary>
-	void DrawText(Graphics graphics, string text, Class491 font, Color color, Rectangle bounds, StringFormat format);
+	void DrawText(Graphics graphics, string text, FontInfo font, Color color, Rectangle bounds, StringFormat format);
 }

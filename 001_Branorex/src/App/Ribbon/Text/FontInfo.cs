@@ -1,6 +1,6 @@
 namespace App.Ribbon.Text
 {
-	public class Class491
+	public class FontInfo
 	{
 	}
 }
