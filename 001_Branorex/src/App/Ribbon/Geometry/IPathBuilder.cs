@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using ns117;
+using App.Tabs;
 
 namespace App.Ribbon.Geometry;
 

@@ -1,9 +1,9 @@
-namespace ns117
+namespace App.Tabs
 {
 	/// <summary>
 	/// Four ordered values; Value0 is the default.
 	/// </summary>
-	public enum HeaderLocation
+	public enum HeaderButtonsMode
 	{
 		Value0,
 		Value1,

@@ -1,4 +1,4 @@
-namespace ns117
+namespace App.Tabs
 {
 	/// <summary>
 	/// Standard sender plus event-args signature.

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing.Text;
 
-namespace ns117
+namespace App.Tabs
 {
 	/// <summary>
 	/// Hidden from the designer and IntelliSense.

@@ -2,7 +2,7 @@ using App.Codes;
 using ns78;
 using ns83;
 
-namespace ns117
+namespace App.Tabs
 {
 	/// <summary>
 	/// OptionalBoolean members may be left unspecified instead of set to true or false.

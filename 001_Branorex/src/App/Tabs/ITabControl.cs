@@ -5,7 +5,7 @@ using ns103;
 using App.Codes;
 using System.Windows.Forms;
 
-namespace ns117
+namespace App.Tabs
 {
 	/// <summary>
 	/// GetPage index is expected to lie between 0 and PageCount minus 1.

@@ -4,7 +4,7 @@ using App.TextLayout;
 using ns83;
 using ns78;
 
-namespace ns117
+namespace App.Tabs
 {
 	/// <summary>
 	/// Read-only view of a page that the tab control uses for layout and painting.

@@ -1,6 +1,6 @@
 using System;
 
-namespace ns117
+namespace App.Tabs
 {
 	public class TabHoverEventArgs : EventArgs
 	{

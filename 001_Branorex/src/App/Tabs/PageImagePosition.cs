@@ -1,9 +1,9 @@
-namespace ns117
+namespace App.Tabs
 {
 	/// <summary>
 	/// Four ordered values; Value0 is the default.
 	/// </summary>
-	public enum HeaderButtonsMode
+	public enum PageImagePosition
 	{
 		Value0,
 		Value1,

@@ -1,4 +1,4 @@
-namespace ns117
+namespace App.Tabs
 {
 	/// <summary>
 	/// Six ordered values; Value0 is the default.

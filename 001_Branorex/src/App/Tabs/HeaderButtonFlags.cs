@@ -1,6 +1,6 @@
 using System;
 
-namespace ns117
+namespace App.Tabs
 {
 	/// <summary>
 	/// Values combine bitwise; Extra is 2048, well clear of the low bits.

@@ -1,9 +1,9 @@
-namespace ns117
+namespace App.Tabs
 {
 	/// <summary>
 	/// Four ordered values; Value0 is the default.
 	/// </summary>
-	public enum PageImagePosition
+	public enum HeaderLocation
 	{
 		Value0,
 		Value1,
