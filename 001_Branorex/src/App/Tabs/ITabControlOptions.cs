@@ -1,5 +1,5 @@
 using App.Codes;
-using ns78;
+using App.TabAppearance;
 using ns83;
 
 namespace App.Tabs

@@ -2,7 +2,7 @@ using System.Drawing;
 using App.Codes;
 using App.TextLayout;
 using ns83;
-using ns78;
+using App.TabAppearance;
 
 namespace App.Tabs
 {

@@ -1,4 +1,4 @@
-namespace ns78
+namespace App.TabAppearance
 {
 	public class TabPageAppearance
 	{
