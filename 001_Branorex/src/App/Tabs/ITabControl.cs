@@ -1,6 +1,6 @@
 using System.Drawing;
 using ns110;
-using ns94;
+using App.TabViews;
 using ns103;
 using App.Codes;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-namespace ns94
+namespace App.TabViews
 {
 	public class TabView
 	{
