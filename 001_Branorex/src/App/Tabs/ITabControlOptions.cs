@@ -1,6 +1,6 @@
 using App.Codes;
 using App.TabAppearance;
-using ns83;
+using App.Utilities;
 
 namespace App.Tabs
 {

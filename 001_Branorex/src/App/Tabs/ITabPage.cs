@@ -1,7 +1,7 @@
 using System.Drawing;
 using App.Codes;
 using App.TextLayout;
-using ns83;
+using App.Utilities;
 using App.TabAppearance;
 
 namespace App.Tabs

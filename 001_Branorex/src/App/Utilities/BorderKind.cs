@@ -1,4 +1,4 @@
-namespace ns83
+namespace App.Utilities
 {
 	public enum BorderKind
 	{
