@@ -1,5 +1,5 @@
 using System.Drawing;
-using ns110;
+using App.Filtering;
 using App.TabViews;
 using ns103;
 using App.Codes;

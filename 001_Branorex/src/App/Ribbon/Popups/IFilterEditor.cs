@@ -1,6 +1,6 @@
 using DevExpress.Data.Filtering;
 using ns103;
-using ns110;
+using App.Filtering;
 using App.PopupMenus;
 
 namespace App.Ribbon.Popups;

@@ -1,4 +1,4 @@
-namespace ns110
+namespace App.Filtering
 {
 	/// <summary>
 	/// Six ordered operations; Value0 is the default.

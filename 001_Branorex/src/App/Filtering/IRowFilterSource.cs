@@ -1,7 +1,7 @@
 using System;
 using DevExpress.Data.Filtering;
 
-namespace ns110
+namespace App.Filtering
 {
 	/// <summary>
 	/// RowFilterChanged should be raised when RowCriteria is set.

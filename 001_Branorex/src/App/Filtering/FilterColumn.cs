@@ -1,4 +1,4 @@
-namespace ns110
+namespace App.Filtering
 {
 	public class FilterColumn
 	{

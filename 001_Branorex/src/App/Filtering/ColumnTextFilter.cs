@@ -1,4 +1,4 @@
-namespace ns110
+namespace App.Filtering
 {
 	/// <summary>
 	/// Returns whether the text passes the filter for the column.

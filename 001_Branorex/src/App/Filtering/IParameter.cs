@@ -1,6 +1,6 @@
 using System;
 
-namespace ns110
+namespace App.Filtering
 {
 	/// <summary>
 	/// A named, typed parameter.

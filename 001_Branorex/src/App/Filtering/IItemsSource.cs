@@ -1,6 +1,6 @@
 using System.Collections;
 
-namespace ns110
+namespace App.Filtering
 {
 	/// <summary>
 	/// Returns the current items as a non-generic collection.

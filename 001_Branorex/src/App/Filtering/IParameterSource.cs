@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ns110
+namespace App.Filtering
 {
 	/// <summary>
 	/// Check CanAddParameters before calling AddParameter.

@@ -1,6 +1,6 @@
 using App.TextLayout;
 
-namespace ns110
+namespace App.Filtering
 {
 	/// <summary>
 	/// A text view that also knows which FilterControl it belongs to.
