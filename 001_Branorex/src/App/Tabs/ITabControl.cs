@@ -1,7 +1,7 @@
 using System.Drawing;
 using App.Filtering;
 using App.TabViews;
-using ns103;
+using App.LookAndFeel;
 using App.Codes;
 using System.Windows.Forms;
 

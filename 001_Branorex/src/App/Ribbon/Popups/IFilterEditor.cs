@@ -1,5 +1,5 @@
 using DevExpress.Data.Filtering;
-using ns103;
+using App.LookAndFeel;
 using App.Filtering;
 using App.PopupMenus;
 

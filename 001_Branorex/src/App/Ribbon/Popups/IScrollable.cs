@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ns103;
+using App.LookAndFeel;
 using App.Scheduling;
 
 namespace App.Ribbon.Popups;

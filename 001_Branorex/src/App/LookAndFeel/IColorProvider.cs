@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ns103
+namespace App.LookAndFeel
 {
 	/// <summary>
 	/// Colors are resolved either by control or by arbitrary object.

@@ -1,4 +1,4 @@
-namespace ns103
+namespace App.LookAndFeel
 {
 	public class LookAndFeelSettings
 	{

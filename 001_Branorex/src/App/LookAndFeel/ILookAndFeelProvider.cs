@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace ns103
+namespace App.LookAndFeel
 {
 	/// <summary>
 	/// Not exposed to COM.
