@@ -5,7 +5,7 @@ using Branorex.Business.Header;
 using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.MainWindow;
-using ns64;
+using Branorex.Ribbon;
 using WebKitNet;
 using Xunit;
 

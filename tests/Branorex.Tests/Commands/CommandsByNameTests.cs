@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Branorex.Presentation.Commands;
 using Branorex.Presentation.Controllers;
-using ns64;
+using Branorex.Ribbon;
 using Xunit;
 
 namespace Branorex.Tests.Commands

@@ -9,7 +9,7 @@ using Branorex.Business.Operations.CSS;
 using Branorex.Presentation.Commands;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.MainWindow;
-using ns64;
+using Branorex.Ribbon;
 using WebKitNet;
 using Xunit;
 

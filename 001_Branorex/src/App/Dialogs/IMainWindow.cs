@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ns64;
+using Branorex.Ribbon;
 
 namespace App.Dialogs
 {

@@ -8,7 +8,7 @@ using Branorex.Presentation.Commands.Slider.Dialog;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controls.SplitControls;
 using Branorex.Presentation.Controls.UniversalDialogControls;
-using ns64;
+using Branorex.Ribbon;
 
 namespace Branorex.Presentation.Controls
 {

@@ -9,7 +9,7 @@ using Branorex.Business.Content.Syncronization;
 using Branorex.Patterns;
 using Branorex.Presentation.Controllers;
 using Branorex.Presentation.Controls;
-using ns64;
+using Branorex.Ribbon;
 
 namespace Branorex.Presentation.MainWindow
 {

@@ -11,7 +11,7 @@ using Branorex.Presentation.Commands.Content.Layout;
 using Branorex.Presentation.Commands.Slider.Dialog;
 using Branorex.Presentation.Controllers;
 
-namespace ns64
+namespace Branorex.Ribbon
 {
 	/// <summary>
 	/// Builds the command surface of the main window: one tab for each group of commands (the
