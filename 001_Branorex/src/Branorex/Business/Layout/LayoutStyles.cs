@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Branorex.Business.Layout.Style;
 using Branorex.Patterns;
-using ns37;
+using Branorex.Business.Layout.Css;
 using BorderStyle = Branorex.Business.Layout.Style.Border.Border;
 
 namespace Branorex.Business.Layout

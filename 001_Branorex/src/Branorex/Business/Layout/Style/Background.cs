@@ -4,7 +4,7 @@ using System.Text;
 using System.Xml.Serialization;
 using Branorex.Business.Layout.Actions.Parameters;
 using Branorex.Graph;
-using ns37;
+using Branorex.Business.Layout.Css;
 
 namespace Branorex.Business.Layout.Style
 {

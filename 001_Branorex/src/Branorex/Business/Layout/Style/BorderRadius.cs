@@ -1,6 +1,6 @@
 using System.Text;
 using System.Xml.Serialization;
-using ns37;
+using Branorex.Business.Layout.Css;
 
 namespace Branorex.Business.Layout.Style
 {

@@ -1,7 +1,7 @@
 using System.Text;
 using System.Xml.Serialization;
 using Branorex.Patterns;
-using ns37;
+using Branorex.Business.Layout.Css;
 
 namespace Branorex.Business.Layout.Style
 {

@@ -1,7 +1,7 @@
 using System.Text;
 using System.Xml.Serialization;
 using Branorex.Business.Layout.Actions.Parameters;
-using ns37;
+using Branorex.Business.Layout.Css;
 
 namespace Branorex.Business.Layout.Style.Border
 {

@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 using Branorex.Business.Layout.Actions.Parameters;
 using Branorex.Business.Operations.CSS;
 using Branorex.Graph;
-using ns37;
+using Branorex.Business.Layout.Css;
 
 namespace Branorex.Business.Layout.Style.Border
 {

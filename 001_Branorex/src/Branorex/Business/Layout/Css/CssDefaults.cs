@@ -1,4 +1,4 @@
-namespace ns37
+namespace Branorex.Business.Layout.Css
 {
 	/// <summary>
 	/// The default values a CSS property writes against; named only by CssProperty.GetCss.
