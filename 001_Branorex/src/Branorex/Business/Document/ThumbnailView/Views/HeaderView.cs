@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using App.Delegates;
-using ns27;
+using Branorex.Graph.BitmapManipulation;
 using Branorex.Business.Document.Style;
 
 namespace Branorex.Business.Document.ThumbnailView.Views

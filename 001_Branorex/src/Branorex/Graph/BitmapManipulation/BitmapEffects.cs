@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace ns27
+namespace Branorex.Graph.BitmapManipulation
 {
     /// <summary>
     /// Effects applied to a bitmap in place.
