@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using App.Diffing;
-using ns62;
+using App.DialogEvents;
 using App.Dialogs;
 
 namespace Branorex.Presentation.Dialogs

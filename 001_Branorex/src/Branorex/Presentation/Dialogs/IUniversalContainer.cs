@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Branorex.Presentation;
 using Branorex.Presentation.Controls.UniversalDialogControls;
 using App.Diffing;
-using ns62;
+using App.DialogEvents;
 using App.Dialogs;
 
 namespace Branorex.Presentation.Dialogs

@@ -1,6 +1,6 @@
 using System;
 
-namespace ns62
+namespace App.DialogEvents
 {
 	/// <summary>
 	/// Event data of the dialogs' events, named only in their signatures.
