@@ -19,8 +19,8 @@ namespace Branorex.Presentation.Dialogs
         /// Applies options taken from the window that made the call.
         /// </summary>
         void SetOptions( IMainWindow callingCommandSender );
-        event EventHandler <EventArgs91> Select;
-        event EventHandler <EventArgs91> Preview;
+        event EventHandler <SelectEventArgs> Select;
+        event EventHandler <SelectEventArgs> Preview;
         event EventHandler<EventArgs> CancelPreview;
     }
 }

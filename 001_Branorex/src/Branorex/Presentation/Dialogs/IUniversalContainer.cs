@@ -34,8 +34,8 @@ namespace Branorex.Presentation.Dialogs
         /// <summary>
         /// Commit and preview each carry event args, but cancelling a preview carries none.
         /// </summary>
-        event EventHandler<EventArgs98> CommitChanges;
-        event EventHandler<EventArgs98> PreviewChanges;
+        event EventHandler<CommitChangesEventArgs> CommitChanges;
+        event EventHandler<CommitChangesEventArgs> PreviewChanges;
         event EventHandler<EventArgs> PreviewChangesCancel;
         event EventHandler<EventArgs> AfterDialogLoaded;
 

@@ -5,7 +5,7 @@ namespace App.DialogEvents
 	/// <summary>
 	/// Event data of the dialogs' events, named only in their signatures.
 	/// </summary>
-	public class EventArgs98 : EventArgs
+	public class CommitChangesEventArgs : EventArgs
 	{
 	}
 }
