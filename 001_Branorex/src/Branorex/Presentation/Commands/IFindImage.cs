@@ -1,5 +1,5 @@
 using Branorex.Presentation.Commands.Images;
-using ns51;
+using App.ImageSearch;
 
 namespace Branorex.Presentation.Commands
 {
@@ -8,6 +8,6 @@ namespace Branorex.Presentation.Commands
     /// </summary>
     public interface IFindImage
     {
-        void FindImage(Class1455 eventArgs);
+        void FindImage(FindImageEventArgs eventArgs);
     }
 }

@@ -1,11 +1,11 @@
 using System;
 
-namespace ns51
+namespace App.ImageSearch
 {
 	/// <summary>
 	/// Event args of IFindImage.FindImage.
 	/// </summary>
-	public class Class1455 : EventArgs
+	public class FindImageEventArgs : EventArgs
 	{
 	}
 }
