@@ -1,4 +1,4 @@
-using ns6;
+using App.Models;
 using Branorex;
 using App.Diffing;
 using Branorex.Business.Core;

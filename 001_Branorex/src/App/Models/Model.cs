@@ -1,4 +1,4 @@
-namespace ns6
+namespace App.Models
 {
 	public class Model
 	{
