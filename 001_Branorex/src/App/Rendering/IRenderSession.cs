@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using App.Delegates;
-using ns39;
+using App.RenderResults;
 
 namespace App.Rendering
 {

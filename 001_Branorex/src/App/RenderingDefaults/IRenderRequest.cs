@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using App.Delegates;
-using ns39;
+using App.RenderResults;
 
 namespace App.RenderingDefaults
 {

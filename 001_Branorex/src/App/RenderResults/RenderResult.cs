@@ -1,4 +1,4 @@
-namespace ns39
+namespace App.RenderResults
 {
 	public class RenderResult
 	{
