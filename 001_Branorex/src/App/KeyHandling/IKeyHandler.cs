@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using ns79;
+using App.Menus;
 using ns80;
 
 namespace App.KeyHandling

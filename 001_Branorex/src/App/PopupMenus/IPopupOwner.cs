@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ns79;
+using App.Menus;
 
 namespace App.PopupMenus
 {

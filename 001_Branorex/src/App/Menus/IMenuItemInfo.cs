@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace ns119
+namespace App.Menus
 {
 	/// <summary>
 	/// A menu item's host control and its string attributes.

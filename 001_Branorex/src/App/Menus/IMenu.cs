@@ -2,7 +2,7 @@ using System;
 using Branorex.Presentation.Commands;
 using System.Windows.Forms;
 
-namespace ns119
+namespace App.Menus
 {
 	/// <summary>
 	/// MenuHandle can be both read and reassigned.

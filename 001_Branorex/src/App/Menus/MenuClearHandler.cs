@@ -1,6 +1,6 @@
 using Branorex.Presentation.Commands;
 using System.Windows.Forms;
-namespace ns119
+namespace App.Menus
 {
 	/// <summary>
 	/// Raised when a menu's items are cleared.

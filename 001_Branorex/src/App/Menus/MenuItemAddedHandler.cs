@@ -1,7 +1,7 @@
 using Branorex.Presentation.Commands;
 using System.Windows.Forms;
 
-namespace ns119
+namespace App.Menus
 {
 	/// <summary>
 	/// Raised per item added, with its name and command.

@@ -1,4 +1,4 @@
-namespace ns79
+namespace App.Menus
 {
 	public class MenuModel
 	{
