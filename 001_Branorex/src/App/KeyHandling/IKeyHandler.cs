@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using App.Menus;
-using ns80;
+using App.Controls;
 
 namespace App.KeyHandling
 {

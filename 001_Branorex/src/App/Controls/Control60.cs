@@ -1,4 +1,4 @@
-namespace ns80
+namespace App.Controls
 {
 	public class Control60
 	{
