@@ -1,4 +1,4 @@
-using ns102;
+using App.ChangeNotification;
 
 namespace App.Ribbon.Popups;
 

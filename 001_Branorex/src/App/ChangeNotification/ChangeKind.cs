@@ -1,4 +1,4 @@
-namespace ns102
+namespace App.ChangeNotification
 {
 	/// <summary>
 	/// Value0 is the default for a fresh field.

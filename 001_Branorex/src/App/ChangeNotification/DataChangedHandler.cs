@@ -1,4 +1,4 @@
-namespace ns102
+namespace App.ChangeNotification
 {
 	/// <summary>
 	/// Standard sender plus event-args signature.
