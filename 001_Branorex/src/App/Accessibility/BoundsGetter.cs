@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace ns106
+namespace App.Accessibility
 {
 	/// <summary>
 	/// Computes bounds at call time instead of storing them.

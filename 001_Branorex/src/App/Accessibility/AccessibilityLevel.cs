@@ -1,4 +1,4 @@
-namespace ns106
+namespace App.Accessibility
 {
 	/// <summary>
 	/// Six ordered levels; keep the order when adding new ones.

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ns106
+namespace App.Accessibility
 {
 	/// <summary>
 	/// Element-level accessibility info without a backing control.

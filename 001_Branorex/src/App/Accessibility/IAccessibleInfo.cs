@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-namespace ns106
+namespace App.Accessibility
 {
 	/// <summary>
 	/// Not exposed to COM.

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-namespace ns106
+namespace App.Accessibility
 {
 	/// <summary>
 	/// Not exposed to COM; supplies what a Windows Forms AccessibleObject reports for a control.
