@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ns113
+namespace App.Popups
 {
 	/// <summary>
 	/// TryShowPopup returns false if the popup could not be shown.

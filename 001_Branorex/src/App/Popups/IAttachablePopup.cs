@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace ns113
+namespace App.Popups
 {
 	/// <summary>
 	/// AttachControl and DetachControl should be called in pairs for the same control.

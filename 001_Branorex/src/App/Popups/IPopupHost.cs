@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace ns113
+namespace App.Popups
 {
 	/// <summary>
 	/// Each bool-returning member reports whether the host handled the request.

@@ -1,4 +1,4 @@
-namespace ns113
+namespace App.Popups
 {
 	/// <summary>
 	/// Two states; Value0 is the default.
