@@ -1,4 +1,4 @@
-namespace ns12
+namespace App.Suggestions
 {
 	public class SuggestionContext
 	{

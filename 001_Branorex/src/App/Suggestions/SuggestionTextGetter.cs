@@ -1,4 +1,4 @@
-namespace ns12
+namespace App.Suggestions
 {
 	/// <summary>
 	/// Returns the display text for the item in the given state.

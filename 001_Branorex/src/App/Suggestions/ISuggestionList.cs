@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 
-namespace ns12
+namespace App.Suggestions
 {
 	/// <summary>
 	/// GetItem looks up an item by name; IgnoreForRandom excludes the list from random picks.

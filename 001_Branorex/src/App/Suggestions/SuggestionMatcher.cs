@@ -1,4 +1,4 @@
-namespace ns12
+namespace App.Suggestions
 {
 	/// <summary>
 	/// Returns whether the item matches the given state.

@@ -1,4 +1,4 @@
-namespace ns12
+namespace App.Suggestions
 {
 	/// <summary>
 	/// Applies a suggestion to a single item.
