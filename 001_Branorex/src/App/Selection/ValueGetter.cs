@@ -1,4 +1,4 @@
-namespace ns1
+namespace App.Selection
 {
 	/// <summary>
 	/// Produces a value on demand each time it is called.

@@ -1,6 +1,6 @@
 using WebKitNet;
 
-namespace ns1
+namespace App.Selection
 {
 	/// <summary>
 	/// Exposes the range to select after a change has been applied.
