@@ -1,4 +1,4 @@
-namespace ns120
+namespace App.Modes
 {
 	/// <summary>
 	/// Three ordered values; Value0 is the default.

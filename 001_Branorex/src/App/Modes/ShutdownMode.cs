@@ -1,14 +1,12 @@
-namespace ns0
+namespace App.Modes
 {
 	/// <summary>
 	/// Ordinal order may be relied on; append new values at the end.
 	/// </summary>
-	internal enum ValueMode
+	internal enum ShutdownMode
 	{
 		Value0,
 		Value1,
-		Value2,
-		Value3,
-		Value4
+		Value2
 	}
 }
