@@ -1,4 +1,4 @@
-namespace ns100
+namespace App.Sorting
 {
 	/// <summary>
 	/// Three states; Value0 is the default for a fresh field.
