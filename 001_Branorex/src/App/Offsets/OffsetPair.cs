@@ -1,4 +1,4 @@
-namespace ns108
+namespace App.Offsets
 {
 	/// <summary>
 	/// A 32-bit and a 16-bit value, kept together.
