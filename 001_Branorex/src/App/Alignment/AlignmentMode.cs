@@ -1,4 +1,4 @@
-namespace ns109
+namespace App.Alignment
 {
 	/// <summary>
 	/// Four ordered values; Value0 is the default.
