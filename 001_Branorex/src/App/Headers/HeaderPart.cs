@@ -1,4 +1,4 @@
-namespace ns114
+namespace App.Headers
 {
 	/// <summary>
 	/// Four ordered values; Value0 is the default.
