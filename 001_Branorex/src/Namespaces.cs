@@ -1,10 +1,10 @@
 // Namespaces that the declarations import and that hold no type of their own in the build. The
 // DevExpress one is a stand-in for that library's utility namespace, which no registry serves.
-namespace ns82
+namespace App.Localization
 {
 }
 
-namespace ns92
+namespace App.Caching
 {
 }
 

@@ -1,4 +1,4 @@
-using ns92;
+using App.Caching;
 
 namespace App.Animation
 {

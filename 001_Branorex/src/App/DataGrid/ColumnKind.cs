@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using ns82;
+using App.Localization;
 
 namespace App.DataGrid
 {
