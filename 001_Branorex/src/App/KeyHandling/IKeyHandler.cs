@@ -1,6 +1,6 @@
 using System.Windows.Forms;
-using ns79;
-using ns80;
+using App.Menus;
+using App.Controls;
 
 namespace App.KeyHandling
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Branorex.Presentation;
 using Branorex.Presentation.Controls.UniversalDialogControls;
 using App.Diffing;
-using ns62;
+using App.DialogEvents;
 using App.Dialogs;
 
 namespace Branorex.Presentation.Dialogs
@@ -34,8 +34,8 @@ namespace Branorex.Presentation.Dialogs
         /// <summary>
         /// Commit and preview each carry event args, but cancelling a preview carries none.
         /// </summary>
-        event EventHandler<EventArgs98> CommitChanges;
-        event EventHandler<EventArgs98> PreviewChanges;
+        event EventHandler<CommitChangesEventArgs> CommitChanges;
+        event EventHandler<CommitChangesEventArgs> PreviewChanges;
         event EventHandler<EventArgs> PreviewChangesCancel;
         event EventHandler<EventArgs> AfterDialogLoaded;
 

@@ -1,0 +1,9 @@
+using System.Drawing;
+
+namespace App.Accessibility
+{
+	/// <summary>
+	/// Computes bounds at call time instead of storing them.
+	/// </summary>
+	internal delegate Rectangle BoundsGetter();
+}

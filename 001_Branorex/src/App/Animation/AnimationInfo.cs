@@ -1,0 +1,6 @@
+namespace App.Animation
+{
+	public class AnimationInfo
+	{
+	}
+}

@@ -1,7 +1,0 @@
-namespace App.Animation2
-{
-	/// <summary>
-	/// Notified once per animation frame with that frame's info.
-	/// </summary>
-	internal delegate void AnimationFrameCallback(AnimationInfo animationInfo);
-}

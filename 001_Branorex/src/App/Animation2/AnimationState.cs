@@ -1,6 +1,0 @@
-namespace App.Animation2
-{
-	public enum AnimationState
-	{
-	}
-}

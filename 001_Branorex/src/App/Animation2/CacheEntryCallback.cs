@@ -1,9 +1,0 @@
-using ns92;
-
-namespace App.Animation2
-{
-	/// <summary>
-	/// Called with a cache and an untyped info object per entry.
-	/// </summary>
-	internal delegate void CacheEntryCallback(ImageCache cache, object info);
-}

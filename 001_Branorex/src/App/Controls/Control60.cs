@@ -1,0 +1,6 @@
+namespace App.Controls
+{
+	public class Control60
+	{
+	}
+}

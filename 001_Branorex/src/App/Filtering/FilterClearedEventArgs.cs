@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Filtering
+{
+	public class FilterClearedEventArgs : EventArgs
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace App.Filtering
+{
+	public class FilterControl
+	{
+	}
+}

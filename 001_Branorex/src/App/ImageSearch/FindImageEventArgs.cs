@@ -1,0 +1,11 @@
+using System;
+
+namespace App.ImageSearch
+{
+	/// <summary>
+	/// Event args of IFindImage.FindImage.
+	/// </summary>
+	public class FindImageEventArgs : EventArgs
+	{
+	}
+}

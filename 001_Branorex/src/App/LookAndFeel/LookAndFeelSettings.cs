@@ -1,0 +1,6 @@
+namespace App.LookAndFeel
+{
+	public class LookAndFeelSettings
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace App.Menus
+{
+	public class MenuModel
+	{
+	}
+}

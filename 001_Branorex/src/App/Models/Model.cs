@@ -1,0 +1,6 @@
+namespace App.Models
+{
+	public class Model
+	{
+	}
+}

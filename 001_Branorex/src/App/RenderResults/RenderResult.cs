@@ -1,0 +1,6 @@
+namespace App.RenderResults
+{
+	public class RenderResult
+	{
+	}
+}

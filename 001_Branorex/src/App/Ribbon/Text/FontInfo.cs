@@ -1,0 +1,6 @@
+namespace App.Ribbon.Text
+{
+	public class FontInfo
+	{
+	}
+}

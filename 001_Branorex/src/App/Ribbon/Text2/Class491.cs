@@ -1,6 +1,0 @@
-namespace App.Ribbon.Text2
-{
-	public class Class491
-	{
-	}
-}

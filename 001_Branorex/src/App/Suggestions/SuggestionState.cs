@@ -1,0 +1,6 @@
+namespace App.Suggestions
+{
+	public enum SuggestionState
+	{
+	}
+}

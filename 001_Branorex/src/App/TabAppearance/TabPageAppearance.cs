@@ -1,0 +1,6 @@
+namespace App.TabAppearance
+{
+	public class TabPageAppearance
+	{
+	}
+}

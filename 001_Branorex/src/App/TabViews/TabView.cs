@@ -1,0 +1,6 @@
+namespace App.TabViews
+{
+	public class TabView
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Tabs
+{
+	public class TabClosingEventArgs : EventArgs
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace App.Utilities
+{
+	public class RichTooltip
+	{
+	}
+}

@@ -1,7 +1,0 @@
-namespace ns102
-{
-	/// <summary>
-	/// Standard sender plus event-args signature.
-	/// </summary>
-	internal delegate void DataChangedHandler(object sender, DataChangedEventArgs e);
-}

@@ -1,6 +1,0 @@
-namespace ns103
-{
-	public class LookAndFeelSettings
-	{
-	}
-}

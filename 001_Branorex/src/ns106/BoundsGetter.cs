@@ -1,9 +1,0 @@
-using System.Drawing;
-
-namespace ns106
-{
-	/// <summary>
-	/// Computes bounds at call time instead of storing them.
-	/// </summary>
-	internal delegate Rectangle BoundsGetter();
-}

@@ -1,8 +1,0 @@
-using System;
-
-namespace ns110
-{
-	public class FilterClearedEventArgs : EventArgs
-	{
-	}
-}

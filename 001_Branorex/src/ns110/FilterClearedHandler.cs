@@ -1,7 +1,0 @@
-namespace ns110
-{
-	/// <summary>
-	/// Standard sender plus event-args signature.
-	/// </summary>
-	internal delegate void FilterClearedHandler(object sender, FilterClearedEventArgs e);
-}

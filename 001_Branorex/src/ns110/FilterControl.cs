@@ -1,6 +1,0 @@
-namespace ns110
-{
-	public class FilterControl
-	{
-	}
-}

@@ -1,8 +1,0 @@
-using System;
-
-namespace ns117
-{
-	public class TabChangedEventArgs : EventArgs
-	{
-	}
-}

@@ -1,7 +1,0 @@
-namespace ns117
-{
-	/// <summary>
-	/// Standard sender plus event-args signature.
-	/// </summary>
-	public delegate void TabHoverHandler(object sender, TabHoverEventArgs e);
-}

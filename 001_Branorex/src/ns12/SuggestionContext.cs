@@ -1,6 +1,0 @@
-namespace ns12
-{
-	public class SuggestionContext
-	{
-	}
-}

@@ -1,7 +1,0 @@
-namespace ns12
-{
-	/// <summary>
-	/// Returns the display text for the item in the given state.
-	/// </summary>
-	public delegate string SuggestionTextGetter(SuggestionState state, SuggestionItem suggestItem);
-}

@@ -1,6 +1,0 @@
-namespace ns39
-{
-	public class RenderResult
-	{
-	}
-}

@@ -1,6 +1,0 @@
-namespace ns6
-{
-	public class LoadedModel
-	{
-	}
-}

@@ -1,6 +1,0 @@
-namespace ns78
-{
-	public class TabHeaderAppearance
-	{
-	}
-}

@@ -1,6 +1,0 @@
-namespace ns79
-{
-	public class MenuModel
-	{
-	}
-}

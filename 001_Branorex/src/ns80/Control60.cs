@@ -1,6 +1,0 @@
-namespace ns80
-{
-	public class Control60
-	{
-	}
-}

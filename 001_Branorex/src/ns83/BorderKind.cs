@@ -1,6 +1,0 @@
-namespace ns83
-{
-	public enum BorderKind
-	{
-	}
-}

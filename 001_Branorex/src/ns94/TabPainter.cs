@@ -1,6 +1,0 @@
-namespace ns94
-{
-	public class TabPainter
-	{
-	}
-}
