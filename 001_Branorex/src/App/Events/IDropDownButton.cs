@@ -7,7 +7,7 @@ namespace App.Events;
 /// </summary>
 internal interface IDropDownButton
 {
-	Class486 DropDownItems { get; }
+	DropDownItemCollection DropDownItems { get; }
 
 	Rectangle DropDownButtonBounds { get; }
 

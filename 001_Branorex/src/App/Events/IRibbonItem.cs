@@ -11,7 +11,7 @@ public interface IRibbonItem
 	/// </summary>
 	IScrollHost Owner { get; set; }
 
-	Control38 Ribbon { get; set; }
+	RibbonControl Ribbon { get; set; }
 
 	bool Enabled { get; set; }
 

@@ -1,6 +1,6 @@
 namespace App.Events
 {
-	public class Control38
+	public class RibbonControl
 	{
 	}
 }

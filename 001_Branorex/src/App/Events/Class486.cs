@@ -1,6 +1,0 @@
-namespace App.Events
-{
-	public class Class486
-	{
-	}
-}

@@ -1,0 +1,6 @@
+namespace App.Events
+{
+	public class DropDownItemCollection
+	{
+	}
+}
