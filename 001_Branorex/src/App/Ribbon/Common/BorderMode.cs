@@ -6,8 +6,8 @@ namespace App.Ribbon.Common;
 /// <summary>
 /// Explicit values 0 to 3, with the same converter and catalog as ItemStyle.
 /// </summary>
-[TypeConverter(typeof(Class1935))]
-[LocalizedName(typeof(Class1829), "PropertyNamesRes")]
+[TypeConverter(typeof(RibbonEnumConverter))]
+[LocalizedName(typeof(RibbonPropertyNameCatalog), "PropertyNamesRes")]
 public enum BorderMode
 {
 	Value0 = 0,

@@ -6,8 +6,8 @@ namespace App.Ribbon.Common;
 /// <summary>
 /// Values here are implicit, unlike ItemStyle, so inserting a member renumbers later ones.
 /// </summary>
-[TypeConverter(typeof(Class1935))]
-[LocalizedName(typeof(Class1829), "PropertyNamesRes")]
+[TypeConverter(typeof(RibbonEnumConverter))]
+[LocalizedName(typeof(RibbonPropertyNameCatalog), "PropertyNamesRes")]
 public enum DisplayMode
 {
 	Value0,

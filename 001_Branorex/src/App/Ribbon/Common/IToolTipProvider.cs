@@ -9,7 +9,7 @@ public interface IToolTipProvider
 	/// <summary>
 	/// The tooltip is looked up per point, so one provider can serve many regions.
 	/// </summary>
-	Class998 GetToolTip(Point point);
+	ToolTipInfo GetToolTip(Point point);
 
 	bool ShowToolTips { get; }
 }

@@ -7,7 +7,7 @@ namespace App.Ribbon.Common;
 /// <summary>
 /// Same attributes and numbering as VerticalItemAlignment; values 0 to 3 are set explicitly.
 /// </summary>
-[TypeConverter(typeof(Class1935))]
+[TypeConverter(typeof(RibbonEnumConverter))]
 [LocalizedName(typeof(PropertyNameCatalog), "PropertyNamesRes")]
 public enum ItemAlignment
 {

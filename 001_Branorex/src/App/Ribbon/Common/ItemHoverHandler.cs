@@ -3,4 +3,4 @@ namespace App.Ribbon.Common;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemHoverHandler(object sender, EventArgs45 e);
+public delegate void ItemHoverHandler(object sender, ItemHoverEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Common;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemSelectHandler(object sender, EventArgs44 e);
+public delegate void ItemSelectHandler(object sender, ItemSelectEventArgs e);

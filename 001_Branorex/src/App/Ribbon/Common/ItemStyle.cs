@@ -4,10 +4,10 @@ using App.Ribbon.Design;
 namespace App.Ribbon.Common;
 
 /// <summary>
-/// Values 0 to 6 are explicit; names come from Class1829, not PropertyNameCatalog.
+/// Values 0 to 6 are explicit; names come from RibbonPropertyNameCatalog, not PropertyNameCatalog.
 /// </summary>
-[TypeConverter(typeof(Class1935))]
-[LocalizedName(typeof(Class1829), "PropertyNamesRes")]
+[TypeConverter(typeof(RibbonEnumConverter))]
+[LocalizedName(typeof(RibbonPropertyNameCatalog), "PropertyNamesRes")]
 public enum ItemStyle
 {
 	Value0 = 0,

@@ -5,10 +5,10 @@ using App.Ribbon.Design;
 namespace App.Ribbon.Common;
 
 /// <summary>
-/// Uses converter Class1940 rather than the Class1935 its sibling enums use.
+/// Uses converter TriStateBooleanConverter rather than the RibbonEnumConverter its sibling enums use.
 /// </summary>
 [LocalizedName(typeof(PropertyNameCatalog), "PropertyNamesRes")]
-[TypeConverter(typeof(Class1940))]
+[TypeConverter(typeof(TriStateBooleanConverter))]
 public enum TriStateBoolean
 {
 	Value0,

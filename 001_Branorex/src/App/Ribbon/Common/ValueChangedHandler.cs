@@ -3,4 +3,4 @@ namespace App.Ribbon.Common;
 /// <summary>
 /// Generic, so each value type T gets its own delegate type.
 /// </summary>
-internal delegate void ValueChangedHandler<T>(object sender, EventArgs124<T> e);
+internal delegate void ValueChangedHandler<T>(object sender, ValueChangedEventArgs<T> e);

@@ -9,7 +9,7 @@ namespace App.Ribbon.Common;
 /// PropertyNameCatalog.
 /// </summary>
 [LocalizedName(typeof(PropertyNameCatalog), "PropertyNamesRes")]
-[TypeConverter(typeof(Class1935))]
+[TypeConverter(typeof(RibbonEnumConverter))]
 public enum VerticalItemAlignment
 {
 	Value0 = 0,

@@ -7,8 +7,8 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Internal, but it shares the converter and catalog attributes of the public display enums.
 /// </summary>
-[TypeConverter(typeof(Class1935))]
-[LocalizedName(typeof(Class1829), "PropertyNamesRes")]
+[TypeConverter(typeof(RibbonEnumConverter))]
+[LocalizedName(typeof(RibbonPropertyNameCatalog), "PropertyNamesRes")]
 internal enum EventDisplayMode
 {
 	Value0,

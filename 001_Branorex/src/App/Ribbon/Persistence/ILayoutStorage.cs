@@ -13,7 +13,7 @@ internal interface ILayoutStorage
 
 	void EndLayout();
 
-	void RaiseLayoutChanged(EventArgs49 e);
+	void RaiseLayoutChanged(LayoutChangedEventArgs e);
 
 	void SetToolTip(string tooltipText);
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Common
 {
-	public class EventArgs49 : EventArgs
+	public class ItemClickEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Common
 {
-	public class EventArgs43 : EventArgs
+	public class ValueChangedEventArgs<T> : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Common
 {
-	public class EventArgs44 : EventArgs
+	public class RibbonItemChangedEventArgs : EventArgs
 	{
 	}
 }

@@ -1,6 +1,6 @@
 namespace App.Ribbon.Common
 {
-	public class Class1829
+	public class ToolTipInfo
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Common
 {
-	public class EventArgs124<T> : EventArgs
+	public class ItemHoverEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Common
 {
-	public class EventArgs45 : EventArgs
+	public class RibbonItemCheckEventArgs : EventArgs
 	{
 	}
 }

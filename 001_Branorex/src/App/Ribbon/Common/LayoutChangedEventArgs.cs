@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Common
 {
-	public class EventArgs48 : EventArgs
+	public class LayoutChangedEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Common
 {
-	public class EventArgs46 : EventArgs
+	public class ItemSelectEventArgs : EventArgs
 	{
 	}
 }

@@ -1,6 +1,0 @@
-namespace App.Ribbon.Common
-{
-	public class Class998
-	{
-	}
-}

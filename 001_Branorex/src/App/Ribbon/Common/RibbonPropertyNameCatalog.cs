@@ -1,0 +1,6 @@
+namespace App.Ribbon.Common
+{
+	public class RibbonPropertyNameCatalog
+	{
+	}
+}

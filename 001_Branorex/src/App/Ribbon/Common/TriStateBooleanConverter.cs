@@ -1,0 +1,12 @@
+using System;
+using System.ComponentModel;
+
+namespace App.Ribbon.Common
+{
+	public class TriStateBooleanConverter : EnumConverter
+	{
+		public TriStateBooleanConverter(Type type) : base(type)
+		{
+		}
+	}
+}
