@@ -3,4 +3,4 @@ namespace App.Ribbon.Design;
 /// <summary>
 /// Internal sender and arguments shape, usable only inside this assembly.
 /// </summary>
-internal delegate void DesignEventHandler(object sender, EventArgs120 e);
+internal delegate void DesignEventHandler(object sender, DesignEventArgs e);

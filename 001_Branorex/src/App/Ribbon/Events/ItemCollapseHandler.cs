@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemCollapseHandler(object sender, EventArgs77 e);
+public delegate void ItemCollapseHandler(object sender, ItemCollapseEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemCommandHandler(object sender, EventArgs67 e);
+public delegate void ItemCommandHandler(object sender, ItemCommandEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemCustomizeHandler(object sender, EventArgs61 e);
+public delegate void ItemCustomizeHandler(object sender, ItemCustomizeEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemDrawHandler(object sender, EventArgs50 e);
+public delegate void ItemDrawHandler(object sender, ItemDrawEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemExpandHandler(object sender, EventArgs76 e);
+public delegate void ItemExpandHandler(object sender, ItemExpandEventArgs e);

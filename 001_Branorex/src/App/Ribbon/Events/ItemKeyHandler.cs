@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemKeyHandler(object sender, EventArgs65 e);
+public delegate void ItemKeyHandler(object sender, ItemKeyEventArgs e);

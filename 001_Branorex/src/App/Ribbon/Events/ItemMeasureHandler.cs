@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemMeasureHandler(object sender, EventArgs51 e);
+public delegate void ItemMeasureHandler(object sender, ItemMeasureEventArgs e);

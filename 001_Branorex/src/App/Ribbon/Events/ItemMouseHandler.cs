@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemMouseHandler(object sender, EventArgs66 e);
+public delegate void ItemMouseHandler(object sender, ItemMouseEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Internal, so events of this type stay inside the assembly.
 /// </summary>
-internal delegate void ItemNotifyHandler(object sender, EventArgs113 e);
+internal delegate void ItemNotifyHandler(object sender, ItemNotifyEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemPopupHandler(object sender, EventArgs59 e);
+public delegate void ItemPopupHandler(object sender, ItemPopupEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Internal, so events of this type stay inside the assembly.
 /// </summary>
-internal delegate void ItemQueryHandler(object sender, EventArgs60 e);
+internal delegate void ItemQueryHandler(object sender, ItemQueryEventArgs e);

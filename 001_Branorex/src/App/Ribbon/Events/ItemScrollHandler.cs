@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemScrollHandler(object sender, EventArgs74 e);
+public delegate void ItemScrollHandler(object sender, ItemScrollEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Internal, so events of this type stay inside the assembly.
 /// </summary>
-internal delegate void ItemStateHandler(object sender, EventArgs69 e);
+internal delegate void ItemStateHandler(object sender, ItemStateEventArgs e);

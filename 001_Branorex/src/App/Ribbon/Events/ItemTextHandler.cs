@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Internal, so events of this type stay inside the assembly.
 /// </summary>
-internal delegate void ItemTextHandler(object sender, EventArgs70 e);
+internal delegate void ItemTextHandler(object sender, ItemTextEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemValidatingHandler(object sender, EventArgs55 e);
+public delegate void ItemValidatingHandler(object sender, ItemValidatingEventArgs e);

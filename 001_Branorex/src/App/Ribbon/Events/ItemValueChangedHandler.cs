@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemValueChangedHandler(object sender, EventArgs58 e);
+public delegate void ItemValueChangedHandler(object sender, ItemValueChangedEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Events;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemValueChangingHandler(object sender, EventArgs57 e);
+public delegate void ItemValueChangingHandler(object sender, ItemValueChangingEventArgs e);

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs55 : EventArgs
+	public class ItemExpandEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Design
 {
-	public class EventArgs120 : EventArgs
+	public class DesignEventArgs : EventArgs
 	{
 	}
 }

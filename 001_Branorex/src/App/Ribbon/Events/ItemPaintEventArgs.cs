@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs50 : EventArgs
+	public class ItemPaintEventArgs : EventArgs
 	{
 	}
 }

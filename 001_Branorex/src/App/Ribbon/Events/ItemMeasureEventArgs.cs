@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs69 : EventArgs
+	public class ItemMeasureEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs59 : EventArgs
+	public class ItemCustomizeEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs88 : EventArgs
+	public class ItemValueChangingEventArgs : EventArgs
 	{
 	}
 }

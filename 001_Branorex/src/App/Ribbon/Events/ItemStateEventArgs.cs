@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs77 : EventArgs
+	public class ItemStateEventArgs : EventArgs
 	{
 	}
 }

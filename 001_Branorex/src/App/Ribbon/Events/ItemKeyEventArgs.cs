@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs65 : EventArgs
+	public class ItemKeyEventArgs : EventArgs
 	{
 	}
 }

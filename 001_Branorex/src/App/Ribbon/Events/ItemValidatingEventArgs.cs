@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs113 : EventArgs
+	public class ItemValidatingEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs66 : EventArgs
+	public class ItemCommandEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs67 : EventArgs
+	public class ItemMouseEventArgs : EventArgs
 	{
 	}
 }

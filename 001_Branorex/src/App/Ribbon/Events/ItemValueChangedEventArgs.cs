@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs60 : EventArgs
+	public class ItemValueChangedEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs51 : EventArgs
+	public class ItemScrollEventArgs : EventArgs
 	{
 	}
 }

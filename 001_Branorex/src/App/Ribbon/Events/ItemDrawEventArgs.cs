@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs70 : EventArgs
+	public class ItemDrawEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs74 : EventArgs
+	public class ItemPopupEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs61 : EventArgs
+	public class ItemCollapseEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs76 : EventArgs
+	public class ItemQueryEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs58 : EventArgs
+	public class ItemTextEventArgs : EventArgs
 	{
 	}
 }

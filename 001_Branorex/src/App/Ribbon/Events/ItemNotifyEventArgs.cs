@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Events
 {
-	public class EventArgs57 : EventArgs
+	public class ItemNotifyEventArgs : EventArgs
 	{
 	}
 }
