@@ -5,5 +5,5 @@ internal interface IItemsHolder
 	/// <summary>
 	/// Read-only, so holders expose but never replace the collection.
 	/// </summary>
-	Class1125 Items { get; }
+	RibbonItemCollection Items { get; }
 }

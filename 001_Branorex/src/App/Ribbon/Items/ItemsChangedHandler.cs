@@ -3,4 +3,4 @@ namespace App.Ribbon.Items;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void ItemsChangedHandler(object sender, EventArgs54 e);
+public delegate void ItemsChangedHandler(object sender, ItemsChangedEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Notifications;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void NotificationClosedHandler(object sender, EventArgs106 e);
+public delegate void NotificationClosedHandler(object sender, NotificationClosedEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Notifications;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void NotificationHandler(object sender, EventArgs105 e);
+public delegate void NotificationHandler(object sender, NotificationEventArgs e);

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Items
 {
-	public class EventArgs54 : EventArgs
+	public class ItemsChangedEventArgs : EventArgs
 	{
 	}
 }

@@ -1,6 +1,6 @@
 namespace App.Ribbon.Items
 {
-	public class Class1125
+	public class RibbonItemCollection
 	{
 	}
 }

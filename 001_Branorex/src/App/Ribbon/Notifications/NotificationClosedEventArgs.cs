@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Notifications
 {
-	public class EventArgs106 : EventArgs
+	public class NotificationClosedEventArgs : EventArgs
 	{
 	}
 }

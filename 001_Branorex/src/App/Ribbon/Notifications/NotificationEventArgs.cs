@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Notifications
 {
-	public class EventArgs105 : EventArgs
+	public class NotificationEventArgs : EventArgs
 	{
 	}
 }
