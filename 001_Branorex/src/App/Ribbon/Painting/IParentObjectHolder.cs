@@ -3,7 +3,7 @@ namespace App.Ribbon.Painting;
 internal interface IParentObjectHolder
 {
 	/// <summary>
-	/// Settable reference to a Class595 parent.
+	/// Settable reference to an ObjectViewInfo parent.
 	/// </summary>
-	Class595 ParentObject { get; set; }
+	ObjectViewInfo ParentObject { get; set; }
 }

@@ -2,7 +2,7 @@ namespace App.Ribbon.Visual;
 
 internal interface IVisualContainer
 {
-	Class1832 VisualControls { get; }
+	VisualControlCollection VisualControls { get; }
 
 	/// <summary>
 	/// Controls are added through this method; the VisualControls collection itself is read-only

@@ -7,7 +7,7 @@ internal interface IVisualControl
 {
 	Rectangle Bounds { get; set; }
 
-	void ProcessEvent(EventArgs108 e);
+	void ProcessEvent(VisualEventArgs e);
 
 	void Draw(ImageCache graphics);
 

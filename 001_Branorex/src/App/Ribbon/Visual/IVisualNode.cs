@@ -4,11 +4,11 @@ namespace App.Ribbon.Visual;
 
 internal interface IVisualNode
 {
-	Class1582 Handler { get; }
+	VisualNodeHandler Handler { get; }
 
-	Class667 Painter { get; }
+	VisualNodePainter Painter { get; }
 
-	Class595 ViewInfo { get; }
+	ObjectViewInfo ViewInfo { get; }
 
 	System.Drawing.Rectangle Bounds { get; }
 

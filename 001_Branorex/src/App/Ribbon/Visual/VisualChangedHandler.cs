@@ -3,4 +3,4 @@ namespace App.Ribbon.Visual;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void VisualChangedHandler(object sender, EventArgs40 e);
+public delegate void VisualChangedHandler(object sender, VisualChangedEventArgs e);

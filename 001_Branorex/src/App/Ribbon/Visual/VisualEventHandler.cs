@@ -1,6 +1,6 @@
 namespace App.Ribbon.Visual;
 
 /// <summary>
-/// EventArgs108 is also what IVisualControl.ProcessEvent receives.
+/// VisualEventArgs is also what IVisualControl.ProcessEvent receives.
 /// </summary>
-internal delegate void VisualEventHandler(object sender, EventArgs108 e);
+internal delegate void VisualEventHandler(object sender, VisualEventArgs e);

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Visual
 {
-	public class EventArgs108 : EventArgs
+	public class VisualChangedEventArgs : EventArgs
 	{
 	}
 }

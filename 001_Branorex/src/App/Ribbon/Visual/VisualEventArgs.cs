@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Visual
 {
-	public class EventArgs40 : EventArgs
+	public class VisualEventArgs : EventArgs
 	{
 	}
 }

@@ -1,6 +1,6 @@
 namespace App.Ribbon.Visual
 {
-	public class Class1582
+	public class VisualNodePainter
 	{
 	}
 }

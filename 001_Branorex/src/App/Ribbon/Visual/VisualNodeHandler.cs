@@ -1,6 +1,6 @@
 namespace App.Ribbon.Visual
 {
-	public class Class1832
+	public class VisualNodeHandler
 	{
 	}
 }

@@ -1,6 +1,6 @@
 namespace App.Ribbon.Visual
 {
-	public class Class667
+	public class VisualControlCollection
 	{
 	}
 }

@@ -1,6 +1,6 @@
 namespace App.Ribbon.Painting
 {
-	public class Class595
+	public class ObjectViewInfo
 	{
 	}
 }
