@@ -12,7 +12,7 @@ internal interface IFormatHandler
 	/// <summary>
 	/// CanApply gets a name and a start index, but Apply gets only the element.
 	/// </summary>
-	bool CanApply(Class548 element, string name, int startIndex);
+	bool CanApply(FormatElement element, string name, int startIndex);
 
-	void Apply(Class548 element);
+	void Apply(FormatElement element);
 }

@@ -7,5 +7,5 @@ internal interface IBoolEventHandler
 	/// <summary>
 	/// Same argument as IEventHandler, but it reports a bool.
 	/// </summary>
-	bool Handle(EventArgs122 eventArgs);
+	bool Handle(PropertyAccessEventArgs eventArgs);
 }

@@ -7,5 +7,5 @@ internal interface IEventHandler
 	/// <summary>
 	/// Void handler, unlike IBoolEventHandler, which returns a result.
 	/// </summary>
-	void Handle(EventArgs122 eventArgs);
+	void Handle(PropertyAccessEventArgs eventArgs);
 }

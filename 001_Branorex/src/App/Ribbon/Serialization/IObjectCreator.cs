@@ -7,5 +7,5 @@ internal interface IObjectCreator
 	/// <summary>
 	/// Returns object, so callers cast the created instance.
 	/// </summary>
-	object Create(EventArgs122 eventArgs);
+	object Create(PropertyAccessEventArgs eventArgs);
 }

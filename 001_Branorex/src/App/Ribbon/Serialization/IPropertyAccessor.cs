@@ -5,11 +5,11 @@ namespace App.Ribbon.Serialization;
 internal interface IPropertyAccessor
 {
 	/// <summary>
-	/// All three calls take the same id and EventArgs122 pair.
+	/// All three calls take the same id and PropertyAccessEventArgs pair.
 	/// </summary>
-	void BeforeAccess(string id, EventArgs122 value);
+	void BeforeAccess(string id, PropertyAccessEventArgs value);
 
-	bool CanAccess(string id, EventArgs122 value);
+	bool CanAccess(string id, PropertyAccessEventArgs value);
 
-	void AfterAccess(string id, EventArgs122 value);
+	void AfterAccess(string id, PropertyAccessEventArgs value);
 }

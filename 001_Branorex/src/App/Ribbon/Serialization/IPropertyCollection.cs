@@ -9,14 +9,14 @@ internal interface IPropertyCollection : ICollection, IEnumerable
 {
 	bool IsSinglePass { get; }
 
-	Class1850 this[string name] { get; }
+	SerializedProperty this[string name] { get; }
 
-	Class1850 this[int index] { get; }
+	SerializedProperty this[int index] { get; }
 
 	/// <summary>
 	/// AddRange takes an untyped ICollection, so element types are not checked at compile time.
 	/// </summary>
 	void AddRange(ICollection collection);
 
-	void Add(Class1850 prop);
+	void Add(SerializedProperty prop);
 }

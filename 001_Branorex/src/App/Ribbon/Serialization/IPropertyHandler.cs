@@ -5,9 +5,9 @@ namespace App.Ribbon.Serialization;
 internal interface IPropertyHandler
 {
 	/// <summary>
-	/// Setting uses EventArgs123 while getting uses EventArgs122; the two argument types differ.
+	/// Setting uses PropertySetEventArgs while getting uses PropertyAccessEventArgs; the two argument types differ.
 	/// </summary>
-	void SetValue(string id, EventArgs123 value);
+	void SetValue(string id, PropertySetEventArgs value);
 
-	object GetValue(string id, EventArgs122 value);
+	object GetValue(string id, PropertyAccessEventArgs value);
 }

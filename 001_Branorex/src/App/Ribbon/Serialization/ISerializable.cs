@@ -13,7 +13,7 @@ internal interface ISerializable
 	/// <summary>
 	/// Serialize returns an array, but Deserialize accepts any IList.
 	/// </summary>
-	Class1850[] Serialize();
+	SerializedProperty[] Serialize();
 
 	void Deserialize(IList props);
 }

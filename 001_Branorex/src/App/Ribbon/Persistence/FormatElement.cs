@@ -1,6 +1,6 @@
 namespace App.Ribbon.Persistence
 {
-	public class Class548
+	public class FormatElement
 	{
 	}
 }

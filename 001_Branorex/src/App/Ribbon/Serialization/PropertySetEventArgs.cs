@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Serialization
 {
-	public class EventArgs123 : EventArgs
+	public class PropertySetEventArgs : EventArgs
 	{
 	}
 }

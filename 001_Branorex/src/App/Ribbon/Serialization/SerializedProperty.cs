@@ -1,6 +1,6 @@
 namespace App.Ribbon.Serialization
 {
-	public class Class1859
+	public class SerializedProperty
 	{
 	}
 }

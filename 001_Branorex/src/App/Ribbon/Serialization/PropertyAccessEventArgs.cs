@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Serialization
 {
-	public class EventArgs122 : EventArgs
+	public class PropertyAccessEventArgs : EventArgs
 	{
 	}
 }
