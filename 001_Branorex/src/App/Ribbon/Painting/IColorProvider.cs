@@ -6,9 +6,9 @@ namespace App.Ribbon.Painting;
 public interface IColorProvider
 {
 	/// <summary>
-	/// Takes the same EventArgs73 that ColorEventHandler carries.
+	/// Takes the same ColorEventArgs that ColorEventHandler carries.
 	/// </summary>
-	void UpdateColor(EventArgs73 e);
+	void UpdateColor(ColorEventArgs e);
 
 	Color GetColor();
 }

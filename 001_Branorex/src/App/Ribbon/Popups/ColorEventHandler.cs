@@ -1,6 +1,6 @@
 namespace App.Ribbon.Popups;
 
 /// <summary>
-/// EventArgs73 is also what IColorProvider.UpdateColor takes.
+/// ColorEventArgs is also what IColorProvider.UpdateColor takes.
 /// </summary>
-internal delegate void ColorEventHandler(object sender, EventArgs73 e);
+internal delegate void ColorEventHandler(object sender, ColorEventArgs e);

@@ -14,7 +14,7 @@ internal interface IFilterEditor
 
 	bool ShowOperandTypeIcon { get; set; }
 
-	Class651 LookAndFeel { get; }
+	ControlLookAndFeel LookAndFeel { get; }
 
 	/// <summary>
 	/// Operands bind with a popup owner that supplies the columns; functions bind alone.

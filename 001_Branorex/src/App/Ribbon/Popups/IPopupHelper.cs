@@ -7,5 +7,5 @@ internal interface IPopupHelper
 	/// <summary>
 	/// The form is pushed in by a setter method, with no getter here.
 	/// </summary>
-	void SetPopupForm(Form7 value);
+	void SetPopupForm(PopupForm value);
 }

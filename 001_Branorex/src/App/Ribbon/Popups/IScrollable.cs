@@ -20,7 +20,7 @@ public interface IScrollable
 
 	ScrollBarKind ScrollBarType { get; }
 
-	Class833 Painter { get; }
+	ScrollBarPainter Painter { get; }
 
 	/// <summary>
 	/// VisibleValue is reported separately from Value; treat them as distinct numbers.
@@ -29,9 +29,9 @@ public interface IScrollable
 
 	int Value { get; }
 
-	Class1245 ViewInfo { get; }
+	ScrollBarViewInfo ViewInfo { get; }
 
-	Class651 LookAndFeel { get; }
+	ControlLookAndFeel LookAndFeel { get; }
 
 	/// <summary>
 	/// A method rather than a property, so the result may be computed on each call.
@@ -45,7 +45,7 @@ public interface IScrollable
 	void UpdateBounds(Rectangle bounds);
 
 	/// <summary>
-	/// Location is given as Enum81, while UpdateBounds takes a plain rectangle.
+	/// Location is given as ScrollBarLocation, while UpdateBounds takes a plain rectangle.
 	/// </summary>
-	void UpdateLocation(Enum81 location);
+	void UpdateLocation(ScrollBarLocation location);
 }

@@ -5,5 +5,5 @@ internal interface IStyleControllerHolder
 	/// <summary>
 	/// Settable, so the style controller can be swapped after construction.
 	/// </summary>
-	Interface51 StyleController { get; set; }
+	IStyleController StyleController { get; set; }
 }

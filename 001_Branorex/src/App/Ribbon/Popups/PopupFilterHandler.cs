@@ -3,4 +3,4 @@ namespace App.Ribbon.Popups;
 /// <summary>
 /// Internal sender and arguments shape, usable only inside this assembly.
 /// </summary>
-internal delegate void PopupFilterHandler(object sender, EventArgs114 e);
+internal delegate void PopupFilterHandler(object sender, PopupFilterEventArgs e);

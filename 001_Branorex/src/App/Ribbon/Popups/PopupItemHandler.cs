@@ -3,4 +3,4 @@ namespace App.Ribbon.Popups;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void PopupItemHandler(object sender, EventArgs71 e);
+public delegate void PopupItemHandler(object sender, PopupItemEventArgs e);

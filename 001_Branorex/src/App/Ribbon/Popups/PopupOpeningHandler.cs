@@ -3,4 +3,4 @@ namespace App.Ribbon.Popups;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void PopupOpeningHandler(object sender, EventArgs52 e);
+public delegate void PopupOpeningHandler(object sender, PopupOpeningEventArgs e);

@@ -3,4 +3,4 @@ namespace App.Ribbon.Popups;
 /// <summary>
 /// Public sender and arguments shape, usable as an event type.
 /// </summary>
-public delegate void PopupValueHandler(object sender, EventArgs87 e);
+public delegate void PopupValueHandler(object sender, PopupValueEventArgs e);

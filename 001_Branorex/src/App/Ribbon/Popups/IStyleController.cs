@@ -1,6 +1,6 @@
 namespace App.Ribbon.Popups
 {
-	public enum Enum81
+	public interface IStyleController
 	{
 	}
 }

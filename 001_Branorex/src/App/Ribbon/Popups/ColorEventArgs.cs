@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Popups
 {
-	public class EventArgs114 : EventArgs
+	public class ColorEventArgs : EventArgs
 	{
 	}
 }

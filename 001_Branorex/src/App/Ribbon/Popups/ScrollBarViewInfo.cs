@@ -1,6 +1,6 @@
 namespace App.Ribbon.Popups
 {
-	public class Form7
+	public class ScrollBarViewInfo
 	{
 	}
 }

@@ -1,6 +1,6 @@
 namespace App.Ribbon.Popups
 {
-	public class Class1245
+	public class ControlLookAndFeel
 	{
 	}
 }

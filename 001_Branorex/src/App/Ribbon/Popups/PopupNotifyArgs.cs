@@ -1,6 +1,6 @@
 namespace App.Ribbon.Popups
 {
-	public interface Interface51
+	public class PopupNotifyArgs
 	{
 	}
 }

@@ -1,6 +1,6 @@
 namespace App.Ribbon.Popups
 {
-	public class Class1399
+	public enum ScrollBarLocation
 	{
 	}
 }

@@ -1,6 +1,6 @@
 namespace App.Ribbon.Popups
 {
-	public class Class651
+	public class PopupForm
 	{
 	}
 }

@@ -1,6 +1,6 @@
 namespace App.Ribbon.Popups
 {
-	public class Class833
+	public class ScrollBarPainter
 	{
 	}
 }

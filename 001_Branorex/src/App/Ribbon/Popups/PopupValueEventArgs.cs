@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Popups
 {
-	public class EventArgs52 : EventArgs
+	public class PopupValueEventArgs : EventArgs
 	{
 	}
 }

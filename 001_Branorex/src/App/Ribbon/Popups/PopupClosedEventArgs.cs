@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Popups
 {
-	public class EventArgs73 : EventArgs
+	public class PopupClosedEventArgs : EventArgs
 	{
 	}
 }

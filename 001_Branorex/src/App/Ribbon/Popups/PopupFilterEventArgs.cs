@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Popups
 {
-	public class EventArgs71 : EventArgs
+	public class PopupFilterEventArgs : EventArgs
 	{
 	}
 }

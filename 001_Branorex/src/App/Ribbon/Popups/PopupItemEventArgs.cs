@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Popups
 {
-	public class EventArgs115 : EventArgs
+	public class PopupItemEventArgs : EventArgs
 	{
 	}
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace App.Ribbon.Popups
 {
-	public class EventArgs87 : EventArgs
+	public class PopupOpeningEventArgs : EventArgs
 	{
 	}
 }
