@@ -19,7 +19,7 @@ internal interface IFilterEditor
 	/// <summary>
 	/// Operands bind with a popup owner that supplies the columns; functions bind alone.
 	/// </summary>
-	void BindOperand(Class1747 operand, IPopupOwner columnsProvider);
+	void BindOperand(FilterOperand operand, IPopupOwner columnsProvider);
 
-	void BindFunction(Class1742 operand);
+	void BindFunction(FilterFunction operand);
 }

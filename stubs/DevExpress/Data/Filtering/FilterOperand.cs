@@ -2,7 +2,7 @@
 // program's declarations use in their signatures.
 namespace DevExpress.Data.Filtering
 {
-	public class Class1747
+	public class FilterOperand
 	{
 	}
 }
