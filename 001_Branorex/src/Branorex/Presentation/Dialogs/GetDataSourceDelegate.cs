@@ -5,5 +5,5 @@ namespace Branorex.Presentation.Dialogs
 	/// <summary>
 	/// Returns the data source when it is needed.
 	/// </summary>
-	public delegate Class253 GetDataSourceDelegate();
+	public delegate DialogDataSource GetDataSourceDelegate();
 }

@@ -4,7 +4,7 @@ namespace Branorex.Presentation.Dialogs
 	/// The data source a dialog asks for through GetDataSourceDelegate; named only in that
 	/// signature.
 	/// </summary>
-	public class Class253
+	public class DialogDataSource
 	{
 	}
 }

@@ -3,7 +3,7 @@ namespace Branorex.Business.Document.ThumbnailView.ThumbnailsParams
     /// <summary>
     /// The CSS a CssBuilderCallback returns; named only in that delegate.
     /// </summary>
-    public sealed class Class248
+    public sealed class CssBuilderResult
     {
     }
 }
