@@ -14,12 +14,12 @@ internal interface IFilterEditor
 
 	bool ShowOperandTypeIcon { get; set; }
 
-	Class651 LookAndFeel { get; }
+	ControlLookAndFeel LookAndFeel { get; }
 
 	/// <summary>
 	/// Operands bind with a popup owner that supplies the columns; functions bind alone.
 	/// </summary>
-	void BindOperand(Class1747 operand, IPopupOwner columnsProvider);
+	void BindOperand(FilterOperand operand, IPopupOwner columnsProvider);
 
-	void BindFunction(Class1742 operand);
+	void BindFunction(FilterFunction operand);
 }

@@ -1,8 +1,0 @@
-using System;
-
-namespace App.Ribbon.Common
-{
-	public class EventArgs48 : EventArgs
-	{
-	}
-}

@@ -1,8 +1,0 @@
-using System;
-
-namespace App.Ribbon.Design
-{
-	public class EventArgs120 : EventArgs
-	{
-	}
-}

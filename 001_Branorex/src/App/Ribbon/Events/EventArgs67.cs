@@ -1,8 +1,0 @@
-using System;
-
-namespace App.Ribbon.Events
-{
-	public class EventArgs67 : EventArgs
-	{
-	}
-}

@@ -1,6 +1,0 @@
-namespace App.Ribbon.Items
-{
-	public class Class1125
-	{
-	}
-}

@@ -1,8 +1,0 @@
-using System;
-
-namespace App.Ribbon.Items
-{
-	public class EventArgs54 : EventArgs
-	{
-	}
-}

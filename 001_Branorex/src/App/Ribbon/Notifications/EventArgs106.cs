@@ -1,8 +1,0 @@
-using System;
-
-namespace App.Ribbon.Notifications
-{
-	public class EventArgs106 : EventArgs
-	{
-	}
-}

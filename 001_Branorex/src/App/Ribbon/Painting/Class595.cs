@@ -1,6 +1,0 @@
-namespace App.Ribbon.Painting
-{
-	public class Class595
-	{
-	}
-}

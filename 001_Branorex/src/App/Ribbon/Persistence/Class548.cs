@@ -1,6 +1,0 @@
-namespace App.Ribbon.Persistence
-{
-	public class Class548
-	{
-	}
-}

@@ -1,6 +1,0 @@
-namespace App.Ribbon.Popups
-{
-	public class Class833
-	{
-	}
-}

@@ -1,8 +1,0 @@
-using System;
-
-namespace App.Ribbon.Popups
-{
-	public class EventArgs52 : EventArgs
-	{
-	}
-}

@@ -1,6 +1,0 @@
-namespace App.Ribbon.Serialization
-{
-	public class Class1850
-	{
-	}
-}

@@ -1,8 +1,0 @@
-using System;
-
-namespace App.Ribbon.Serialization
-{
-	public class EventArgs123 : EventArgs
-	{
-	}
-}

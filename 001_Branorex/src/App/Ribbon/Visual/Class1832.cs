@@ -1,6 +1,0 @@
-namespace App.Ribbon.Visual
-{
-	public class Class1832
-	{
-	}
-}

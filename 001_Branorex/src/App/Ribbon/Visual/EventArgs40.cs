@@ -1,8 +1,0 @@
-using System;
-
-namespace App.Ribbon.Visual
-{
-	public class EventArgs40 : EventArgs
-	{
-	}
-}
