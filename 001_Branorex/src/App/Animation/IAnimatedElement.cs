@@ -9,6 +9,6 @@ namespace App.Animation
 		/// <summary>
 		/// Pushes an animation state onto the element alongside its bounds.
 		/// </summary>
-		void ApplyAnimationState(AnimationState class930_0);
+		void ApplyAnimationState(AnimationState state);
 	}
 }

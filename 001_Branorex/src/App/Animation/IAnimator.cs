@@ -9,7 +9,7 @@ namespace App.Animation
 		/// <summary>
 		/// Interval for a given frame index; per-frame timing comes from AnimationIntervals.
 		/// </summary>
-		int GetIntervalForFrame(int int_0);
+		int GetIntervalForFrame(int frameIndex);
 
 		int[] AnimationIntervals { get; }
 
@@ -22,7 +22,7 @@ namespace App.Animation
 		/// <summary>
 		/// Attach frame info before StartAnimation; StopAnimation ends the run.
 		/// </summary>
-		void SetAnimationInfo(AnimationInfo class924_0);
+		void SetAnimationInfo(AnimationInfo info);
 
 		object Owner { get; }
 

@@ -137,17 +137,17 @@ namespace Branorex.Graph.Paint.Forms
             // Angles run clockwise from straight up. Valleys lie at -π/n plus multiples of 2π/n,
             // and each petal centre lies midway between two valleys. The first pass only records a
             // valley, so n + 1 passes draw n petals.
-            float angle_2 = -(float)(Math.PI / segments);
+            float valleyAngle = -(float)(Math.PI / segments);
 
 
-            float angle_1 = 0;
+            float previousValleyAngle = 0;
             gfxPath.StartFigure();
             //equal segment points
             for (int i = 0; i < (segments + 1); i++)
             {
-                var arc = angle_2 - angle_1;
-                var arc_mid = arc / 2 + angle_1;
-                var point1 = new PointF((float)((flowerVerticalRadius * Math.Sin(angle_2) + bounds.X + (bounds.Width / 2))), (float)((flowerVerticalRadius * -Math.Cos(angle_2) + bounds.Y + (bounds.Width / 2))));
+                var arc = valleyAngle - previousValleyAngle;
+                var arc_mid = arc / 2 + previousValleyAngle;
+                var point1 = new PointF((float)((flowerVerticalRadius * Math.Sin(valleyAngle) + bounds.X + (bounds.Width / 2))), (float)((flowerVerticalRadius * -Math.Cos(valleyAngle) + bounds.Y + (bounds.Width / 2))));
                 var point3 = new PointF((float)((flowerInnerRadius * Math.Sin(arc_mid) + bounds.X + (bounds.Width / 2))), (float)((flowerInnerRadius * -Math.Cos(arc_mid) + bounds.Y + (bounds.Width / 2))));
 
                 // The two valleys beside a petal are symmetric about its axis, so this distance
@@ -178,9 +178,9 @@ namespace Branorex.Graph.Paint.Forms
                         gfxPath.AddLine(point3, point1);
                 }
 
-                angle_1 = angle_2;
+                previousValleyAngle = valleyAngle;
                 point2 = point1;
-                angle_2 = angle_2 + (float)Math.PI / (segments / 2f);
+                valleyAngle = valleyAngle + (float)Math.PI / (segments / 2f);
             }
             gfxPath.CloseFigure();
 

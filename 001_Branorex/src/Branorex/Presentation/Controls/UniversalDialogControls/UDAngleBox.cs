@@ -141,7 +141,7 @@ namespace Branorex.Presentation.Controls.UniversalDialogControls
         /// </summary>
         private void OnPreviewTimerTick(object sender, EventArgs e)
         {
-            vmethod_3();
+            OnPreview();
             DisposePreviewTimer();
         }
 

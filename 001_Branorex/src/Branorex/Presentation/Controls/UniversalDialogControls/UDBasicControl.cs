@@ -14,7 +14,7 @@ namespace Branorex.Presentation.Controls.UniversalDialogControls
 		/// <summary>
 		/// Raises Preview.
 		/// </summary>
-		protected void vmethod_3()
+		protected void OnPreview()
 		{
 			if (this.Preview != null)
 			{
