@@ -15,7 +15,7 @@ namespace Branorex.Business.Layout.Actions
 		/// </summary>
 		protected override void Run(ILayout layout, LayoutItem item)
 		{
-			AbstractAction.ForEachLeaf(layout, new Action<LayoutItem>(this.Set));
+			AbstractAction.ForEachLeaf(layout, this.Set);
 			// Items that hold a nested layout are skipped here, unlike in SetMarginAction.
 			if (item != null && item.Layout == null)
 			{

@@ -14,7 +14,7 @@ namespace Branorex.Business.Layout.Actions
 		/// </summary>
 		protected override void Run(ILayout layout, LayoutItem item)
 		{
-			AbstractAction.ForEachBranch(layout, new Action<LayoutItem>(this.Set));
+			AbstractAction.ForEachBranch(layout, this.Set);
 			if (item != null && item.Layout != null)
 			{
 				this.Set(item);
