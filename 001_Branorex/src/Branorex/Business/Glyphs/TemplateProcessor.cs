@@ -549,15 +549,9 @@ namespace Branorex.Business.Glyphs
                         else if (c == blockEnd[0])
                         {
                             State = (int)ParserState.BlockEnd;
-                            if (blockEnd.Length == 1)
-                            {
-                                endIndex = 0;
-                            }
-                            else
-                            {
-                                endIndex = 1;
-                                AcceptBlockFirstSpaceChar();
-                            }
+                            // The character is left for BlockEnd to match as the end token's
+                            // first, so a one-character token ends the tag there too.
+                            endIndex = 0;
                         }
                         else
                         {
@@ -576,15 +570,7 @@ namespace Branorex.Business.Glyphs
                     }
                     else if (MatchChar(ParserState.BlockThirdSpace, blockEnd[0], ParserState.BlockEnd))
                     {
-                        if (blockEnd.Length == 1)
-                        {
-                            endIndex = 0;
-                        }
-                        else
-                        {
-                            endIndex = 1;
-                            AcceptBlockFirstSpaceChar();
-                        }
+                        endIndex = 0;
                     }
                     else
                     {
@@ -607,15 +593,7 @@ namespace Branorex.Business.Glyphs
                     }
                     else if (MatchChar(ParserState.BlockName2, blockEnd[0], ParserState.BlockEnd))
                     {
-                        if (blockEnd.Length == 1)
-                        {
-                            endIndex = 0;
-                        }
-                        else
-                        {
-                            endIndex = 1;
-                            AcceptBlockFirstSpaceChar();
-                        }
+                        endIndex = 0;
                     }
                     else if (!ReaderEndOfStream)
                     {
@@ -641,15 +619,7 @@ namespace Branorex.Business.Glyphs
                     }
                     else if (MatchChar(ParserState.BlockFourthSpace, blockEnd[0], ParserState.BlockEnd))
                     {
-                        if (blockEnd.Length == 1)
-                        {
-                            endIndex = 0;
-                        }
-                        else
-                        {
-                            endIndex = 1;
-                            AcceptBlockFirstSpaceChar();
-                        }
+                        endIndex = 0;
                     }
                     else
                     {
