@@ -97,6 +97,13 @@ namespace Branorex.Tests.Content
 			Assert.Equal("<p>See <a href=\"/About/People\">the team</a></p>", site.Posts.Single().Content.Html[0]);
 			Assert.Equal("<a href=\"/About/People\" title=\"About/Team\">x</a><a href=\"/About/Team/more\">y</a>", site.Pages["Home"].Content.Html[0]);
 			Assert.Equal("<a href=\"/About/People\">team</a>", ((Block)site.Sidebars["sidebar1"].Blocks.Single()).Content.Html);
+
+			// A dot in the old name matches only a dot.
+			Page version = site.Pages.Add(new Page("v"));
+			version.Name = "v1.0";
+			site.Pages["Home"].Content.Html.Add("<a href=\"v1.0\">a</a><a href=\"v1x0\">b</a>");
+			version.Name = "v2";
+			Assert.Equal("<a href=\"/v2\">a</a><a href=\"v1x0\">b</a>", site.Pages["Home"].Content.Html[1]);
 		}
 
 		[Fact]

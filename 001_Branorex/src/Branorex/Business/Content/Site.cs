@@ -527,12 +527,7 @@ namespace Branorex.Business.Content
 
             // The pattern's "/?" accepts both forms, so the leading slash is removed from the path
             // here.
-            string regexPath = oldPath.TrimStart(new char[] { '/' });
-            regexPath = regexPath.Replace("(", "\\(");
-            regexPath = regexPath.Replace(")", "\\)");
-            regexPath = regexPath.Replace("[", "\\[");
-            regexPath = regexPath.Replace("]", "\\]");
-            regexPath = regexPath.Replace("+", "\\+");
+            string regexPath = Regex.Escape(oldPath.TrimStart(new char[] { '/' }));
 
             Regex regex = new Regex(
                                     string.Format("<a\\s+href=\"(/?{0})\"([^>]+)?>", 
