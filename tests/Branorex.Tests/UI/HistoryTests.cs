@@ -30,9 +30,13 @@ namespace Branorex.Tests.UI
 		private sealed class Target : WebKit.IWebUndoTarget
 		{
 			public string Text = "";
+			public UndoManager Manager;
 
 			public void invoke(string actionName, object actionArg)
 			{
+				// Like the editor, the step registers its own reverse.
+				if (Manager != null)
+					Manager.registerUndoWithTarget(this, actionName, Text);
 				Text = (string) actionArg;
 			}
 		}
@@ -50,6 +54,19 @@ namespace Branorex.Tests.UI
 			undo.undo();
 			Assert.Equal("a", target.Text);
 			Assert.False(undo.canUndo());
+
+			// A redo history snapshotted and restored replays in the same order.
+			target.Manager = undo;
+			undo.registerUndoWithTarget(target, "set", "a");
+			target.Text = "ab";
+			undo.registerUndoWithTarget(target, "set", "ab");
+			target.Text = "abc";
+			undo.undo();
+			undo.undo();
+			undo.SnapshotRedoStack();
+			undo.RestoreRedoStack();
+			undo.redo();
+			Assert.Equal("ab", target.Text);
 		}
 
 		[Fact]

@@ -110,7 +110,7 @@ namespace Branorex.Presentation.Controls.ContentEditor.WebKit
 
         public void RestoreRedoStack()
         {
-            this.redoStack = new UndoStack(this.redoSnapshot);
+            this.redoStack = new UndoStack(this.redoSnapshot.Reverse());
         }
 
         /// <summary>
