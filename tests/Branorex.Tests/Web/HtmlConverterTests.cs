@@ -31,6 +31,7 @@ namespace Branorex.Tests.Web
 			Assert.Equal("/a%20b/", HtmlConverter.EncodeUrl("\\a%20b\\"));
 			Assert.Equal("data:a b", HtmlConverter.EncodeUrl("data:a b"));
 			Assert.Equal("page.html#/a?b", HtmlConverter.EncodeUrl("page.html#/a?b"));
+			Assert.Equal("a?q=x%26y%3Dz&r=1", HtmlConverter.EncodeUrl("a?q=x%26y%3Dz&r=1"));
 			Assert.Equal("a b+c", HtmlConverter.DecodeUrl("a%20b+c"));
 		}
 

@@ -27,11 +27,6 @@ namespace Branorex.Web.Parsers
         /// <returns></returns>
         public String Encode()
         {
-            // Decodes first so already encoded input is not encoded twice; "a%20b" becomes "a b"
-            // and then "a%20b" again, not "a%2520b".
-            UriEncoder encoder = new UriEncoder(_uri);
-            _uri = encoder.Decode();
-
             string result = Convert(
                  new EncodingMethod(EncodeMethod)
             );
@@ -220,7 +215,10 @@ namespace Branorex.Web.Parsers
         /// <returns></returns>
         private String EncodeMethod(string uri)
         {
-            return HttpUtility.UrlPathEncode(uri);
+            // Each part is decoded first so already encoded input is not encoded twice; "a%20b"
+            // becomes "a b" and then "a%20b" again, not "a%2520b". A decoded "&" or "=" is escaped
+            // again, so a query value keeps it instead of being split.
+            return HttpUtility.UrlPathEncode(DecodeMethod(uri)).Replace("&", "%26").Replace("=", "%3D");
         }
     }
 }
